@@ -1,0 +1,12 @@
+namespace Data.Enums
+{
+    /// <summary>
+    /// Defrosting modes; keep the numeric values as they are.
+    /// </summary>
+    public enum DefrostingType
+    {
+        None = 0,
+        OneEvaporatorOneBypass = 1,
+        NoFrost = 2
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Data.Enums
+{
+    /// <summary>
+    /// SimpleWithTemperaturePriority is 0, so a flag test for it always succeeds; compare it by
+    /// equality.
+    /// </summary>
+    [Flags]
+    public enum ProgramType
+    {
+        SimpleWithTemperaturePriority = 0,
+        SimpleWithTimePriority = 1,
+        AdvancedWithTemperaturePriority = 2,
+        AdvancedWithTimePriority = 4,
+        FastRegulator = 8
+    }
+}

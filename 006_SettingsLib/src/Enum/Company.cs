@@ -1,0 +1,14 @@
+using System;
+
+namespace SettingsLib.Enum
+{
+    public enum Company
+    {
+        CALVIRO,
+        BELLELIN,
+        Quanenor,
+        Evnotra,
+        Sable,
+    }
+
+}
