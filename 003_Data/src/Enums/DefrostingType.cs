@@ -7,6 +7,10 @@ namespace Data.Enums
     {
         None = 0,
         OneEvaporatorOneBypass = 1,
-        NoFrost = 2
+        NoFrost = 2,
+        /// <summary>
+        /// Defrosting every DefrostingFrequency hours.
+        /// </summary>
+        InHrsPeriod = 3
     }
 }

@@ -29,5 +29,9 @@ namespace Data.Enums
         DryLine = 101,
         VentiLine = 102,
         IncuLineIL = 103,
+        /// <summary>
+        /// Its recorder files hold six-byte dates and four-byte readings.
+        /// </summary>
+        LP2122 = 22,
     }
 }

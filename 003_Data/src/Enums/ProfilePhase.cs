@@ -13,6 +13,10 @@ namespace Data.Enums
         DelayedStart = 5,
         ProgramEnded = 6,
         Defrosting = 7,
-        ProgramEndedWithAlarm = 8
+        ProgramEndedWithAlarm = 8,
+        /// <summary>
+        /// Points of TOP+ recorder files, which store no phase.
+        /// </summary>
+        DaliSegment = 9
     }
 }

@@ -13,6 +13,14 @@ namespace Data.Enums
         SimpleWithTimePriority = 1,
         AdvancedWithTemperaturePriority = 2,
         AdvancedWithTimePriority = 4,
-        FastRegulator = 8
+        FastRegulator = 8,
+        /// <summary>
+        /// Added to the type of a running program that waits for its start date.
+        /// </summary>
+        ScheduledStart = 16,
+        /// <summary>
+        /// Added to the type of a program the device keeps in its archive.
+        /// </summary>
+        ARCHIVE = 32
     }
 }

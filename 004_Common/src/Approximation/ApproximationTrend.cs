@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Common.Approximation
 {
@@ -7,7 +8,7 @@ namespace Common.Approximation
     {
         private double xMinVal, xMaxVal;
         private ArrayList approximationPoints = new ArrayList();
-        private ArrayList approximatedPoints = new ArrayList();
+        private List<ApproximationPoint> approximatedPoints = new List<ApproximationPoint>();
 
         public ApproximationTrend(ArrayList approximationPoints)
         { this.approximationPoints = approximationPoints; }
@@ -17,7 +18,7 @@ namespace Common.Approximation
         /// per input point. It needs at least m+1 points, and the input must be sorted by X because
         /// the first and last points set the range.
         /// </summary>
-        public ArrayList Approximate(int m)
+        public List<ApproximationPoint> Approximate(int m)
         {
             double c = 0; //проміжна змінна 
 

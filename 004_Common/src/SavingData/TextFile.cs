@@ -44,7 +44,7 @@ namespace Common.SavingData
                     {
                         // With an STH85 sensor only the additional channels are written and the
                         // main Humidity value is left out, matching the header columns.
-                        if (device.HumiditySensor.Has(HumiditySensor.STH85))
+                        if (device.HumiditySensor.Has(HumiditySensor.RS485))
                         {
                             for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                             {
@@ -205,7 +205,7 @@ namespace Common.SavingData
             deviceHeader += "\t" + ResourceTranslateManager.Instance.GetString("Temperature", ConfigurationSettings.CurrentCulture) + "[" + converter.GetDegreeWithScaleSymbol() + "]";
             if (device.IsHumiditySensor)
             {
-                if (device.HumiditySensor.Has(HumiditySensor.STH85))
+                if (device.HumiditySensor.Has(HumiditySensor.RS485))
                 {
                     for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                     {

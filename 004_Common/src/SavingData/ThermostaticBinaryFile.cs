@@ -29,7 +29,7 @@ namespace Common.SavingData
                     // DateTime.ToBinary keeps the Kind, so FromBinary restores local or UTC time
                     // as written.
                     binWriter.Write(point.Date.ToBinary());
-                    binWriter.Write(point.ProgramSegment);
+                    binWriter.Write(point.ProgramSegment.GetValueOrDefault());
                     binWriter.Write((byte)point.ProfilePhase);
                     // Each optional reading is a presence flag followed by the value only when the
                     // flag is true, so a missing reading costs one byte.
@@ -56,9 +56,9 @@ namespace Common.SavingData
                         {
                             binWriter.Write(false);
                         }
-                        // Only STH85 humidity sensors carry extra humidity channels; their count
+                        // Only RS485 humidity sensors carry extra humidity channels; their count
                         // comes from the header, so reader and writer must agree on it.
-                        if (device.HumiditySensor.Has(HumiditySensor.STH85))
+                        if (device.HumiditySensor.Has(HumiditySensor.RS485))
                         {
                             for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                             {
@@ -115,7 +115,7 @@ namespace Common.SavingData
             using (BinaryWriter binWriter = new BinaryWriter(stream))
             {
                 binWriter.Write(point.Date.ToBinary());
-                binWriter.Write(point.ProgramSegment);
+                binWriter.Write(point.ProgramSegment.GetValueOrDefault());
                 binWriter.Write((byte)point.ProfilePhase);
                 if (device.IsTemperatureSensor)
                 {
@@ -140,7 +140,7 @@ namespace Common.SavingData
                     {
                         binWriter.Write(false);
                     }
-                    if (device.HumiditySensor.Has(HumiditySensor.STH85))
+                    if (device.HumiditySensor.Has(HumiditySensor.RS485))
                     {
                         for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                         {
@@ -254,7 +254,7 @@ namespace Common.SavingData
                                                 : binReader.ReadSingle();
                             point.Humidity = Math.Round(point.Humidity.Value, 2);
                         }
-                        if (device.HumiditySensor.Has(HumiditySensor.STH85))
+                        if (device.HumiditySensor.Has(HumiditySensor.RS485))
                         {
                             for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                             {

@@ -9,6 +9,8 @@ namespace SettingsLib.Enum
         Quanenor,
         Evnotra,
         Sable,
+        DALRINIA,
+        WELREREN,
     }
 
 }

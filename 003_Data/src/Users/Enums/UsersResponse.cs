@@ -18,5 +18,10 @@ namespace Data.Users.Enums
         NumberOfProgramToLow,
         UpdateUserFailed,
         OnlyOneAdminAccountLeft,
+        /// <summary>
+        /// Answers to an update of a user who is logged on to the device.
+        /// </summary>
+        LoggedOn,
+        LoggedOff,
     }
 }

@@ -20,6 +20,16 @@ namespace CalviRo.Data.Dictionary
         /// </summary>
         public Object Tag { get; set; }
 
+        /// <summary>
+        /// The number a list of Dictionaries binds as its value, such as an enum's value.
+        /// </summary>
+        public int Id { get; set; }
+
+        /// <summary>
+        /// The text a list of Dictionaries binds as its value, such as an enum member's name.
+        /// </summary>
+        public string Description { get; set; }
+
         public Dictionary(string key, string value, Object tag)
         {
             this.Name = key;
