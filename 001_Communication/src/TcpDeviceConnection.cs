@@ -70,7 +70,7 @@ namespace Communication
             get { return topHelp; }
             set
             {
-                device = value;
+                topHelp = (TopHelp)value;
                 temperatureConverter = new TemperatureConverter();
                 temperatureConverter.DeviceConfiguration = topHelp;
             }
@@ -184,7 +184,7 @@ namespace Communication
                     tmpDevice.ProtectionTempMax = Convert.ToInt16(frames[29]);//29
                     // Fields from index 30 on are optional. A 30-field reply leaves SerialNumber,
                     // RS485Device, AdditionalRS485SensorsNumber and the description unchanged. It
-                    // sets HumiditySensor to Internal only when a humidity sensor is reported.
+                    // sets HumiditySensor to Hygroclip only when a humidity sensor is reported.
                     if (frames.Length > 30)
                     {
                         tmpDevice.HumiditySensor = (HumiditySensor)Enum.Parse(typeof(HumiditySensor), frames[30]);
@@ -193,7 +193,7 @@ namespace Communication
                     {
                         if (tmpDevice.IsHumiditySensor)
                         {
-                            tmpDevice.HumiditySensor = HumiditySensor.Internal;
+                            tmpDevice.HumiditySensor = HumiditySensor.Hygroclip;
                         }
                     }
                     if (frames.Length > 31)
@@ -311,7 +311,7 @@ namespace Communication
                     // With two RS485 sensors, frames[7] and frames[8] go by reflection to
                     // HumidityAdditional1 and HumidityAdditional2. A property must exist for every
                     // sensor number counted.
-                    if (Device.HumiditySensor.Has(HumiditySensor.Chamber485))
+                    if (Device.HumiditySensor.Has(HumiditySensor.RS485))
                     {
                         for (int i = 0; i < Device.AdditionalRS485SensorsNumber; i++)
                         {

@@ -30,7 +30,7 @@ namespace Communication.Network
         private readonly UTF8Encoding encoder = new UTF8Encoding();
         private TopHelp top;
         private TemperatureConverter temperatureConverter = new TemperatureConverter();
-        readonly TcpClient tcpClient = new TcpClient();
+        TcpClient tcpClient = new TcpClient();
         private Stream networkStream;
         private IList<RecorderPointValue> recorder = new List<RecorderPointValue>();
         private IList<RecorderPointValue> downloadRecorder;
@@ -72,12 +72,12 @@ namespace Communication.Network
 
             try
             {
-                var client = new TcpClient
+                tcpClient = new TcpClient
                 {
                     ReceiveTimeout = 15000
                 };
-                client.Connect(Top.Hostname, Top.Port);
-                networkStream = client.GetStream();
+                tcpClient.Connect(Top.Hostname, Top.Port);
+                networkStream = tcpClient.GetStream();
                 var loginCommand = "Login;" + login + ";" + password;
                 var writeBuffer = encoder.GetBytes(loginCommand);
                 networkStream.Write(writeBuffer, 0, writeBuffer.Length);
@@ -93,7 +93,7 @@ namespace Communication.Network
                     Top.UserRole = (UserRole)Enum.Parse(typeof(UserRole), response[2]);
                     Top.DeviceType = (DeviceType)Enum.Parse(typeof(DeviceType), response[3]);
 
-                    if (ConfigurationSettings.Company == SettingsLib.Enum.Company.JalvoTra)
+                    if (ConfigurationSettings.Company == SettingsLib.Enum.Company.BELLELIN)
                         Top.DeviceDescription = $"INCU-Line Premium";
                     else
                         Top.DeviceDescription = $"{response[3]} TOP+";
@@ -132,7 +132,7 @@ namespace Communication.Network
                     if (response.Length > 32)
                         Top.HumiditySensor = (HumiditySensor) Enum.Parse(typeof(HumiditySensor), response[32]);
                     else if (Top.IsHumiditySensor)
-                        Top.HumiditySensor = HumiditySensor.Sensor1;
+                        Top.HumiditySensor = HumiditySensor.Hygroclip;
 
                     if (response.Length > 33)
                         Top.SerialNumber = response[33];
@@ -149,11 +149,11 @@ namespace Communication.Network
                     TemperatureConverter.DeviceConfiguration = Top;
                     TopSettings = GetSettings();
                     if (Top.UserRole ==
-                        UserRole.Administrator)
+                        UserRole.Admin)
                     {
-                        return LoginResponse.LoginOkAdministrator;
+                        return LoginResponse.LoggedAsAdmin;
                     }
-                    return LoginResponse.LoginOkUser;
+                    return LoginResponse.LoggedAsUser;
                 }
                 if (response[0] == "SomeoneLoggedLocally") //jeœli ktoœ siê zalogowa³ lokalnie
                 {
@@ -163,11 +163,11 @@ namespace Communication.Network
                 {
                     return LoginResponse.SomeoneLoggedRemotely;
                 }
-                return LoginResponse.AnotherError;
+                return LoginResponse.NoPermisionToLogin;
             }
             catch (Exception)
             {
-                return LoginResponse.LoginNotOk;
+                return LoginResponse.ConnectError;
             }
         }
 
@@ -389,7 +389,7 @@ namespace Communication.Network
                     else
                         data.Humidity = null;
 
-                    if(Top.HumiditySensor.Has(HumiditySensor.Sensor4))
+                    if(Top.HumiditySensor.Has(HumiditySensor.RS485))
                     {
                         for (int i = 0; i < Top.AdditionalRS485SensorsNumber; i++)
                         {
@@ -420,7 +420,7 @@ namespace Communication.Network
                 var response = encoder.GetString(dataReceived).TrimEnd('\0', ';').Split(';');
 
                 IList<ProgramValue> programValues = new List<ProgramValue>();
-                if (response[0] != ProgramResponse.ProgramListNotOk.ToString())
+                if (response[0] != "ProgramListNotOk")
                 {
                     for (int i = 0; i < response.Length; i++)
                     {
@@ -516,8 +516,8 @@ namespace Communication.Network
                         pro[j].SegmentOutputs = (OtherOutputs) dataReceived[i++];
                     }
                     byte n;
-                    if (pro.ProgramType.Has(ProgramType.PositiveTemperatureAndHumidityCascadeControl) ||
-                        pro.ProgramType.Has(ProgramType.Propagation))
+                    if (pro.ProgramType.Has(ProgramType.AdvancedWithTemperaturePriority) ||
+                        pro.ProgramType.Has(ProgramType.AdvancedWithTimePriority))
                     {
                         n = 1;
                     }
@@ -565,11 +565,11 @@ namespace Communication.Network
 
                 if (response == ProgramResponse.ProgramStarted.ToString())
                     return ProgramResponse.ProgramStarted;
-                if (response == ProgramResponse.DelayedProgramStarted.ToString())
-                    return ProgramResponse.DelayedProgramStarted;
-                if (response == ProgramResponse.DelayedProgramStartedError.ToString())
-                    return ProgramResponse.DelayedProgramStartedError;
-                return ProgramResponse.OtherProgramRuing;
+                if (response == "DelayedProgramStarted")
+                    return ProgramResponse.ProgramStarted;
+                if (response == "DelayedProgramStartedError")
+                    return ProgramResponse.ProgramDelayedStartError;
+                return ProgramResponse.OtherProgramAlreadyRunning;
             }
             catch (Exception ex)
             {
@@ -587,11 +587,11 @@ namespace Communication.Network
                 byte[] dataReceived = new byte[150];
                 networkStream.Read(dataReceived, 0, 150);
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == ProgramResponse.ProgramStopped.ToString())
-                    return ProgramResponse.ProgramStopped;
-                if (response == ProgramResponse.ProgramNotActive.ToString())
-                    return ProgramResponse.ProgramNotActive;
-                return ProgramResponse.Error;
+                if (response == "ProgramStopped")
+                    return ProgramResponse.ProgramStoped;
+                if (response == "ProgramNotActive")
+                    return ProgramResponse.NoPermissionToStopProgram;
+                return ProgramResponse.ProgramStopError;
             }
             catch (Exception ex)
             {
@@ -602,8 +602,8 @@ namespace Communication.Network
         public byte[] CreateProgramFrame(IProgram program)
         {
             byte n;
-            if (program.ProgramType.Has(ProgramType.PositiveTemperatureAndHumidityCascadeControl) ||
-                program.ProgramType.Has(ProgramType.Propagation))
+            if (program.ProgramType.Has(ProgramType.AdvancedWithTemperaturePriority) ||
+                program.ProgramType.Has(ProgramType.AdvancedWithTimePriority))
             {
                 n = 1;
             }
@@ -730,11 +730,11 @@ namespace Communication.Network
                 networkStream.Read(dataReceived, 0, 150);
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
 
-                if (response == ProgramResponse.ProgramAdded.ToString())
-                    return ProgramResponse.ProgramAdded;
-                if (response == ProgramResponse.ProgramList78Items.ToString())
-                    return ProgramResponse.ProgramList78Items;
-                return ProgramResponse.ProgramNotAdded;
+                if (response == "ProgramAdded")
+                    return ProgramResponse.AddProgramOK;
+                if (response == "ProgramList78Items")
+                    return ProgramResponse.AllSpaceUsed;
+                return ProgramResponse.AddProgramError;
             }
             catch (Exception ex)
             {
@@ -763,9 +763,9 @@ namespace Communication.Network
                 networkStream.Read(dataReceived, 0, 150);
                 networkStream.ReadTimeout = 10000;
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == ProgramResponse.ProgramUpdated.ToString())
-                    return ProgramResponse.ProgramUpdated;
-                return ProgramResponse.ProgramNotUpdated;
+                if (response == "ProgramUpdated")
+                    return ProgramResponse.UpdateProgramOK;
+                return ProgramResponse.UpdateProgramError;
             }
             catch (Exception ex)
             {
@@ -789,14 +789,12 @@ namespace Communication.Network
                 }
                 catch
                 {
-                    return ProgramResponse.ProgramNotDeleted;
+                    return ProgramResponse.DeleteProgramError;
                 }
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == ProgramResponse.ProgramDeleted.ToString())
-                    return ProgramResponse.ProgramDeleted;
-                if (response == ProgramResponse.ProgramNotFound.ToString())
-                    return ProgramResponse.ProgramNotFound;
-                return ProgramResponse.ProgramNotDeleted;
+                if (response == "ProgramDeleted")
+                    return ProgramResponse.DeleteProgramOK;
+                return ProgramResponse.DeleteProgramError;
             }
             catch (Exception ex)
             {
@@ -850,7 +848,7 @@ namespace Communication.Network
                         if (!string.IsNullOrEmpty(text[6]))
                             point.Humidity = Convert.ToDouble(text[6], new CultureInfo("en-US"));
 
-                        if (Top.HumiditySensor.Has(HumiditySensor.Sensor4))
+                        if (Top.HumiditySensor.Has(HumiditySensor.RS485))
                         {
                             for (int i = 0; i < Top.AdditionalRS485SensorsNumber; i++)
                             {
@@ -1067,7 +1065,7 @@ namespace Communication.Network
                 var response = encoder.GetString(dataReceived).TrimEnd('\0', ';').Split(';');
 
                 IList<UserValue> users = new List<UserValue>();
-                if (response[0] != UsersResponse.UserListNotOk.ToString())
+                if (response[0] != "UserListNotOk")
                 {
                     for (int i = 0; i < response.Length; i++)
                     {
@@ -1152,14 +1150,14 @@ namespace Communication.Network
                 }
                 catch
                 {
-                    return UsersResponse.UserNotAdded;
+                    return UsersResponse.AddUserError;
                 }
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == UsersResponse.UserAdded.ToString())
-                    return UsersResponse.UserAdded;
-                if (response == UsersResponse.UserList15Items.ToString())
-                    return UsersResponse.UserList15Items;
-                return UsersResponse.UserNotAdded;
+                if (response == "UserAdded")
+                    return UsersResponse.AddUserOK;
+                if (response == "UserList15Items")
+                    return UsersResponse.AllSpaceUsed;
+                return UsersResponse.AddUserError;
             }
             catch (Exception ex)
             {
@@ -1185,20 +1183,20 @@ namespace Communication.Network
                 }
                 catch
                 {
-                    return UsersResponse.UserNotUpdated;
+                    return UsersResponse.UpdateUserFailed;
                 }
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == UsersResponse.UserUpdated.ToString())
-                    return UsersResponse.UserUpdated;
-                if (response == UsersResponse.UserList15Items.ToString())
-                    return UsersResponse.UserList15Items;
-                if (response == UsersResponse.UpdateError.ToString())
-                    return UsersResponse.UpdateError;
+                if (response == "UserUpdated")
+                    return UsersResponse.UpdateUserOK;
+                if (response == "UserList15Items")
+                    return UsersResponse.AllSpaceUsed;
+                if (response == "UpdateError")
+                    return UsersResponse.UpdateUserError;
                 if (response == UsersResponse.LoggedOff.ToString())
                     return UsersResponse.LoggedOff;
                 if (response == UsersResponse.LoggedOn.ToString())
                     return UsersResponse.LoggedOn;
-                return UsersResponse.UserNotUpdated;
+                return UsersResponse.UpdateUserFailed;
             }
             catch (Exception ex)
             {
@@ -1222,16 +1220,14 @@ namespace Communication.Network
                 }
                 catch
                 {
-                    return UsersResponse.UserNotDeleted;
+                    return UsersResponse.DeleteUserError;
                 }
                 string response = encoder.GetString(dataReceived).TrimEnd('\0');
-                if (response == UsersResponse.UserDeleted.ToString())
-                    return UsersResponse.UserDeleted;
-                if (response == UsersResponse.UserNotFound.ToString())
-                    return UsersResponse.UserNotFound;
+                if (response == "UserDeleted")
+                    return UsersResponse.DeleteUserOK;
                 if (response == UsersResponse.LoggedOn.ToString())
-                    return UsersResponse.LoggedOn;
-                return UsersResponse.UserNotDeleted;
+                    return UsersResponse.CantDeleteUserOfRunningProgram;
+                return UsersResponse.DeleteUserError;
             }
             catch (Exception ex)
             {

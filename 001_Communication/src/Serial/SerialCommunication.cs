@@ -263,7 +263,7 @@ namespace Communication.Serial
                 int modbusCrc = ModbusCrc.ComputeChecksum(dane, dane.Length);
                 if (crc == 0 || modbusCrc == 0)
                 {
-                    Device = SerialMethods.GetVwrDeviceInfoResponseFrame(dane);
+                    Device = SerialMethods.GetBellelinDeviceInfoResponseFrame(dane);
                 }
                 return device;
             }

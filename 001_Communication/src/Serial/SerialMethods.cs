@@ -56,9 +56,8 @@ namespace Communication.Serial
             device.IsAdditionalTemperatureSensor = Convert.ToBoolean((statusByte & 0x04));
             device.IsHumiditySensor = Convert.ToBoolean((statusByte & 0x08));
             device.IsMemory = Convert.ToBoolean((statusByte & 0x10));
-            // Masking with 0x20 gives 0 or 32, not 0 or 1, so the enum must define the value 32
-            // for the second scale.
-            device.TemperatureScale = (SettingsLib.TemperatureScale)Convert.ToByte((statusByte & 0x20));
+            // Bit 0x20 set means the second scale, Fahrenheit.
+            device.TemperatureScale = (statusByte & 0x20) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
             // The temperature limits are signed big-endian 16-bit values. For example, 0xFF,0xF6
             // gives -10.
             device.TemperatureMin = (short)((frame[20] << 8) + frame[21]);
@@ -127,7 +126,7 @@ namespace Communication.Serial
             device.IsAdditionalTemperatureSensor = Convert.ToBoolean((statusByte & 0x04));
             device.IsHumiditySensor = Convert.ToBoolean((statusByte & 0x08));
             device.IsMemory = Convert.ToBoolean((statusByte & 0x10));
-            device.TemperatureScale = (SettingsLib.TemperatureScale)Convert.ToByte((statusByte & 0x20));
+            device.TemperatureScale = (statusByte & 0x20) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
             // C# evaluates operands left to right, so the first cnt++ reads the high byte and the
             // second reads the low byte.
             device.TemperatureMin = (short)((frame[cnt++] << 8) + frame[cnt++]);
@@ -322,11 +321,11 @@ namespace Communication.Serial
                     point.Value = frame[12]; // 0..12 MSB LSB, 0.1°C = 1 digit, Temperature measured during alarm
                     break;
                 case Data.Events.LoggerEventType.PhaseChange:
-                case Data.Events.LoggerEventType.PlcStart:
-                case Data.Events.LoggerEventType.PlcStop:
-                case Data.Events.LoggerEventType.PowerFailure:
-                case Data.Events.LoggerEventType.PowerReturn:
-                case Data.Events.LoggerEventType.ProgramComplete:
+                case Data.Events.LoggerEventType.EV_PROGRAM_RUN:
+                case Data.Events.LoggerEventType.EV_PROGRAM_STOP:
+                case Data.Events.LoggerEventType.EV_DEVICE_OFF:
+                case Data.Events.LoggerEventType.EV_DEVICE_ON:
+                case Data.Events.LoggerEventType.EV_PROGRAM_END:
                 case Data.Events.LoggerEventType.StandbyEntered:
                 case Data.Events.LoggerEventType.StandbyExited:
                 case Data.Events.LoggerEventType.TeoProgramComplete:

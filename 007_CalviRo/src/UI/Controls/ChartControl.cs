@@ -137,7 +137,7 @@ namespace CalviRo.UI.Controls
 
             // With Humidity_3 there is one curve per additional RS485 sensor, and each gets its
             // own colour and symbol. (SymbolType)i picks the enum values 0, 1, 2 in turn.
-            if (device.HumiditySensor.Has(HumiditySensor.Humidity_3))
+            if (device.HumiditySensor.Has(HumiditySensor.RS485))
             {
                 for (int i = 0; i < device.AdditionalRS485SensorsNumber; i++)
                 {

@@ -81,8 +81,8 @@ namespace CalviRo.UI.Controls
         {
             // Classes clsa2, clsa3 and clsa3a use an over-temperature limit, and clsa1 and clsa3a
             // use an under-temperature limit, so clsa3a enables both.
-            if (protectionClass == SecurityClass.clsa2
-                || protectionClass == SecurityClass.clsa3 || protectionClass == SecurityClass.clsa3a)
+            if (protectionClass == SecurityClass.KLASA_2
+                || protectionClass == SecurityClass.KLASA_31 || protectionClass == SecurityClass.KLASA_33)
             {
                 
                 // The range runs between 30 and TemperatureMax + 5, both converted. The bounds are
@@ -101,7 +101,7 @@ namespace CalviRo.UI.Controls
                 lbOverTemp.Enabled = false;
                 nrProtectionTempMax.Enabled = false;
             }
-            if (protectionClass == SecurityClass.clsa1 || protectionClass == SecurityClass.clsa3a)
+            if (protectionClass == SecurityClass.KLASA_32 || protectionClass == SecurityClass.KLASA_33)
             {
                 // The range runs between 20 and TemperatureMin - 5, both converted. For example, a
                 // TemperatureMin of 0 gives -5 to 20 before conversion.

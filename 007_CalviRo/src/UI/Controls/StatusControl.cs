@@ -102,7 +102,7 @@ namespace CalviRo.UI.Controls
                     }
 
                     // segment
-                    if (status.ProfilePhase == ProfilePhase.Stoped || status.ProfilePhase == ProfilePhase.Breaking)
+                    if (status.ProfilePhase == ProfilePhase.ProgramEnded || status.ProfilePhase == ProfilePhase.DelayedStart)
                     {
                         lbActiveSegmentValue.Text = string.Format("-/{0}", status.RunningProgramSegments);
                     }
@@ -160,7 +160,7 @@ namespace CalviRo.UI.Controls
 
                 // The auxiliary reading is shown only when the device reports one and compensation
                 // is not in Low mode. Otherwise the label is hidden.
-                if(status.Additional.HasValue && NetworkCommunication.TopSettings.Compensation.Mode!= CompensationMode.Low)
+                if(status.Additional.HasValue && NetworkCommunication.TopSettings.Compensation.Mode!= CompensationMode.Disabled)
                 {
                     lbAdditional.Text = string.Format("{0} {1}",
                   status.Additional.Value.ToString("0.0", new CultureInfo("en-US")),
@@ -213,23 +213,23 @@ namespace CalviRo.UI.Controls
         public string GetProgramTypeText(ProgramType programType)
         {
             // After Recipe is removed, any type not listed gives an empty string.
-            switch (programType.Remove(ProgramType.Recipe))
+            switch (programType.Remove(ProgramType.ScheduledStart))
             {
-                case ProgramType.SimpleTemperature:
+                case ProgramType.SimpleWithTemperaturePriority:
                     // The result is, for example, "Simple" + " temperature", with the second word
                     // lower-cased.
                     return ResourceTranslateManager.Instance.GetString("Simple", ConfigurationSettings.CurrentCulture) +
                         string.Format(" {0}", ResourceTranslateManager.Instance.GetString("Temperature", ConfigurationSettings.CurrentCulture).ToLower());
 
-                case ProgramType.SimpleTime:
+                case ProgramType.SimpleWithTimePriority:
                     return ResourceTranslateManager.Instance.GetString("Simple", ConfigurationSettings.CurrentCulture) +
                         string.Format(" {0}", ResourceTranslateManager.Instance.GetString("Time", ConfigurationSettings.CurrentCulture).ToLower());
 
-                case ProgramType.AdvancedTemperature:
+                case ProgramType.AdvancedWithTemperaturePriority:
                     return ResourceTranslateManager.Instance.GetString("Advanced", ConfigurationSettings.CurrentCulture) +
                         string.Format(" {0}", ResourceTranslateManager.Instance.GetString("Temperature", ConfigurationSettings.CurrentCulture).ToLower());
 
-                case ProgramType.AdvancedTime:
+                case ProgramType.AdvancedWithTimePriority:
                     return ResourceTranslateManager.Instance.GetString("Advanced", ConfigurationSettings.CurrentCulture) +
                         string.Format(" {0}", ResourceTranslateManager.Instance.GetString("Time", ConfigurationSettings.CurrentCulture).ToLower());
 

@@ -36,7 +36,7 @@ namespace CalviRo.UI.Graph
 
             // The delete button is enabled only when the chart already holds a curve tagged as an
             // approximation.
-            bool curveExists = graphControl.GraphPane.CurveList.Exists(ci => ci.Tag != null && (ChartCurve)ci.Tag == ChartCurve.APPROXIMATION);
+            bool curveExists = graphControl.GraphPane.CurveList.Exists(ci => ci.Tag != null && (ChartCurve)ci.Tag == ChartCurve.Approximation);
 
             cbTrend.DisplayMember = "Name";
             cbTrend.ValueMember = "Tag";
@@ -45,7 +45,7 @@ namespace CalviRo.UI.Graph
             // itself be picked as the source for another fit.
             foreach (CurveItem item in graphControl.GraphPane.CurveList)
             {
-                if (item.Tag != null && (ChartCurve)item.Tag != ChartCurve.APPROXIMATION)
+                if (item.Tag != null && (ChartCurve)item.Tag != ChartCurve.Approximation)
                 {
                     // The curve label becomes the item name, and it is later used to find the
                     // curve again. The tag is kept as an object so it can be cast back to

@@ -8,10 +8,10 @@ namespace CalviRo.UI.ProgrammingPanel
   using System.Windows.Forms;
   using Communication.Network;
   using Controls;
-  using Data;
-  using Data.Enums;
-  using Data.Program;
-  using Data.View;
+  using global::Data;
+  using global::Data.Enums;
+  using global::Data.Program;
+  using global::Data.View;
   using DevComponents.DotNetBar;
   using SettingsLib;
   using Top.UI.Properties;
@@ -207,7 +207,7 @@ namespace CalviRo.UI.ProgrammingPanel
 
         // The program list is fetched only after a successful add. On any other response the empty
         // list stays, and the completed handler treats that as a failure.
-        if (response == ProgramResponse.Ok)
+        if (response == ProgramResponse.AddProgramOK)
         {
           programsList = this.NetworkCommunication.GetProgramList();
         }
@@ -251,7 +251,7 @@ namespace CalviRo.UI.ProgrammingPanel
         // handler checks its own value.
         ProgramResponse response = this.NetworkCommunication.UpdateProgram(this.editedProgram);
 
-        if (response == ProgramResponse.Updated)
+        if (response == ProgramResponse.UpdateProgramOK)
         {
           programsList = this.NetworkCommunication.GetProgramList();
         }
@@ -343,12 +343,12 @@ namespace CalviRo.UI.ProgrammingPanel
       }
       // TooManySegments is checked first and only warns. The form stays open so the user can
       // reduce the segment count and save again.
-      if (programResponse.Response == ProgramResponse.TooManySegments)
+      if (programResponse.Response == ProgramResponse.AllSpaceUsed)
       {
         title = ResourceTranslateManager.Instance.GetString("Warning", ConfigurationSettings.CurrentCulture);
         MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("ProgramSpaceUsed", ConfigurationSettings.CurrentCulture), title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
-      else if (programResponse.Response == ProgramResponse.Ok && programResponse.ProgramsList.Count != 0)
+      else if (programResponse.Response == ProgramResponse.AddProgramOK && programResponse.ProgramsList.Count != 0)
       {
         title = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
         MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("ProgramSavingSuccessful", ConfigurationSettings.CurrentCulture), title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -383,7 +383,7 @@ namespace CalviRo.UI.ProgrammingPanel
         this.btnUpdate.Enabled = true;
         return;
       }
-      if (programResponse.Response == ProgramResponse.Updated && programResponse.ProgramsList.Count != 0)
+      if (programResponse.Response == ProgramResponse.UpdateProgramOK && programResponse.ProgramsList.Count != 0)
       {
         title = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
         MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("ProgramUpdateOK", ConfigurationSettings.CurrentCulture), title, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -62,7 +62,7 @@ namespace CalviRo.UI.ProgrammingPanel
 
                     // While cooling or waiting for a delayed start there is no active segment, so
                     // only the total is shown, e.g. "-/4".
-                    if (status.ProfilePhase == ProfilePhase.Cooling || status.ProfilePhase == ProfilePhase.Delayed)
+                    if (status.ProfilePhase == ProfilePhase.ProgramEnded || status.ProfilePhase == ProfilePhase.DelayedStart)
                         lbActiveSegmentValue.Text = "-/" + status.RunningProgramSegments.ToString();
                     else
                         lbActiveSegmentValue.Text = status.ActiveSegment.Value.ToString() + "/" + status.RunningProgramSegments.ToString();
@@ -89,7 +89,7 @@ namespace CalviRo.UI.ProgrammingPanel
 
                 // The extra reading is shown only when the device sends one and compensation is
                 // enabled.
-                if (status.Additional != null && NetworkCommunication.TopSettings.Compensation.Mode != CompensationMode.None)
+                if (status.Additional != null && NetworkCommunication.TopSettings.Compensation.Mode != CompensationMode.Disabled)
                     lbAdditional.Text = status.Additional.Value.ToString("0.0", new CultureInfo("en-US")) + " " + NetworkCommunication.TemperatureConverter.GetDegreeWithScaleSymbol();
                 else
                     lbAdditional.Hide();
@@ -126,10 +126,10 @@ namespace CalviRo.UI.ProgrammingPanel
             // plain type. A type not listed yields an empty string.
             switch (programType.Remove(ProgramType.ScheduledStart))
             {
-                case ProgramType.Unknown: return ResourceTranslateManager.Instance.GetString("Simple", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Temperature", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
-                case ProgramType.ConstantTime: return ResourceTranslateManager.Instance.GetString("Simple", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Time", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
-                case ProgramType.AdvancedSoft: return ResourceTranslateManager.Instance.GetString("Advanced", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Temperature", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
-                case ProgramType.AdvancedTime: return ResourceTranslateManager.Instance.GetString("Advanced", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Time", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
+                case ProgramType.SimpleWithTemperaturePriority: return ResourceTranslateManager.Instance.GetString("Simple", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Temperature", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
+                case ProgramType.SimpleWithTimePriority: return ResourceTranslateManager.Instance.GetString("Simple", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Time", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
+                case ProgramType.AdvancedWithTemperaturePriority: return ResourceTranslateManager.Instance.GetString("Advanced", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Temperature", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
+                case ProgramType.AdvancedWithTimePriority: return ResourceTranslateManager.Instance.GetString("Advanced", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + ResourceTranslateManager.Instance.GetString("Time", SettingsLib.ConfigurationSettings.CurrentCulture).ToLower();
             }
             return string.Empty;
         }
@@ -161,7 +161,7 @@ namespace CalviRo.UI.ProgrammingPanel
             // sets the priority.
             if (NetworkCommunication.Top.IsHumiditySensor)
             {
-                if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.Sensor7568) || NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.SensorHTU21D))
+                if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.Hygroclip) || NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.Sht))
                 {
                     humidityControl = new HumidityControl();
                     humidityControl.Location = new System.Drawing.Point(10, 80);
@@ -170,7 +170,7 @@ namespace CalviRo.UI.ProgrammingPanel
                     humidityControl.TabIndex = 42;
                     Controls.Add(humidityControl);
                 }
-                else if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.SensorP18))
+                else if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.RS485))
                 {
                     humidityControl = new P18Control(NetworkCommunication);
                     humidityControl.Location = new System.Drawing.Point(10, 65);
@@ -179,7 +179,7 @@ namespace CalviRo.UI.ProgrammingPanel
                     humidityControl.TabIndex = 42;
                     Controls.Add(humidityControl);
                 }
-                else if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.AdditionalTemp))
+                else if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.pt100x4))
                 {
                     humidityControl = new AdditionalTempControl(NetworkCommunication);
                     humidityControl.Location = new System.Drawing.Point(10, 65);

@@ -25,7 +25,7 @@ namespace CalviRo.UI.MenuAdmin.Settings
         {
             // The combo boxes are filled and set only when a compensation sensor is fitted.
             // Otherwise the whole panel is hidden and the controls keep their designer defaults.
-            if(networkCommunication.Top.AdditionalSensor == AdditionalSensor.Compensation)
+            if(networkCommunication.Top.AdditionalSensor == AdditionalSensor.CompensatorySensor)
             { 
                 cbMode.DisplayMember = "Name";
                 cbMode.ValueMember = "Id";

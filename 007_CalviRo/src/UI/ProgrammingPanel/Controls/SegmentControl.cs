@@ -125,7 +125,7 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
 
             // Ramp (edge) values apply only to Advanced and MiniAdvanced programs. For other types
             // they stay at the Segment defaults.
-            if (programType.Has(ProgramType.Advanced) || programType.Has(ProgramType.MiniAdvanced))
+            if (programType.Has(ProgramType.AdvancedWithTemperaturePriority) || programType.Has(ProgramType.AdvancedWithTimePriority))
             {
                 segment.EdgeTime = mtbEdgeTime.Text;
 
@@ -194,18 +194,18 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
 
             if (networkCommunication.Top.IsSegmentUVAControl && chbUVA.Checked)
             {
-                segment.SegmentOutputs |= OtherOutputs.UVA;
+                segment.SegmentOutputs |= OtherOutputs.SegmentUVA;
             }
             if (networkCommunication.Top.IsSegmentUVBControl && chbUVB.Checked)
             {
-                segment.SegmentOutputs |= OtherOutputs.UVB;
+                segment.SegmentOutputs |= OtherOutputs.SegmentUVB;
             }
             return segment;
         }
 
         public void SetSegmentData(ISegment segment, ProgramType programType)
         {
-            if (programType.Has(ProgramType.Advanced) || programType.Has(ProgramType.MiniAdvanced))
+            if (programType.Has(ProgramType.AdvancedWithTemperaturePriority) || programType.Has(ProgramType.AdvancedWithTimePriority))
             {
                 mtbEdgeTime.Text = segment.EdgeTime;
 
@@ -272,11 +272,11 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
             {
                 // Each UV box is ticked only when its own flag bit is set in SegmentOutputs. Other
                 // bits are ignored.
-                chbUVA.Checked = ((int)segment.SegmentOutputs & (int)OtherOutputs.UVA) == (int)OtherOutputs.UVA;
+                chbUVA.Checked = ((int)segment.SegmentOutputs & (int)OtherOutputs.SegmentUVA) == (int)OtherOutputs.SegmentUVA;
             }
             if (networkCommunication.Top.IsSegmentUVBControl)
             {
-                chbUVB.Checked = ((int)segment.SegmentOutputs & (int)OtherOutputs.UVB) == (int)OtherOutputs.UVB;
+                chbUVB.Checked = ((int)segment.SegmentOutputs & (int)OtherOutputs.SegmentUVB) == (int)OtherOutputs.SegmentUVB;
             }
         }
 

@@ -120,7 +120,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 }
 
                 var answer = NetworkCommunication.ProgramStart(id, start);
-                if (answer == Data.Enums.ProgramResponse.StartAccepted)
+                if (answer == global::Data.Enums.ProgramResponse.ProgramStarted)
                 {
                     message = ResourceTranslateManager.Instance.GetString("ProgramStarted", SettingsLib.ConfigurationSettings.CurrentCulture);
                     title = ResourceTranslateManager.Instance.GetString("Information", SettingsLib.ConfigurationSettings.CurrentCulture);
@@ -129,13 +129,13 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     // tick.
                     this.btnStopProgram.Enabled = true;
                 }
-                else if (answer == Data.Enums.ProgramResponse.ProgramAlreadyRunning)
+                else if (answer == global::Data.Enums.ProgramResponse.OtherProgramAlreadyRunning)
                 {
                     message = ResourceTranslateManager.Instance.GetString("OtherProgramRunning", SettingsLib.ConfigurationSettings.CurrentCulture);
                     title = ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
-                else if (answer == Data.Enums.ProgramResponse.StartDelayError)
+                else if (answer == global::Data.Enums.ProgramResponse.ProgramDelayedStartError)
                 {
                     message = ResourceTranslateManager.Instance.GetString("ProgramDelayedStartError", SettingsLib.ConfigurationSettings.CurrentCulture);
                     title = ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture);
@@ -157,7 +157,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             // The response decides the message: accepted, refused because another user owns the
             // program, or any other failure.
             var answer = NetworkCommunication.ProgramStop();
-            if (answer == Data.Enums.ProgramResponse.StopAccepted)
+            if (answer == global::Data.Enums.ProgramResponse.ProgramStoped)
             {
                 message = ResourceTranslateManager.Instance.GetString("ProgramStoped", SettingsLib.ConfigurationSettings.CurrentCulture);
                 title = ResourceTranslateManager.Instance.GetString("Information", SettingsLib.ConfigurationSettings.CurrentCulture);
@@ -166,7 +166,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 // program runs.
                 this.btnStopProgram.Enabled = false;
             }
-            else if(answer == Data.Enums.ProgramResponse.StopDeniedByUser)
+            else if(answer == global::Data.Enums.ProgramResponse.NoPermissionToStopProgram)
             {
                 message = ResourceTranslateManager.Instance.GetString("NoPermissionToStopProgram", SettingsLib.ConfigurationSettings.CurrentCulture);
                 title = ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture);

@@ -191,7 +191,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             // print code walks the cells in this same order.
             if (networkCommunication.Top.IsHumiditySensor)
             {
-                if (networkCommunication.Top.HumiditySensor.Has(HumiditySensor.AdditionalRS485))
+                if (networkCommunication.Top.HumiditySensor.Has(HumiditySensor.RS485))
                 {
                     // Adds one column per RS485 sensor, bound to HumidityAdditional1,
                     // HumidityAdditional2 and so on.
@@ -918,7 +918,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     {
                         // With RS485 sensors, three consecutive cells are read into slots 6 to 8,
                         // and a DBNull cell is kept as DBNull.
-                        if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.AdditionalRS485))
+                        if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.RS485))
                         {
                             values[6] = row.Cells[i].Value != DBNull.Value ? (object)(double?)(row.Cells[i].Value) : DBNull.Value;
                             i++;

@@ -311,7 +311,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             nrUartModbusAddress.Value = topSettings.Uart.ModbusAddress;
             // The Modbus address field is shown only when the configured company is not CalviRo.
             // Its value is loaded either way.
-            nrUartModbusAddress.Visible = ConfigurationSettings.Company != Company.CalviRo;
+            nrUartModbusAddress.Visible = ConfigurationSettings.Company != Company.CALVIRO;
 
             if (topSettings.TemperatureAlarm.HasValue)
             {
@@ -368,7 +368,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             nrOpenDoorAlarmDelay.Value = (int)topSettings.OpenDoorAlarmDelay;
 
             //Show defrosting settings only if defrosting type is time controlled
-            if (topSettings.DefrostingType == DefrostingType.InHrsPeriod && networkCommunication.Top.DeviceType == DeviceType.SNL)
+            if (topSettings.DefrostingType == DefrostingType.InHrsPeriod && networkCommunication.Top.DeviceType == DeviceType.SLN)
             {
                 defrostingControl1.Location = new System.Drawing.Point(3, locationY);
                 defrostingControl1.ShowData(networkCommunication, topSettings);
@@ -379,7 +379,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 // Each optional control grows the group by its own height plus a 5-pixel gap.
                 grOthers.Size = new System.Drawing.Size(grOthers.Width, grOthers.Size.Height + defrostingControl1.Size.Height + 5);
             }
-            if (networkCommunication.Top.AdditionalSensor == AdditionalSensor.Compensation)
+            if (networkCommunication.Top.AdditionalSensor == AdditionalSensor.CompensatorySensor)
             {
                 compensationControl1.Location = new System.Drawing.Point(3, locationY);
                 compensationControl1.ShowData(networkCommunication, topSettings);
@@ -457,9 +457,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 nrTemperatureHysteresis.MaxValue = 5.0;
             }
 
-            if (topSettings.ProtectionClass == SecurityClass.OvertemperatureAlarm ||
-                topSettings.ProtectionClass == SecurityClass.UndertemperatureAndOvertemperatureAlarm || 
-                topSettings.ProtectionClass == SecurityClass.DualZoneOvertemperatureAlarm)
+            if (topSettings.ProtectionClass == SecurityClass.KLASA_2 ||
+                topSettings.ProtectionClass == SecurityClass.KLASA_33 || 
+                topSettings.ProtectionClass == SecurityClass.KLASA_31)
             {
                 int tempMaxConvertedFromDevice = (int)networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.TemperatureMax + 5);
                 int tempMaxConvertedDefault = (int)networkCommunication.TemperatureConverter.GetTemperature(30);
@@ -490,8 +490,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 nrProtectionTempMax.Visible = false;
             }
 
-            if (topSettings.ProtectionClass == SecurityClass.UndertemperatureAlarm ||
-                topSettings.ProtectionClass == SecurityClass.UndertemperatureAndOvertemperatureAlarm)
+            if (topSettings.ProtectionClass == SecurityClass.KLASA_32 ||
+                topSettings.ProtectionClass == SecurityClass.KLASA_33)
             {
                 // This mirrors the over-temperature case: the device minimum minus 5 against a
                 // 20-degree default, ordered so that MinValue is no greater than MaxValue.
@@ -557,7 +557,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
             // Units with the three-sensor humidity option label the correction points #1 to #3
             // instead of the designer captions.
-            if (EnumerationExtensions.Is(networkCommunication.Top.HumiditySensor, HumiditySensor.ThreeDaugter))
+            if (EnumerationExtensions.Is(networkCommunication.Top.HumiditySensor, HumiditySensor.RS485))
             {
                 lbHumidityCaption1.Text = "#1";
                 lbHumidityCaption2.Text = "#2";

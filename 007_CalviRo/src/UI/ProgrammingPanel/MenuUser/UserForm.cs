@@ -165,7 +165,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 return;
             }
 
-            if (response.Response == UsersResponse.UserSpaceUsed)
+            if (response.Response == UsersResponse.AllSpaceUsed)
             {
                 openString = ResourceTranslateManager.Instance.GetString("Warning", ConfigurationSettings.CurrentCulture);
                 message = ResourceTranslateManager.Instance.GetString("UserSpaceUsed", ConfigurationSettings.CurrentCulture);
@@ -174,7 +174,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             else
             {
                 // Ok with an empty user list is still reported as a saving error.
-                if (response.Response == UsersResponse.Ok && response.UsersList.Count != 0)
+                if (response.Response == UsersResponse.AddUserOK && response.UsersList.Count != 0)
                 {
                     openString = ResourceTranslateManager.Instance.GetString("Information",ConfigurationSettings.CurrentCulture);
                     message = ResourceTranslateManager.Instance.GetString("UserSavingSuccessful",ConfigurationSettings.CurrentCulture);
@@ -244,7 +244,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 {
                     //administrator nie może zmienić sam sobie uprawnień, czyli blokujemy mu to kiedy on zmieni je 
                     //dla wszystkich użytkowników i nagle nie będzie miał uprawnień
-                    if (response.Response == UsersResponse.AdminRolesCannotBeChanged)
+                    if (response.Response == UsersResponse.OnlyOneAdminAccountLeft)
                     {
                         string userMessage = ResourceTranslateManager.Instance.GetString("OnlyOneAdminAccountLeft", ConfigurationSettings.CurrentCulture);
                         message = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
@@ -254,7 +254,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     {
                         // Only UserUpdated with a non-empty list counts as success. Anything else
                         // falls through to the generic error.
-                        if (response.Response == UsersResponse.UserUpdated && response.UsersList.Count != 0)
+                        if (response.Response == UsersResponse.UpdateUserOK && response.UsersList.Count != 0)
                         {
                             message = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
                             MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("UserEditSuccessful", ConfigurationSettings.CurrentCulture),
@@ -314,7 +314,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 UsersResponse response = NetworkCommunication.AddUser(user);
 
                 // The list is fetched only on Ok. Any other response returns with an empty list.
-                if (response == UsersResponse.Ok)
+                if (response == UsersResponse.AddUserOK)
                 {
                     users = NetworkCommunication.GetUsersList();
                 }
@@ -368,7 +368,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 UsersResponse response = NetworkCommunication.UpdateUser(editedUser);
 
                 // The list is fetched only on UserUpdated. Every other response leaves it empty.
-                if (response == UsersResponse.UserUpdated)
+                if (response == UsersResponse.UpdateUserOK)
                 {
                     users = NetworkCommunication.GetUsersList();
                 }

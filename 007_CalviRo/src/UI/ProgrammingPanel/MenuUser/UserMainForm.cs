@@ -43,7 +43,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 			// The side bar is fixed once for the whole session from the role at login. Only
 			// Engineer sees the user, event and settings panels; every other role gets them
 			// hidden.
-			if (networkCommunication.Top.UserRole.Value == UserRole.Engineer) 
+			if (networkCommunication.Top.UserRole.Value == UserRole.Service) 
 			{
 				this.sideBarPanelUsers.Visible = this.sideBarPanelEvents.Visible = this.sideBarPanelSettings.Visible = 
 					true;
@@ -210,7 +210,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 			{
 				// A zero count from the device blocks creating a program. Any positive value
 				// allows it, and the number is not shown to the user.
-				byte freeSpace = this.networkCommunication.GetUserProgramCountState();
+				int freeSpace = this.networkCommunication.GetUserProgramCountState();
 				if (freeSpace > 0)
 				{
 					CloseAllForms();
@@ -593,7 +593,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 				return;
 			try
 			{
-				IList<Data.Users.UserValue> users = networkCommunication.GetUsersList();
+				IList<global::Data.Users.UserValue> users = networkCommunication.GetUsersList();
 
 				// An empty user list opens no form and shows a notice instead.
 				if (users.Count > 0)
@@ -645,7 +645,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 			{
                 // The device returns a count. Zero means no user slot is free, so the new-user
                 // form is not opened.
-                byte freeSpace = networkCommunication.GetUsersCountState();
+                int freeSpace = networkCommunication.GetUsersCountState();
 				if (freeSpace > 0)
 				{
 					CloseAllForms();

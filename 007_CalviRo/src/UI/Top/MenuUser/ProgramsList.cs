@@ -52,7 +52,7 @@ namespace CalviRo.UI.Top.MenuUser
 
                 switch (programDeleteResponse)
                 {
-                    case ProgramResponse.ProgramRemovedSuccessfully:
+                    case ProgramResponse.DeleteProgramOK:
                         var programsList = NetworkCommunication.GetProgramList();
                         // With no programs left the repeater would be blank, so the status view is
                         // shown instead.

@@ -48,7 +48,7 @@ namespace CalviRo.UI.Top.MenuUser
                 // Tag holds the Id bound to the row whose button was pressed.
                 var userId = Convert.ToInt32(((ButtonX)sender).Tag);
                 UsersResponse result = NetworkCommunication.DeleteUser(userId);
-                if (result == UsersResponse.UserSuccessfullyDeleted)
+                if (result == UsersResponse.DeleteUserOK)
                 {
                     // After a deletion the full list is fetched again rather than edited locally.
                     // When no users come back, the status screen is opened instead of showing an
@@ -66,7 +66,7 @@ namespace CalviRo.UI.Top.MenuUser
                         statusForm.Show();
                     }
                 }
-                else if (result == UsersResponse.ErrorUserInUse)
+                else if (result == UsersResponse.CantDeleteUserOfRunningProgram)
                 {
                     smsBoxInformation = ResourceTranslateManager.Instance.GetString("CantDeleteUserOfRunningProgram", ConfigurationSettings.CurrentCulture);
                     titleBox = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
@@ -75,7 +75,7 @@ namespace CalviRo.UI.Top.MenuUser
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Exclamation);
                 }
-                else if(result == UsersResponse.ErrorOnlyOneAdmin)
+                else if(result == UsersResponse.OnlyOneAdminAccountLeft)
                 {
                     smsBoxInformation = ResourceTranslateManager.Instance.GetString("OnlyOneAdminAccountLeft", ConfigurationSettings.CurrentCulture);
                     titleBox = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
