@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 
-using SettingsLib.CustomEventArgs;
 using SettingsLib.Enum;
 
 using CalviRo.UI.App_Code;

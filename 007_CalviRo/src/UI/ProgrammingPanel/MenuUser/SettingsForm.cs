@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Communication.Exceptions;
 using Communication.Network;
 using CalviRo.Data.Dictionary;
 using CalviRo.UI.MenuAdmin.Settings;
@@ -14,7 +13,6 @@ using SettingsLib.Enum;
 using Dictionaries = Data.Dictionary.Dictionaries;
 using EnumerationExtensions = Common.EnumerationExtensions;
 using TranslateManager;
-using CalviRo.Data.Exceptions;
 
 namespace CalviRo.UI.ProgrammingPanel.MenuUser
 {
