@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Common;
 using Data.Enums;
 using DevComponents.DotNetBar;
-using CalviRo.UI.Properties;
 using SettingsLib;
 using TranslateManager;
 using Microsoft.VisualBasic.PowerPacks;

@@ -14,7 +14,7 @@ namespace CalviRo.UI.ProgrammingPanel
   using global::Data.View;
   using DevComponents.DotNetBar;
   using SettingsLib;
-  using Top.UI.Properties;
+  using global::CalviRo.Top.UI.Properties;
   using TranslateManager;
   using Top.Controls;
   using Top.MenuUser;

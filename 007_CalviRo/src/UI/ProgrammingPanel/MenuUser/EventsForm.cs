@@ -10,7 +10,6 @@ using Data;
 using Data.View;
 using DevComponents.DotNetBar;
 using CalviRo.Top.UI.App_Code;
-using CalviRo.Top.UI.TopForms;
 using CalviRo.UI.MenuAdmin.Events;
 using CalviRo.UI.ProgrammingPanel.MenuUser;
 using SettingsLib;
@@ -18,14 +17,14 @@ using TranslateManager;
 using CalviRo.UI;
 
 namespace CalviRo.UI.ProgrammingPanel.MenuUser {
-    using DataState = Top.UI.App_Code.DataState;
+    using DataState = global::CalviRo.Top.UI.App_Code.DataState;
 
     /// <summary>
     /// This window downloads the device event log in the background, shows it in a grid with a
     /// description panel, and reports through IPossibleLossData whether the downloaded log has been
     /// saved.
     /// </summary>
-    public class EventsForm : BaseForm, Top.UI.App_Code.IPossibleLossData {
+    public class EventsForm : BaseForm, global::CalviRo.Top.UI.App_Code.IPossibleLossData {
         private ProgressWindow progressBar;
         private IContainer components;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgEventsLogger;

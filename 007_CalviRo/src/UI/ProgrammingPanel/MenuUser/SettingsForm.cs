@@ -7,7 +7,6 @@ using CalviRo.Data.Dictionary;
 using CalviRo.UI.MenuAdmin.Settings;
 using Data.Enums;
 using DevComponents.Editors;
-using CalviRo.UI.Properties;
 using SettingsLib;
 using SettingsLib.Enum;
 using Dictionaries = Data.Dictionary.Dictionaries;
