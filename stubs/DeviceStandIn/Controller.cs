@@ -1,0 +1,176 @@
+// Plain stand-in for the climate-chamber controller, for runs and tests on this machine: it
+// listens on 127.0.0.1 for the program's TCP commands and telnet dialogue, and answers serial
+// frames on a pseudo-terminal.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    /// <summary>
+    /// The device stand-in: Start opens its TCP port, its telnet port and, when a path is given,
+    /// the serial pseudo-terminal; Stop closes them all.
+    /// </summary>
+    public class Controller
+    {
+        private static readonly string[] BinaryCommands = { "AddProgram;", "UpdateProgram;" };
+        private static readonly string[] StreamCommands = { "StartTransmission", "EndTransmission" };
+
+        private readonly Device device;
+        private readonly TelnetSide telnet;
+        private readonly SerialSide serial;
+        private readonly List<Socket> sockets = new List<Socket>();
+        private TcpListener listener;
+        private Timer clock;
+
+        public Controller(int port, int telnetPort = 23, string serialPath = null)
+        {
+            Port = port;
+            device = new Device(port);
+            telnet = new TelnetSide(telnetPort);
+            if (serialPath != null)
+                serial = new SerialSide(device, serialPath);
+        }
+
+        /// <summary>
+        /// The TCP port; once started, the one bound (when 0 was asked for).
+        /// </summary>
+        public int Port { get; private set; }
+
+        public int TelnetPort { get { return telnet.Port; } }
+
+        /// <summary>
+        /// The commands that the telnet side has received after its login, in order.
+        /// </summary>
+        public IList<string> TelnetCommands { get { return telnet.Commands; } }
+
+        public void Start()
+        {
+            listener = new TcpListener(IPAddress.Loopback, Port);
+            Listen(listener, Serve);
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            telnet.Start();
+            if (serial != null)
+                serial.Start();
+            clock = new Timer(state => device.Tick(), null, 1000, 1000);
+        }
+
+        public void Stop()
+        {
+            clock.Dispose();
+            listener.Stop();
+            telnet.Stop();
+            if (serial != null)
+                serial.Stop();
+            lock (sockets)
+            {
+                sockets.ForEach(s => s.Close());
+            }
+        }
+
+        internal static void Background(ThreadStart work)
+        {
+            new Thread(work) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// Starts the listener and serves each connection on its own thread until the listener
+        /// stops.
+        /// </summary>
+        internal static void Listen(TcpListener listener, Action<Socket> serve)
+        {
+            listener.Start();
+            Background(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var socket = listener.AcceptSocket();
+                        Background(() => serve(socket));
+                    }
+                }
+                catch (SocketException)
+                {
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            });
+        }
+
+        /// <summary>
+        /// Commands have no framing: one receive is one command, except that a program frame is
+        /// read to its length, and a StartTransmission or EndTransmission may come glued to the
+        /// next command.
+        /// </summary>
+        private void Serve(Socket socket)
+        {
+            lock (sockets)
+            {
+                sockets.Add(socket);
+            }
+            var session = new Session();
+            var pending = new List<byte>();
+            var buffer = new byte[8192];
+            try
+            {
+                int count;
+                while (!session.Close && (count = socket.Receive(buffer)) > 0)
+                {
+                    pending.AddRange(buffer.Take(count));
+                    while (pending.Count > 0 && !session.Close)
+                    {
+                        string text = Encoding.UTF8.GetString(pending.Take(20).ToArray());
+                        string binary = BinaryCommands.FirstOrDefault(text.StartsWith);
+                        string stream = StreamCommands.FirstOrDefault(text.StartsWith);
+                        byte[] frame = null;
+                        int take = pending.Count;
+                        if (binary != null)
+                        {
+                            if (pending.Count < binary.Length + 2)
+                                break;
+                            take = binary.Length + (pending[binary.Length] << 8 | pending[binary.Length + 1]);
+                            if (pending.Count < take)
+                                break;
+                            frame = pending.Skip(binary.Length).Take(take - binary.Length).ToArray();
+                            text = binary;
+                        }
+                        else if (stream != null)
+                        {
+                            take = stream.Length;
+                            text = stream;
+                        }
+                        else
+                        {
+                            text = Encoding.UTF8.GetString(pending.ToArray());
+                        }
+                        pending.RemoveRange(0, take);
+                        var reply = device.Handle(session, text, frame);
+                        if (reply != null)
+                            socket.Send(reply);
+                    }
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            finally
+            {
+                device.Disconnected(session);
+                socket.Close();
+                lock (sockets)
+                {
+                    sockets.Remove(socket);
+                }
+            }
+        }
+    }
+}

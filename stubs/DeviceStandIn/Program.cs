@@ -1,0 +1,40 @@
+// Plain stand-in for the climate-chamber controller: the command line that starts it.
+using System;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    /// <summary>
+    /// mono DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty]; runs until
+    /// killed.
+    /// </summary>
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            int port = 3000;
+            int telnetPort = 23;
+            string serialPath = null;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--port")
+                    port = int.Parse(args[i + 1]);
+                else if (args[i] == "--telnet-port")
+                    telnetPort = int.Parse(args[i + 1]);
+                else if (args[i] == "--serial")
+                    serialPath = args[i + 1];
+                else
+                {
+                    Console.Error.WriteLine("Usage: DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty]");
+                    return 2;
+                }
+            }
+            var controller = new Controller(port, telnetPort, serialPath);
+            controller.Start();
+            Console.WriteLine("Device stand-in on 127.0.0.1:{0}, telnet on 127.0.0.1:{1}{2}", controller.Port, controller.TelnetPort,
+                serialPath != null ? ", serial on " + serialPath : "");
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}
