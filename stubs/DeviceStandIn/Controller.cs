@@ -20,9 +20,10 @@ namespace DeviceStandIn
         private static readonly string[] BinaryCommands = { "AddProgram;", "UpdateProgram;" };
         private static readonly string[] StreamCommands = { "StartTransmission", "EndTransmission" };
 
-        private readonly Device device;
         private readonly TelnetSide telnet;
-        private readonly SerialSide serial;
+        private readonly string serialPath;
+        private Device device;
+        private SerialSide serial;
         private readonly List<Socket> sockets = new List<Socket>();
         private TcpListener listener;
         private Timer clock;
@@ -30,10 +31,8 @@ namespace DeviceStandIn
         public Controller(int port, int telnetPort = 23, string serialPath = null)
         {
             Port = port;
-            device = new Device(port);
             telnet = new TelnetSide(telnetPort);
-            if (serialPath != null)
-                serial = new SerialSide(device, serialPath);
+            this.serialPath = serialPath;
         }
 
         /// <summary>
@@ -51,11 +50,16 @@ namespace DeviceStandIn
         public void Start()
         {
             listener = new TcpListener(IPAddress.Loopback, Port);
-            Listen(listener, Serve);
+            listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            device = new Device(Port);
+            Listen(listener, Serve);
             telnet.Start();
-            if (serial != null)
+            if (serialPath != null)
+            {
+                serial = new SerialSide(device, serialPath);
                 serial.Start();
+            }
             clock = new Timer(state => device.Tick(), null, 1000, 1000);
         }
 
@@ -78,12 +82,11 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Starts the listener and serves each connection on its own thread until the listener
+        /// Serves each connection of a started listener on its own thread until the listener
         /// stops.
         /// </summary>
         internal static void Listen(TcpListener listener, Action<Socket> serve)
         {
-            listener.Start();
             Background(() =>
             {
                 try

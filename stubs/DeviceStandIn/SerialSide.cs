@@ -2,6 +2,7 @@
 // SerialCommunication on one end of a pseudo-terminal pair (socat), opened as a plain file.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -21,6 +22,7 @@ namespace DeviceStandIn
         private readonly Device device;
         private readonly string path;
         private FileStream port;
+        private volatile bool stopped;
 
         public SerialSide(Device device, string path)
         {
@@ -31,11 +33,14 @@ namespace DeviceStandIn
         public void Start()
         {
             port = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            // A read then gives up after 0.1 s without data, so that Stop ends the reader.
+            Process.Start(new ProcessStartInfo("stty", "-F " + path + " min 0 time 1") { UseShellExecute = false }).WaitForExit();
             Controller.Background(Serve);
         }
 
         public void Stop()
         {
+            stopped = true;
             port.Dispose();
         }
 
@@ -49,10 +54,9 @@ namespace DeviceStandIn
             var buffer = new byte[256];
             try
             {
-                int count;
-                while ((count = port.Read(buffer, 0, buffer.Length)) > 0)
+                while (!stopped)
                 {
-                    pending.AddRange(buffer.Take(count));
+                    pending.AddRange(buffer.Take(port.Read(buffer, 0, buffer.Length)));
                     while (pending.Count > 0 && pending.Count >= pending[0])
                     {
                         var request = pending.Take(Math.Max((int)pending[0], 1)).ToArray();

@@ -44,8 +44,9 @@ namespace DeviceStandIn
         public void Start()
         {
             listener = new TcpListener(IPAddress.Loopback, Port);
-            Controller.Listen(listener, Serve);
+            listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Controller.Listen(listener, Serve);
         }
 
         public void Stop()
