@@ -66,7 +66,7 @@ namespace DeviceStandIn
                 run.Segment = segment + 1;
                 run.Cycle = cycle;
                 run.SegmentBegin = run.Begin.AddSeconds(begin);
-                AddEvent(Events, "SegmentStarted", "Device", "Program", p.Name + ": segment " + run.Segment + ", cycle " + (cycle + 1), 12);
+                AddEvent(Events, "SegmentStarted", "Device", "Program", p.Name + ": segment " + run.Segment + ", cycle " + (cycle + 1), 25);
             }
             run.SetTemperature = p.SegmentTemperature(segment);
             run.SetHumidity = p.SegmentHumidity(segment);

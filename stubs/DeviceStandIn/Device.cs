@@ -129,7 +129,8 @@ namespace DeviceStandIn
 
         public Device(int port)
         {
-            // Login, role (UserRole number), password: one user of each role.
+            // One user of each UserRole (sent as its number: 0 User, 1 Admin, 2 Service, 3 Production);
+            // the password is the login followed by 1.
             foreach (var user in new[] { "user;0", "admin;1", "service;2", "production;3" })
             {
                 var parts = user.Split(';');
@@ -325,13 +326,14 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Login fields 3 to 35, which GetDeviceConfiguration sends as its fields 1 to 33. Enum
-        /// fields are numbers: DeviceType 2, AdditionalSensor 0, SecurityClass as stored,
-        /// HumiditySensor 1, RS485Devices 0.
+        /// Login fields 3 to 35, which GetDeviceConfiguration sends as its fields 1 to 33. The
+        /// device type goes by its name, which Login also shows ("CLW TOP+"); the other enum fields
+        /// are numbers: AdditionalSensor 0, SecurityClass as stored, HumiditySensor 1,
+        /// RS485Devices 0.
         /// </summary>
         private string DeviceFields()
         {
-            return string.Join(";", 2, -10, 70, true, 0, true, true, FanControl, true, false, false, settings[2],
+            return string.Join(";", "CLW", -10, 70, true, 0, true, true, FanControl, true, false, false, settings[2],
                 false, false, false, 0, 0, 20, run != null ? run.Program.Name : "", 10, 60, settings[35], 20, 90,
                 false, 0, settings[15], settings[16], settings[17], 1, SerialNumber, 0, 0);
         }
