@@ -123,7 +123,7 @@ namespace DeviceStandIn
         private int runCount;
 
         /// <summary>
-        /// The settings in the order GetSettings sends them (date and running state aside).
+        /// The settings in the order GetSettings sends them; the date is filled in when sent.
         /// </summary>
         private readonly string[] settings;
 
