@@ -19,17 +19,45 @@ namespace CalviRo.Tests
         private static Form marshal;
         private static Exception failure;
 
-        static Ui()
+        /// <summary>The form of the UI thread, made on first use.</summary>
+        private static Form Marshal
+        {
+            get
+            {
+                lock (typeof(Ui))
+                {
+                    if (marshal == null)
+                        Start();
+                    // Application.Exit, which the administrator's window calls on closing, ends the
+                    // loop and closes every form; the thread then runs a new loop with a new form.
+                    while (marshal.IsDisposed)
+                        Thread.Sleep(50);
+                }
+                return marshal;
+            }
+        }
+
+        private static void Start()
         {
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
-                Application.ThreadException += (s, e) => failure = e.Exception;
+                // After Application.Exit, Mono's MdiClient fails on the close of a child whose parent
+                // is gone: that is Mono's own clean-up, not the program's.
+                Application.ThreadException += (s, e) =>
+                {
+                    if (!e.Exception.StackTrace.Contains("MdiClient.ChildFormClosed"))
+                        failure = e.Exception;
+                };
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-                marshal = new Form();
-                IntPtr handle = marshal.Handle;
-                ready.Set();
-                Application.Run();
+                while (true)
+                {
+                    Form form = new Form();
+                    IntPtr handle = form.Handle;
+                    marshal = form;
+                    ready.Set();
+                    Application.Run();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -39,18 +67,18 @@ namespace CalviRo.Tests
 
         public static T Call<T>(Func<T> function)
         {
-            return (T)marshal.Invoke(function);
+            return (T)Marshal.Invoke(function);
         }
 
         public static void Do(Action action)
         {
-            marshal.Invoke(action);
+            Marshal.Invoke(action);
         }
 
         /// <summary>Runs the step later on the UI thread, so that a modal window it opens doesn't block the test.</summary>
         public static void Post(Action action)
         {
-            marshal.BeginInvoke(action);
+            Marshal.BeginInvoke(action);
         }
 
         /// <summary>Waits until the function, run on the UI thread, gives a value; fails after the timeout.</summary>
@@ -88,6 +116,23 @@ namespace CalviRo.Tests
                 box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
                 return text;
             });
+        }
+
+        /// <summary>Closes every window the test left open, answering No to questions on the way.</summary>
+        public static void CloseAll()
+        {
+            foreach (Form form in Call(() => Application.OpenForms.Cast<Form>().Where(f => f != marshal).Reverse().ToList()))
+            {
+                Post(() => { if (!form.IsDisposed) form.Close(); });
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < end && !Call(() => form.IsDisposed || !form.Visible))
+                {
+                    Form box = Call(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+                    if (box != null)
+                        Answer(Call(() => box.Controls.OfType<Button>().Any(b => b.Text == "No")) ? "No" : "OK");
+                    Thread.Sleep(100);
+                }
+            }
         }
 
         /// <summary>A field of a form or control, whatever its access.</summary>

@@ -36,11 +36,14 @@ namespace CalviRo.UI
             {
                 HostValue? chosen = getHost.Show();
                 if (chosen.HasValue)
-                {
-                    host = chosen;
-                    tbDevice.Text = chosen.Value.Name;
-                }
+                    SetHost(chosen.Value);
             }
+        }
+
+        private void SetHost(HostValue chosen)
+        {
+            host = chosen;
+            tbDevice.Text = chosen.Name;
         }
 
         private void btnUpgrade_Click(object sender, EventArgs e)
@@ -81,9 +84,11 @@ namespace CalviRo.UI
                 sessionStarted = true;
                 UserMainForm userMainForm = new UserMainForm(networkCommunication);
                 ConnectionsManager.connections[top.Hostname] = userMainForm;
-                // The user window logs out when it closes, and the login shows again.
+                // The user window logs out when it closes, and the login shows again for the same device.
                 userMainForm.ShowDialog(this);
-                new Login().Show();
+                Login login = new Login();
+                login.SetHost(host.Value);
+                login.Show();
             }
             else
             {

@@ -279,7 +279,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             }
             catch { }
 
-            Application.Exit();
+            // Application.Exit closes this window again; calling it from that close too would not end.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         #region Settings Control
