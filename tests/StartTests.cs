@@ -25,12 +25,12 @@ namespace CalviRo.Tests
             GetHost getHost = Ui.Call(() => { GetHost form = new GetHost(); ((System.Windows.Forms.Form)form).Show(); return form; });
             Ui.Do(() =>
             {
-                Ui.Get<TextBoxX>(getHost, "tbNewHostname").Text = "Chamber";
+                Ui.Get<TextBoxX>(getHost, "tbNewHostname").Text = "Climate chamber 2";
                 Ui.Get<IpAddressInput>(getHost, "NewTopIpAddress").Value = "127.0.0.1";
                 Ui.Get<IntegerInput>(getHost, "NewTopIpPort").Value = 3456;
                 Ui.Get<ButtonX>(getHost, "btnAddHost").PerformClick();
             });
-            Assert.Contains("Chamber", Ui.Call(() => Ui.Get<ListViewEx>(getHost, "lvHostsList").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToList()));
+            Assert.Contains("Climate chamber 2", Ui.Call(() => Ui.Get<ListViewEx>(getHost, "lvHostsList").Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text).ToList()));
             Assert.Contains("3456", File.ReadAllText(ConfigurationSettings.HostsDocumentPath));
 
             Ui.Post(() =>
@@ -41,15 +41,15 @@ namespace CalviRo.Tests
                 Ui.Get<ButtonX>(getHost, "btnAddHost").PerformClick();
             });
             Assert.Equal(ResourceTranslateManager.Instance.GetString("PortWarning"), Ui.Answer());
-            Assert.Equal(1, Ui.Call(() => HostsCollection.Instance.HostsList.Count(h => h.Name == "Chamber")));
+            Assert.Equal(1, Ui.Call(() => HostsCollection.Instance.HostsList.Count(h => h.Name == "Climate chamber 2")));
 
             Ui.Do(() =>
             {
-                Ui.Get<ListViewEx>(getHost, "lvHostsList").Items.Cast<System.Windows.Forms.ListViewItem>().First(i => i.Text == "Chamber").Selected = true;
+                Ui.Get<ListViewEx>(getHost, "lvHostsList").Items.Cast<System.Windows.Forms.ListViewItem>().First(i => i.Text == "Climate chamber 2").Selected = true;
                 Ui.Get<ButtonX>(getHost, "btnDelete").PerformClick();
                 getHost.Close();
             });
-            Assert.DoesNotContain("Chamber", File.ReadAllText(ConfigurationSettings.HostsDocumentPath));
+            Assert.DoesNotContain("Climate chamber 2", File.ReadAllText(ConfigurationSettings.HostsDocumentPath));
         }
     
         /// <summary>Chooses the stand-in in the hosts list of a new login window, as a user does.</summary>
