@@ -268,7 +268,7 @@ namespace CalviRo.UI
         /// </summary>
         private void LanguageUpdate()
         {
-            this.lbHostname.Text = ResourceTranslateManager.Instance.GetString("Hostname", ConfigurationSettings.CurrentCulture);
+            this.lbHostname.Text = ResourceTranslateManager.Instance.GetString("HostName", ConfigurationSettings.CurrentCulture);
             this.lbPath.Text = ResourceTranslateManager.Instance.GetString("Path", ConfigurationSettings.CurrentCulture);
             this.btnCancel.Text = ResourceTranslateManager.Instance.GetString("Cancel", ConfigurationSettings.CurrentCulture);
             this.btnAccept.Text = ResourceTranslateManager.Instance.GetString("Accept", ConfigurationSettings.CurrentCulture);

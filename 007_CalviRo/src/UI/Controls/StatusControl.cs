@@ -32,6 +32,10 @@ namespace CalviRo.UI.Controls
         public StatusControl(Communication.Network.NetworkCommunication networkCommunication)
         {
             InitializeComponent();
+            this.networkCommunication = networkCommunication;
+            // The control polls while it is shown and stops with the window that holds it.
+            Load += StatusForm_Load;
+            Load += (sender, e) => ParentForm.FormClosing += StatusForm_FormClosing;
 
             // The set-humidity row is shown only for devices with segment humidity control.
             lbSetHumidity.Visible = lbSetHumidityValue.Visible = networkCommunication.Top.IsSegmentHumidityControl;

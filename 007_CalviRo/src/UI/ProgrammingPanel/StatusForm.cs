@@ -108,7 +108,7 @@ namespace CalviRo.UI.ProgrammingPanel
                     MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("ConnectionClosed", SettingsLib.ConfigurationSettings.CurrentCulture), error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Closing the parent main form ends the whole user session, not just this
                     // window. This assumes the form is hosted as an MDI child of UserMainForm.
-                    Invoke(new MethodInvoker(((MenuUser.UserMainForm)MdiParent).Close));
+                    Invoke(new MethodInvoker(MdiParent.Close));
                 }
             }
         }

@@ -43,9 +43,28 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             }
         }
 
-        public bool PossibleLossOfData { get; set; }
+        private bool possibleLossOfData;
 
-        public bool IsConnectionTimeoutRise { get; set; }
+        /// <summary>
+        /// True when it was set, or while the open child window reports data not saved.
+        /// </summary>
+        public bool PossibleLossOfData
+        {
+            get
+            {
+                return possibleLossOfData || (MdiChildren.Length > 0 && MdiChildren[0] is CalviRo.Top.UI.App_Code.IPossibleLossData
+                    && ((CalviRo.Top.UI.App_Code.IPossibleLossData)MdiChildren[0]).WindowDataState == CalviRo.Top.UI.App_Code.DataState.Unsaved);
+            }
+            set { possibleLossOfData = value; }
+        }
+
+        /// <summary>
+        /// True once the connection to the device is lost; the closing window then skips the logout.
+        /// </summary>
+        public bool IsConnectionTimeoutRise
+        {
+            get { return !networkCommunication.Client.Connected; }
+        }
         #endregion
 
         #region Contructor

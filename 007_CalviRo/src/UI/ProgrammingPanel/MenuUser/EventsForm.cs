@@ -217,7 +217,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
                     // handler.
                     this.progressBar.BackgroundCompleted = true;
                     this.progressBar.Close();
-                    this.Invoke(new MethodInvoker((this.MdiParent as UserMainForm).Close));
+                    this.Invoke(new MethodInvoker(this.MdiParent.Close));
                     return;
                 }
                 else {

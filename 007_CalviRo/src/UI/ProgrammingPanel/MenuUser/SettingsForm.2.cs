@@ -217,11 +217,11 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
 					// reopened through the main form's button. Otherwise the main form is closed,
 					// since the device address settings were rewritten.
 					if (topConfigurationSettings.IP == null) {
-						((UserMainForm)MdiParent).btnShowSettings.RaiseClick(eEventSource.Code);
+						(MdiParent is UserMainForm ? ((UserMainForm)MdiParent).btnShowSettings : ((AdminMainForm)MdiParent).btnShowSettings).RaiseClick(eEventSource.Code);
 						return;
 					}
 					// Invoke routes the close through the form's own thread.
-					Invoke(new MethodInvoker(((UserMainForm)MdiParent).Close));
+					Invoke(new MethodInvoker(MdiParent.Close));
 				}
 				else {
 					caption = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);

@@ -143,7 +143,7 @@ namespace CalviRo.UI.Top.MenuUser
                                titleBox,
                                MessageBoxButtons.OK,
                                MessageBoxIcon.Error);
-                    Invoke(new MethodInvoker(((UserMainForm)MdiParent).Close));
+                    Invoke(new MethodInvoker(MdiParent.Close));
                 }
                 else
                 {
@@ -162,8 +162,8 @@ namespace CalviRo.UI.Top.MenuUser
                 {
                     // The parent is read before CloseAllForms runs, and the new editor is attached
                     // to that saved reference.
-                    var menu = (UserMainForm)MdiParent;
-                    Invoke(new MethodInvoker(((UserMainForm)MdiParent).CloseAllForms));
+                    var menu = MdiParent;
+                    Invoke(MdiParent is UserMainForm ? ((UserMainForm)MdiParent).CloseAllForms : new MethodInvoker(((AdminMainForm)MdiParent).CloseAllForms));
                     UserForm form = new UserForm(user, NetworkCommunication);
                     form.MdiParent = menu;
                     form.Show();
