@@ -53,7 +53,7 @@ namespace CalviRo.Tests
         }
     
         /// <summary>Chooses the stand-in in the hosts list of a new login window, as a user does.</summary>
-        private static Login ChooseDevice(Session session)
+        internal static Login ChooseDevice(Session session)
         {
             if (!HostsCollection.Instance.HostsList.Any(h => h.Port == session.Device.Port))
                 HostsCollection.Instance.AddNetworkItem(new HostValue { Id = session.Device.Port, Name = "Stand-in " + session.Device.Port, Hostname = "127.0.0.1", Port = session.Device.Port });
@@ -67,6 +67,8 @@ namespace CalviRo.Tests
                 Ui.Raise(getHost, "lvHostsList_ItemActivate", list, EventArgs.Empty);
             });
             Assert.Equal(string.Format(ResourceTranslateManager.Instance.GetString("ConnectToDevice"), "Stand-in " + session.Device.Port), Ui.Answer("Yes"));
+            // The choice reaches the login once the hosts window has closed.
+            Ui.WaitFor(() => Ui.Get<TextBoxX>(login, "tbDevice").Text != "" ? "chosen" : null);
             return login;
         }
 

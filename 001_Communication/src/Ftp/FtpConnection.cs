@@ -33,7 +33,7 @@ namespace Communication.Ftp
 			// The counter is a byte, so after 255 reports the progress value wraps back to 0.
 			byte progressCount = 1;
 			Uri ftpAdress;
-			// The listing is read once, so a folder created during this loop is not added to it;
+			// The listing is read once, and a folder created during this loop is added to it;
 			// names are compared in upper case.
 			IList<string> directoryList = GetFtpDirectoryList();
 
@@ -49,9 +49,10 @@ namespace Communication.Ftp
 						ftpAdress = new Uri(string.Format("ftp://" + hostname + "//FlashDisk//{0}//" + file.Name, dir.Name));
 						if (!directoryList.Contains(dir.Name.ToUpper()))
 						{
-							// MakeDirectory is called only when the listing lacks the folder, and
-							// it runs again for each file in that folder.
+							// MakeDirectory is called only when the listing lacks the folder, once:
+							// a second MKD of it gets 550, which stops the upload.
 							MakeDirectory(dir.Name);
+							directoryList.Add(dir.Name.ToUpper());
 						}
 						SendFile(ftpAdress, file);
 						if (OnReportProgress != null)
