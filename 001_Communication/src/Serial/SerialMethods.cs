@@ -82,8 +82,8 @@ namespace Communication.Serial
             }
 
             // Reads until just before the CRC, or until a zero terminator. For example, length 30
-            // with a 1-byte CRC reads bytes 24..29.
-            while (cnt + modbusCrcLength < frame[0])
+            // with a 1-byte CRC reads bytes 24..28.
+            while (cnt + modbusCrcLength + 1 < frame[0])
             {
                 cnt++;
                 if (frame[cnt] == 0) break;
@@ -145,7 +145,7 @@ namespace Communication.Serial
                 return device;
             }
 
-            while (cnt + modbusCrcLength < frame[0])
+            while (cnt + modbusCrcLength + 1 < frame[0])
             {
                 cnt++;
                 if (frame[cnt] == 0) break;

@@ -59,17 +59,16 @@ namespace Common.Printing {
             // Only row 0 is read. Any further rows are ignored.
             ItemMassCntrlEmp = (object[])ReportDT.Rows[0].ItemArray;
 
-            // Every header line is drawn at the same point (10, 10), so all the lines overlap on
-            // the page. Spacing them out means changing the y argument of each call.
+            // One line under the other, 20 units apart, from (10, 10).
             gr.DrawString("\t\t\t\t" + ResourceTranslateManager.Instance.GetString("ReportTxt", culture), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString("---------------------------------------------------------------------------------", printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("Device", culture) + " " + ResourceTranslateManager.Instance.GetString("ThermostatCabinet", culture), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStart", culture) + " " + ItemMassCntrlEmp[0].ToString(), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStop", culture) + " " + ItemMassCntrlEmp[1].ToString(), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DataCountReport", culture) + " " + ItemMassCntrlEmp[2].ToString(), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("MinValReport", culture) + " " + ItemMassCntrlEmp[3].ToString(), printFont, System.Drawing.Brushes.Black,10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("MaxValReport", culture) + " " + ItemMassCntrlEmp[4].ToString(), printFont, System.Drawing.Brushes.Black, 10, 10);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("AvgValReport", culture) + " " + ItemMassCntrlEmp[5].ToString(), printFont, System.Drawing.Brushes.Black, 10, 10);
+            gr.DrawString("---------------------------------------------------------------------------------", printFont, System.Drawing.Brushes.Black, 10, 30);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("Device", culture) + " " + ResourceTranslateManager.Instance.GetString("ThermostatCabinet", culture), printFont, System.Drawing.Brushes.Black, 10, 50);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStart", culture) + " " + ItemMassCntrlEmp[0].ToString(), printFont, System.Drawing.Brushes.Black, 10, 70);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStop", culture) + " " + ItemMassCntrlEmp[1].ToString(), printFont, System.Drawing.Brushes.Black, 10, 90);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DataCountReport", culture) + " " + ItemMassCntrlEmp[2].ToString(), printFont, System.Drawing.Brushes.Black, 10, 110);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("MinValReport", culture) + " " + ItemMassCntrlEmp[3].ToString(), printFont, System.Drawing.Brushes.Black,10, 130);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("MaxValReport", culture) + " " + ItemMassCntrlEmp[4].ToString(), printFont, System.Drawing.Brushes.Black, 10, 150);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("AvgValReport", culture) + " " + ItemMassCntrlEmp[5].ToString(), printFont, System.Drawing.Brushes.Black, 10, 170);
             
             
             // The brush is a shared system brush and is not disposed. Only the font created here

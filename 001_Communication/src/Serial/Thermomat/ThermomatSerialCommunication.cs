@@ -343,12 +343,10 @@ namespace Communication.Serial.Thermomat
             }
             //2. stop receiving data
             serial.DataReceived -= new SerialDataReceivedEventHandler(serial_DataReceived);
-            //3. set back to local mode
-            Send(ThermomatCommands.STOP);
-            // Send is already a no-op here because the timer is now null, so STOP is never
-            // written.
+            //3. set back to local mode (written directly: Send is a no-op once the timer is gone)
             if (serial.IsOpen)
             {
+                serial.Write(ThermomatCommands.STOP);
                 serial.BaseStream.Flush();
             }
         }
