@@ -503,7 +503,7 @@ namespace Communication.Network
                     {
                         pro[j].Id = dataReceived[i++];
                         pro[j].Number = (short) (dataReceived[i++] << 8 | dataReceived[i++]);
-                        pro[j].SegmentTemperature = (dataReceived[i++] << 8 | dataReceived[i++]) / 10.0;
+                        pro[j].SegmentTemperature = (short) (dataReceived[i++] << 8 | dataReceived[i++]) / 10.0;
                         hour = Convert.ToString(dataReceived[i++] << 8 | dataReceived[i++]).PadLeft(3, '0');
                         minute = Convert.ToString(dataReceived[i++]).PadLeft(2, '0');
                         pro[j].SegmentTime = hour + ":" + minute;

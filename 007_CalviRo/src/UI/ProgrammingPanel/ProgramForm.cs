@@ -341,8 +341,8 @@ namespace CalviRo.UI.ProgrammingPanel
         this.btnSaveProgram.Enabled = true;
         return;
       }
-      // TooManySegments is checked first and only warns. The form stays open so the user can
-      // reduce the segment count and save again.
+      // AllSpaceUsed (no free program slot on the device) is checked first and only warns. The
+      // form stays open.
       if (programResponse.Response == ProgramResponse.AllSpaceUsed)
       {
         title = ResourceTranslateManager.Instance.GetString("Warning", ConfigurationSettings.CurrentCulture);
