@@ -67,6 +67,7 @@ namespace CalviRo.Tests
                 Ui.Raise(getHost, "lvHostsList_ItemActivate", list, EventArgs.Empty);
             });
             Assert.Equal(string.Format(ResourceTranslateManager.Instance.GetString("ConnectToDevice"), "Stand-in " + session.Device.Port), Ui.Answer("Yes"));
+            Ui.WaitFor(() => Ui.Get<TextBoxX>(login, "tbDevice").Text == "Stand-in " + session.Device.Port ? "chosen" : null);
             return login;
         }
 
