@@ -89,10 +89,10 @@ namespace Data
 
         public byte AutoLogOutTimeout { get; set; }
 
-        public byte DelayAfterDefrosting { get; set; }
+        public byte? DelayAfterDefrosting { get; set; }
 
-        public byte AlarmActiveTime { get; set; }
+        public byte? AlarmActiveTime { get; set; }
 
-        public byte DelayAfterPowerRestart { get; set; }
+        public byte? DelayAfterPowerRestart { get; set; }
     }
 }

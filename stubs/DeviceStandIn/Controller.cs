@@ -40,6 +40,15 @@ namespace DeviceStandIn
         /// </summary>
         public int Port { get; private set; }
 
+        /// <summary>
+        /// The device type that Login sends (after Start): CLW, or SLN for the timed defrosting.
+        /// </summary>
+        public string DeviceType
+        {
+            get { return device.DeviceType; }
+            set { device.DeviceType = value; }
+        }
+
         public int TelnetPort { get { return telnet.Port; } }
 
         /// <summary>

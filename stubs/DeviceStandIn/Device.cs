@@ -138,14 +138,16 @@ namespace DeviceStandIn
             }
             settings = new[]
             {
-                "", "en", "Celsius", "127.0.0.1", "255.0.0.0", "127.0.0.1", "127.0.0.1", port.ToString(),
+                "", "English", "Celsius", "127.0.0.1", "255.0.0.0", "127.0.0.1", "127.0.0.1", port.ToString(),
                 "None", "0", "9600", "00:01:00", "1", "", "",
                 "0", "-15", "75", "0", "0", "0", "0", "0", "0", "0", "0",
-                "False", "0", "6", "20", "", "", "False", "False", "20", "20",
+                "False", "3", "6", "20", "600100200", "", "False", "False", "20", "20",
                 "0", "0", "0", "False", "", "25", "", "", "", "", "", "False",
                 "Chamber", "60", "True", "False", "10", "5", "10", "5"
             };
         }
+
+        public string DeviceType { get; set; } = "CLW";
 
         public double Temperature { get; private set; } = AmbientTemperature;
 
@@ -333,7 +335,7 @@ namespace DeviceStandIn
         /// </summary>
         private string DeviceFields()
         {
-            return string.Join(";", "CLW", -10, 70, true, 0, true, true, FanControl, true, false, false, settings[2],
+            return string.Join(";", DeviceType, -10, 70, true, 0, true, true, FanControl, true, false, true, settings[2],
                 false, false, false, 0, 0, 20, run != null ? run.Program.Name : "", 10, 60, settings[35], 20, 90,
                 false, 0, settings[15], settings[16], settings[17], 1, SerialNumber, 0, 0);
         }
@@ -386,8 +388,14 @@ namespace DeviceStandIn
             if (DateTime.TryParseExact(f[0], DateFormat, Invariant, DateTimeStyles.None, out date))
                 clockOffset = date - DateTime.Now;
             // SetSettings field, GetSettings field, count: its own order, with no protection class.
-            int[,] map = { { 1, 1, 1 }, { 2, 3, 5 }, { 7, 8, 5 }, { 12, 13, 2 }, { 14, 16, 2 }, { 16, 18, 8 }, { 24, 26, 1 },
-                { 26, 28, 2 }, { 32, 2, 1 }, { 33, 35, 1 }, { 34, 36, 3 }, { 37, 39, 9 }, { 46, 48, 8 } };
+            int[,] map = { { 2, 3, 5 }, { 7, 8, 5 }, { 12, 13, 2 }, { 14, 16, 2 }, { 16, 18, 8 }, { 24, 26, 1 },
+                { 26, 28, 2 }, { 28, 30, 4 }, { 32, 2, 1 }, { 33, 35, 1 }, { 34, 36, 3 }, { 37, 39, 9 }, { 46, 48, 8 } };
+            // The language comes as a culture name and goes back as its English name.
+            if (f[1] != "")
+                settings[1] = CultureInfo.GetCultureInfo(f[1]).EnglishName;
+            // Automatic defrosting is the timed mode (DefrostingType 3), else none (0).
+            if (f[25] != "")
+                settings[27] = f[25] == "True" ? "3" : "0";
             for (int m = 0; m < map.GetLength(0); m++)
             {
                 for (int k = 0; k < map[m, 2]; k++)
@@ -399,8 +407,6 @@ namespace DeviceStandIn
                         settings[map[m, 1] + k] = value;
                 }
             }
-            // The SMS block is sent empty when SMS alarming is off.
-            Array.Copy(f, 28, settings, 30, 4);
             AddEvent(userEvents, "SettingsSaved", "User", "Settings", "Settings saved by " + CurrentUser.Name, 0);
             return "SettingsSaved";
         }
@@ -480,11 +486,19 @@ namespace DeviceStandIn
             var user = users.FirstOrDefault(u => u.Id.ToString() == id);
             if (user == null)
                 return "UserNotFound";
-            if (user.Id == active.UserId)
+            // The logged-in user and the user of the running program stay; so does the last administrator.
+            if (user.Id == active.UserId || run != null && run.User == user.Name)
                 return "LoggedOn";
+            if (IsAdmin(user) && users.Count(IsAdmin) == 1)
+                return "OnlyOneAdminAccountLeft";
             users.Remove(user);
             programs.RemoveAll(p => p.OwnerId == user.Id && (run == null || run.Program != p));
             return "UserDeleted";
+        }
+
+        private static bool IsAdmin(User user)
+        {
+            return user.Role == "1" || user.Role == "Admin";
         }
 
         private static byte[] Text(string reply)

@@ -1227,6 +1227,8 @@ namespace Communication.Network
                     return UsersResponse.DeleteUserOK;
                 if (response == UsersResponse.LoggedOn.ToString())
                     return UsersResponse.CantDeleteUserOfRunningProgram;
+                if (response == UsersResponse.OnlyOneAdminAccountLeft.ToString())
+                    return UsersResponse.OnlyOneAdminAccountLeft;
                 return UsersResponse.DeleteUserError;
             }
             catch (Exception ex)

@@ -24,9 +24,12 @@ namespace CalviRo.UI.MenuAdmin.Settings
         /// <summary>
         /// Writes into the given settings object. Each byte cast keeps its value because the editor
         /// ranges fit in 0 to 255: frequency 0 to 240 min, time 60 to 180 s, delay 0 to 10 min.
+        /// The control stands for the timed mode (DefrostingType.InHrsPeriod), which SetSettings
+        /// sends as automatic defrosting.
         /// </summary>
         public void GetData(TopConfigurationSettings topSettings)
         {
+            topSettings.IsAutomaticDefrosting = true;
             topSettings.DefrostingFrequency = (byte)nrDefrostingFrequency.Value;
             topSettings.TimeOfDefrosting = (byte)nrTimeOfDefrosting.Value;
             topSettings.DelayAfterDefrosting = (byte)nrDelayAfterDefrosting.Value;

@@ -184,8 +184,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
 				// These fields are sent on every save, whether or not they changed.
 				topConfigurationSettings.ExternalStorageDevice = chbExternalStorageDevice.Checked;
 				// Defrosting and compensation data are included only when their controls are
-				// visible.
-				if (defrostingControl1.Visible) {
+				// visible. The defrosting control is shown for the timed mode; its Visible is false
+				// whenever another tab than its own is selected.
+				if (oldTopSettings.DefrostingType == DefrostingType.InHrsPeriod && NetworkCommunication.Top.DeviceType == DeviceType.SLN) {
 					defrostingControl1.GetData(topConfigurationSettings);
 				}
 				topConfigurationSettings.IsAutoLogOutEnabled = chbAutoLogoutEnabled.Checked;
