@@ -225,6 +225,15 @@ namespace DevComponents.DotNetBar.Controls
 
         public bool TextVisible { get; set; }
 
+        /// <summary>
+        /// Like the other editors here, a value outside Minimum..Maximum is clamped, not refused.
+        /// </summary>
+        public new int Value
+        {
+            get { return base.Value; }
+            set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+        }
+
         public eProgressItemType ProgressType
         {
             get { return progressType; }
