@@ -118,6 +118,17 @@ namespace CalviRo.Tests
             });
         }
 
+        /// <summary>Waits for a file dialog, types the path as its file name and presses Save (or Open).</summary>
+        public static void ChooseFile(string path)
+        {
+            Form dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible));
+            Do(() =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            });
+        }
+
         /// <summary>Closes every window the test left open, answering No to questions on the way.</summary>
         public static void CloseAll()
         {

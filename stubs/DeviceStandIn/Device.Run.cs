@@ -112,8 +112,9 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Per segment of the running program, or else of the last one: its number, recorder
-        /// points, then minimum, maximum and average temperature and humidity ("" without points).
+        /// Per segment of the running program, or else of the last one: its number (from 0),
+        /// recorder points, then minimum, maximum and average temperature and humidity (""
+        /// without points).
         /// </summary>
         private string Statistics()
         {
@@ -124,7 +125,7 @@ namespace DeviceStandIn
             for (int k = 1; k <= of.Program.Segments.Count; k++)
             {
                 var points = Recorder.Where(p => p.RunId == of.Id && p.Segment == k).ToList();
-                var fields = new List<string> { k.ToString(), points.Count.ToString() };
+                var fields = new List<string> { (k - 1).ToString(), points.Count.ToString() };
                 foreach (Func<RecorderPoint, double> value in new Func<RecorderPoint, double>[] { p => p.Temperature, p => p.Humidity })
                 {
                     fields.AddRange(points.Count == 0 ? new[] { "", "", "" }

@@ -100,6 +100,9 @@ namespace Communication.Network
 
                     Top.TemperatureMin = Convert.ToInt16(response[4]);
                     Top.TemperatureMax = Convert.ToInt16(response[5]);
+                    // A TOP+ device always measures its chamber temperature; the files written
+                    // from its recorder hold the temperature only with this flag set.
+                    Top.IsTemperatureSensor = true;
                     Top.IsOpenDoorSensor = Convert.ToBoolean(response[6]);
                     Top.AdditionalSensor = (SettingsLib.Enum.AdditionalSensor)Enum.Parse(typeof(SettingsLib.Enum.AdditionalSensor), response[7]);
                     Top.IsAdditionalTemperatureSensor = Top.AdditionalSensor != 0;
@@ -148,6 +151,9 @@ namespace Communication.Network
 
                     TemperatureConverter.DeviceConfiguration = Top;
                     TopSettings = GetSettings();
+                    // The device's name is kept in its settings; the recorder files and reports
+                    // read it from the device.
+                    Top.DeviceName = TopSettings.DeviceName;
                     if (Top.UserRole ==
                         UserRole.Admin)
                     {

@@ -115,10 +115,12 @@ namespace CalviRo.Top.UI.MenuUser
             saveFileDialogReport.Filter = "*.pdf|*.pdf";
             if (saveFileDialogReport.ShowDialog() == DialogResult.OK)
             {
-                // The font is built with the Cp1250 (Central European) encoding so that translated
-                // labels with Polish diacritics render in the PDF. Only cells wrapped in a Phrase
-                // with this font get it; plain string cells use the iTextSharp default font.
-                iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont("c:\\windows\\fonts\\tahoma.ttf", "Cp1250", false), 12);
+                // The font is built with the Cp1250 (Central European) encoding so that texts with
+                // Polish diacritics render in the PDF: Tahoma where Windows has it, else DejaVu Sans.
+                // Only cells wrapped in a Phrase with this font get it; plain string cells use the
+                // iTextSharp default font, which lacks those letters.
+                string fontFile = File.Exists("c:\\windows\\fonts\\tahoma.ttf") ? "c:\\windows\\fonts\\tahoma.ttf" : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+                iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont(fontFile, "Cp1250", false), 12);
                 string rozszerzoneNazwy = saveFileDialogReport.FileName;
 
 		        //Setting to PDF document
@@ -143,9 +145,9 @@ namespace CalviRo.Top.UI.MenuUser
                 table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("SerialKey", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
                 table.AddCell(programReportData.TopDeviceProcessInfo.SerialNumber);
                 table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("ProgramName", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
-                table.AddCell(programReportData.Program.ProgramName);
+                table.AddCell(new Phrase(programReportData.Program.ProgramName, fontNormal));
                 table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("Username", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
-                table.AddCell(programReportData.Program.UserName);
+                table.AddCell(new Phrase(programReportData.Program.UserName, fontNormal));
                 table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("StartTime", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
                 table.AddCell(programReportData.TopDeviceProcessInfo.ProgramStartTime.ToString());
                 table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("StopTime", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
@@ -241,9 +243,16 @@ namespace CalviRo.Top.UI.MenuUser
 		        document.Close();
 		
 
-		        // This opens the finished file in whatever viewer Windows associates with .pdf. It
-		        // must run after document.Close, which writes the file's closing data.
-		        Process.Start(rozszerzoneNazwy);
+		        // This opens the finished file in whatever viewer the system associates with .pdf. It
+		        // must run after document.Close, which writes the file's closing data. Where no
+		        // viewer is associated, the file is left as written.
+		        try
+		        {
+		            Process.Start(rozszerzoneNazwy);
+		        }
+		        catch (System.ComponentModel.Win32Exception)
+		        {
+		        }
             }
         }
 

@@ -165,7 +165,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
                     this.progressBar.Progress.Text = resourceIni + "...";
                     this.progressBar.Progress.Update();    }));
 
-                int eventsCount = this.NetworkCommunication.GetUserEventsState();
+                int eventsCount = this.NetworkCommunication.GetEventsState(null);
                 if (this.progressBar.InvokeRequired == true) {
                     this.progressBar.Invoke(new EventHandler((s, ex) => {
                         // Maximum is set only once the device has reported how many events it
