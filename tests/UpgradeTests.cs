@@ -61,7 +61,8 @@ namespace CalviRo.Tests
 
             public void Dispose()
             {
-                process.Kill();
+                if (!process.HasExited)
+                    process.Kill();
                 process.WaitForExit();
                 Directory.Delete(Root, true);
             }
