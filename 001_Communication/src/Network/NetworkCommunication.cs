@@ -1449,6 +1449,7 @@ namespace Communication.Network
                     settings.DelayAfterDefrosting = Convert.ToByte(response[i++]);
                     settings.AlarmActiveTime = Convert.ToByte(response[i++]);
                     settings.DelayAfterPowerRestart = Convert.ToByte(response[i++]);
+                    Top.DeviceName = settings.DeviceName;
                     return settings;
                 }
                 return null;

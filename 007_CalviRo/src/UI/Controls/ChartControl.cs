@@ -753,7 +753,8 @@ namespace CalviRo.UI.Controls
         void ChartSettings(object sender, EventArgs args)
         {
             ChartSettings chartSettings = new CalviRo.UI.Controls.ChartSettings(graphPane);
-            chartSettings.ShowDialog();
+            if (chartSettings.ShowDialog() == DialogResult.OK)
+                AcceptChanges();
         }
 
         void Approximation(object sender, EventArgs args)

@@ -83,8 +83,17 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         {
             using (OpenFileDialog dialog = new OpenFileDialog { Filter = "*_Events.dat|*_Events.dat" })
             {
-                if (dialog.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                try
+                {
                     chartControl.LoadEventsFromFile(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBoxEx.Show(ex.Message, ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture),
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
