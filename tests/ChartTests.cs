@@ -100,10 +100,10 @@ namespace CalviRo.Tests
                 Assert.Single(labels, l => l.EndsWith("Warm: segment 1, cycle 1"));
                 Assert.Single(Ui.Call(() => Graph(chart).GraphPane.GraphObjList.OfType<ArrowObj>().ToList()));
 
-                Ui.Post(() => Ui.Get<ButtonItem>(userForm, "btnShowStatus").RaiseClick(eEventSource.Code));
+                Ui.Post(() => Ui.Get<ButtonItem>(userForm, "btnStatus").RaiseClick(eEventSource.Code));
                 Assert.Equal(Text("DataStopRecordedQuestion"), Ui.Answer("No"));
                 Assert.Same(chart, Ui.Call(() => userForm.MdiChildren.Single()));
-                Ui.Post(() => Ui.Get<ButtonItem>(userForm, "btnShowStatus").RaiseClick(eEventSource.Code));
+                Ui.Post(() => Ui.Get<ButtonItem>(userForm, "btnStatus").RaiseClick(eEventSource.Code));
                 Ui.Answer("Yes");
                 Ui.WaitFor(() => userForm.MdiChildren.SingleOrDefault() as StatusForm);
                 Assert.True(Ui.Call(() => chart.IsDisposed));
@@ -189,7 +189,8 @@ namespace CalviRo.Tests
                     Ui.Get<IntegerInput>(form, "tbApproximation").Value = count + 1;
                     Ui.Get<ButtonX>(form, "btnApproximationStart").PerformClick();
                 });
-                Assert.Equal(string.Format(Text("ApproximationError"), count), Ui.Answer());
+                string refusal = Ui.Answer();
+                Assert.Equal(string.Format(Text("ApproximationError"), count), refusal);
 
                 Ui.Do(() =>
                 {
