@@ -53,7 +53,7 @@ namespace CalviRo.Tests
         }
     
         /// <summary>Chooses the stand-in in the hosts list of a new login window, as a user does.</summary>
-        private static Login ChooseDevice(Session session)
+        internal static Login ChooseDevice(Session session)
         {
             if (!HostsCollection.Instance.HostsList.Any(h => h.Port == session.Device.Port))
                 HostsCollection.Instance.AddNetworkItem(new HostValue { Id = session.Device.Port, Name = "Stand-in " + session.Device.Port, Hostname = "127.0.0.1", Port = session.Device.Port });
