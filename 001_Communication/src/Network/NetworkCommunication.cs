@@ -151,9 +151,6 @@ namespace Communication.Network
 
                     TemperatureConverter.DeviceConfiguration = Top;
                     TopSettings = GetSettings();
-                    // The device's name is kept in its settings; the recorder files and reports
-                    // read it from the device.
-                    Top.DeviceName = TopSettings.DeviceName;
                     if (Top.UserRole ==
                         UserRole.Admin)
                     {
@@ -1457,6 +1454,8 @@ namespace Communication.Network
                     settings.DelayAfterDefrosting = Convert.ToByte(response[i++]);
                     settings.AlarmActiveTime = Convert.ToByte(response[i++]);
                     settings.DelayAfterPowerRestart = Convert.ToByte(response[i++]);
+                    // The device's name is kept in its settings; the chart, recorder files and
+                    // reports read it from the device.
                     Top.DeviceName = settings.DeviceName;
                     return settings;
                 }
