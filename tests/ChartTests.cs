@@ -66,20 +66,6 @@ namespace CalviRo.Tests
             Ui.Post(() => PressMenuItem(chart, text));
         }
 
-        /// <summary>Types the path into Mono's file dialog, picks the file type if given, and presses Open or Save.</summary>
-        private static void ChooseFile(string path, int fileType = -1)
-        {
-            Form form = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible));
-            Ui.Post(() =>
-            {
-                CommonDialog dialog = Ui.Get<CommonDialog>(form, "owner");
-                if (fileType >= 0)
-                    Ui.Get<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = fileType;
-                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
-        }
-
         [Fact]
         public void LiveChartAddsEachIntervalsPointAndTheEventLabelOnceAndAsksBeforeLeaving()
         {
@@ -240,7 +226,7 @@ namespace CalviRo.Tests
                     new BinaryFormatter().Serialize(stream, new BindingList<Point> { new Point(1, 2) });
 
                 Ui.Post(() => Ui.Get<ButtonX>(chart, "btnLoadEvents").PerformClick());
-                ChooseFile(file);
+                Ui.ChooseFile(file);
                 Ui.WaitFor(() => Graph(chart).GraphPane.GraphObjList.OfType<TextObj>().Any(t => t.Text.EndsWith("Door closed")) ? "loaded" : null);
                 List<TextObj> labels = Ui.Call(() => Graph(chart).GraphPane.GraphObjList.OfType<TextObj>().ToList());
                 Assert.Equal(date.ToString() + Environment.NewLine + "Door opened", Ui.Call(() => labels.Single(t => t.Text.EndsWith("Door opened")).Text));
@@ -248,7 +234,7 @@ namespace CalviRo.Tests
 
                 int objects = Ui.Call(() => Graph(chart).GraphPane.GraphObjList.Count);
                 Ui.Post(() => Ui.Get<ButtonX>(chart, "btnLoadEvents").PerformClick());
-                ChooseFile(other);
+                Ui.ChooseFile(other);
                 Assert.StartsWith("Type not allowed", Ui.Answer());
                 Assert.Equal(objects, Ui.Call(() => Graph(chart).GraphPane.GraphObjList.Count));
             }
@@ -264,7 +250,7 @@ namespace CalviRo.Tests
                 Chart chart = OpenChart(session, 1);
                 Ui.Post(() => Ui.Get<ButtonX>(chart, "btnSaveAs").PerformClick());
                 // The second file type of the chart's save dialog is PNG.
-                ChooseFile(file, 1);
+                Ui.ChooseFile(file, 1);
                 Ui.WaitFor(() => File.Exists(file) && new FileInfo(file).Length > 0 ? "saved" : null);
                 using (Image image = Image.FromFile(file))
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);

@@ -118,14 +118,26 @@ namespace CalviRo.Tests
             });
         }
 
-        /// <summary>Waits for a file dialog, types the path as its file name and presses Save (or Open).</summary>
-        public static void ChooseFile(string path)
+        /// <summary>
+        /// Picks the path in Mono's file or folder dialog (and the file type, when given) and presses
+        /// its OK, Open or Save button.
+        /// </summary>
+        public static void ChooseFile(string path, int fileType = -1)
         {
-            Form dialog = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible));
-            Do(() =>
+            Form form = WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible));
+            Post(() =>
             {
-                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                CommonDialog dialog = Get<CommonDialog>(form, "owner");
+                FolderBrowserDialog folders = dialog as FolderBrowserDialog;
+                if (folders != null)
+                    folders.SelectedPath = path;
+                else
+                {
+                    if (fileType >= 0)
+                        Get<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = fileType;
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                }
+                Get<Button>(dialog, folders != null ? "okButton" : "openSaveButton").PerformClick();
             });
         }
 

@@ -103,22 +103,6 @@ namespace CalviRo.Tests
             return zip;
         }
 
-        /// <summary>Picks the path in Mono's open-file or folder dialog and presses its OK button.</summary>
-        private static void Choose(string path)
-        {
-            Form form = Ui.WaitFor(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible));
-            Ui.Do(() =>
-            {
-                CommonDialog dialog = Ui.Get<CommonDialog>(form, "owner");
-                FolderBrowserDialog folders = dialog as FolderBrowserDialog;
-                if (folders != null)
-                    folders.SelectedPath = path;
-                else
-                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Ui.Get<Button>(dialog, folders != null ? "okButton" : "openSaveButton").PerformClick();
-            });
-        }
-
         [Fact]
         public void AdminUpgradesFromAFolderWithAHexFile()
         {
@@ -129,7 +113,7 @@ namespace CalviRo.Tests
                 AdminMainForm admin = session.OpenAdminMainForm();
                 Ui.Post(() => Ui.Get<ButtonItem>(admin, "btnFtpFileUpload").RaiseClick(eEventSource.Code));
                 Assert.Equal(Text("SoftwareUpgradeQuestion"), Ui.Answer("Yes"));
-                Choose(folder);
+                Ui.ChooseFile(folder);
                 Ui.WaitForForm<ProgressWindow>();
 
                 // The device flashes the firmware for 80 s after the upload, then 20 s and 5 s more.
@@ -155,7 +139,7 @@ namespace CalviRo.Tests
             UpgradeWindows upgrade = Ui.WaitForForm<UpgradeWindows>();
             Assert.Equal("127.0.0.1", Ui.Call(() => Ui.Get<IpAddressInput>(upgrade, "TopIpAddress").Value));
             Ui.Post(() => Ui.Get<ButtonX>(upgrade, "btnSelectUpgradePath").PerformClick());
-            Choose(zip);
+            Ui.ChooseFile(zip);
             Ui.WaitFor(() => Ui.Get<ButtonX>(upgrade, "btnAccept").Enabled ? "chosen" : null);
             Ui.Do(() => Ui.Get<ButtonX>(upgrade, "btnAccept").PerformClick());
             return upgrade;
