@@ -42,7 +42,7 @@ namespace Common.SavingData
                     }
                     if (device.IsHumiditySensor)
                     {
-                        // With an STH85 sensor only the additional channels are written and the
+                        // With RS485 sensors only the additional channels are written and the
                         // main Humidity value is left out, matching the header columns.
                         if (device.HumiditySensor.Has(HumiditySensor.RS485))
                         {

@@ -107,7 +107,7 @@ namespace CalviRo.UI.ProgrammingPanel
                     String error = ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("ConnectionClosed", SettingsLib.ConfigurationSettings.CurrentCulture), error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Closing the parent main form ends the whole user session, not just this
-                    // window. This assumes the form is hosted as an MDI child of UserMainForm.
+                    // window, in either main window.
                     Invoke(new MethodInvoker(MdiParent.Close));
                 }
             }
