@@ -39,6 +39,8 @@ namespace CalviRo.Tests
 
         private static void Start()
         {
+            // The windows' hosts list goes to a file of the test run, not the machine's.
+            SettingsLib.ConfigurationSettings.HostsDocumentPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString(), "Hosts.xml");
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
