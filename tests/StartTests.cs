@@ -55,9 +55,9 @@ namespace CalviRo.Tests
         /// <summary>Chooses the stand-in in the hosts list of a new login window, as a user does.</summary>
         internal static Login ChooseDevice(Session session)
         {
+            Login login = Ui.Call(() => { Login form = new Login(); form.Show(); return form; });
             if (!HostsCollection.Instance.HostsList.Any(h => h.Port == session.Device.Port))
                 HostsCollection.Instance.AddNetworkItem(new HostValue { Id = session.Device.Port, Name = "Stand-in " + session.Device.Port, Hostname = "127.0.0.1", Port = session.Device.Port });
-            Login login = Ui.Call(() => { Login form = new Login(); form.Show(); return form; });
             Ui.Post(() => Ui.Get<ButtonX>(login, "btnDevices").PerformClick());
             GetHost getHost = Ui.WaitForForm<GetHost>();
             Ui.Post(() =>

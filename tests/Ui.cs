@@ -19,6 +19,12 @@ namespace CalviRo.Tests
         private static Form marshal;
         private static Exception failure;
 
+        static Ui()
+        {
+            // The windows' hosts list goes to a file of the test run, not the machine's.
+            SettingsLib.ConfigurationSettings.HostsDocumentPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString(), "Hosts.xml");
+        }
+
         /// <summary>The form of the UI thread, made on first use.</summary>
         private static Form Marshal
         {
@@ -39,8 +45,6 @@ namespace CalviRo.Tests
 
         private static void Start()
         {
-            // The windows' hosts list goes to a file of the test run, not the machine's.
-            SettingsLib.ConfigurationSettings.HostsDocumentPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString(), "Hosts.xml");
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
