@@ -17,6 +17,7 @@ using DevComponents.Editors;
 using SettingsLib.Enum;
 using TranslateManager;
 using Xunit;
+using static CalviRo.Tests.RecorderTests;
 using ZedGraph;
 using Chart = CalviRo.UI.ProgrammingPanel.MenuUser.Chart;
 
@@ -24,11 +25,6 @@ namespace CalviRo.Tests
 {
     public class ChartTests
     {
-        private static string Text(string name)
-        {
-            return ResourceTranslateManager.Instance.GetString(name);
-        }
-
         /// <summary>
         /// Starts a program on the device, opens the chart from the side bar and waits until the
         /// temperature curve holds the given number of points.

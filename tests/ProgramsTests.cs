@@ -18,16 +18,12 @@ using Microsoft.VisualBasic.PowerPacks;
 using SettingsLib;
 using TranslateManager;
 using Xunit;
+using static CalviRo.Tests.RecorderTests;
 
 namespace CalviRo.Tests
 {
     public class ProgramsTests
     {
-        private static string Text(string name)
-        {
-            return ResourceTranslateManager.Instance.GetString(name);
-        }
-
         private static void Click(UserMainForm main, string button)
         {
             Ui.Post(() => Ui.Get<ButtonItem>(main, button).RaiseClick(eEventSource.Mouse));

@@ -11,17 +11,12 @@ using DevComponents.Editors.DateTimeAdv;
 using SettingsLib;
 using TranslateManager;
 using Xunit;
+using static CalviRo.Tests.RecorderTests;
 
 namespace CalviRo.Tests
 {
     public class SettingsFormTests
     {
-        private static SettingsForm OpenSettings(Form main)
-        {
-            Ui.Do(() => Ui.Get<ButtonItem>(main, "btnShowSettings").RaiseClick(eEventSource.Code));
-            return Ui.WaitForForm<SettingsForm>();
-        }
-
         private static void SelectTab(SettingsForm form, string tab)
         {
             Ui.Get<SuperTabControl>(form, "stcSecurity").SelectedTab = Ui.Get<SuperTabItem>(form, tab);
@@ -41,7 +36,7 @@ namespace CalviRo.Tests
         {
             using (var session = new Session())
             {
-                SettingsForm form = OpenSettings(session.OpenUserMainForm("service"));
+                SettingsForm form = Open<SettingsForm>(session.OpenUserMainForm("service"), "btnShowSettings");
                 Assert.Equal("Chamber", Ui.Call(() => Ui.Get<TextBoxX>(form, "tbDeviceName").Text));
                 Assert.Equal("English", Ui.Call(() => Ui.Get<ComboBoxEx>(form, "cbLanguages").Text));
                 Assert.Equal("127.0.0.1", Ui.Call(() => Ui.Get<IpAddressInput>(form, "ipAddress").Value));
@@ -61,7 +56,7 @@ namespace CalviRo.Tests
             {
                 UserMainForm main = session.OpenUserMainForm("service");
                 Ui.Do(() => session.NetworkCommunication.SetSettings(new TopConfigurationSettings { CurrentDateTime = DateTime.Now.AddDays(-3) }));
-                SettingsForm form = OpenSettings(main);
+                SettingsForm form = Open<SettingsForm>(main, "btnShowSettings");
                 Assert.Equal(DateTime.Today.AddDays(-3), Ui.Call(() => Ui.Get<DateTimeInput>(form, "dtDate").Value.Date));
 
                 Ui.Do(() => Ui.Get<ButtonX>(form, "btnGetComputerTime").PerformClick());
@@ -79,7 +74,7 @@ namespace CalviRo.Tests
             using (var session = new Session())
             {
                 session.Device.DeviceType = "SLN";
-                SettingsForm form = OpenSettings(session.OpenUserMainForm("service"));
+                SettingsForm form = Open<SettingsForm>(session.OpenUserMainForm("service"), "btnShowSettings");
                 Ui.Do(() =>
                 {
                     // Defrosting first: the tabs visited afterwards hide its tab before the save.
@@ -126,7 +121,7 @@ namespace CalviRo.Tests
         {
             using (var session = new Session())
             {
-                SettingsForm form = OpenSettings(session.OpenUserMainForm("service"));
+                SettingsForm form = Open<SettingsForm>(session.OpenUserMainForm("service"), "btnShowSettings");
                 Ui.Do(() =>
                 {
                     Ui.Get<TextBoxX>(form, "tbDeviceName").Text = "Renamed";
@@ -146,7 +141,7 @@ namespace CalviRo.Tests
             using (var session = new Session())
             {
                 UserMainForm main = session.OpenUserMainForm("service");
-                SettingsForm form = OpenSettings(main);
+                SettingsForm form = Open<SettingsForm>(main, "btnShowSettings");
                 Ui.Do(() => Ui.Get<IpAddressInput>(form, "gatewayAddress").Value = "127.0.0.2");
                 Ui.Post(() => Ui.Get<ButtonX>(form, "btnSaveSettings").PerformClick());
                 Ui.Answer("Yes");

@@ -12,6 +12,7 @@ using DevComponents.Editors;
 using Ionic.Zip;
 using TranslateManager;
 using Xunit;
+using static CalviRo.Tests.RecorderTests;
 
 namespace CalviRo.Tests
 {
@@ -69,11 +70,6 @@ namespace CalviRo.Tests
         }
 
         private static readonly string[] UpgradeCommands = { "cd FlashDisk", "cd Upgrade", "SoftwareUpgrade", "exit" };
-
-        private static string Text(string name)
-        {
-            return ResourceTranslateManager.Instance.GetString(name);
-        }
 
         /// <summary>A new folder with a firmware file (bytes 1 2 3 4 at 0x0100), a text file and a folder of two files.</summary>
         private static string UpgradeFolder()
