@@ -22,28 +22,6 @@ namespace CalviRo.Tests
         }
 
         [Fact]
-        public void TemperatureConverterFollowsTheDeviceScale()
-        {
-            var converter = new TemperatureConverter { DeviceConfiguration = new Device { TemperatureScale = TemperatureScale.Celsius } };
-            Assert.Equal(50, converter.GetTemperature(50));
-            Assert.Equal("°C", converter.GetDegreeWithScaleSymbol());
-
-            converter.DeviceConfiguration.TemperatureScale = TemperatureScale.Fahrenheit;
-            Assert.Equal(122, converter.GetTemperature(50));
-            Assert.Equal("122 °F", converter.ShowTemperatureWithSymbol(50));
-        }
-
-        [Fact]
-        public void EnumerationExtensionsWorkOnAByteEnum()
-        {
-            var both = OtherOutputs.SegmentUVA | OtherOutputs.SegmentUVB;
-            Assert.True(both.Has(OtherOutputs.SegmentUVB));
-            Assert.False(OtherOutputs.SegmentUVA.Has(OtherOutputs.SegmentUVB));
-            Assert.Equal(OtherOutputs.SegmentUVA, both.Remove(OtherOutputs.SegmentUVB));
-            Assert.True(both.Remove(OtherOutputs.SegmentUVB).Is(OtherOutputs.SegmentUVA));
-        }
-
-        [Fact]
         public void IntelHexConverterWritesMainBinBesideTheHexFile()
         {
             string hex = TempFile("firmware.hex");

@@ -19,36 +19,28 @@ namespace CalviRo.Tests
     public class CommunicationTests
     {
         [Fact]
-        public void SerialFrameWithCrc8PassesItsCheckAndFailsWithAByteChanged()
+        public void FramesWithTheirCrcPassTheCheckAndFailWithAByteChanged()
         {
-            byte[] frame = SerialMethods.CreateRecorderDataRequestFrame(300, SerialCommand.RecorderData);
-            Assert.Equal(0, CrcManager.ComputeChecksum(frame, frame.Length, false));
+            // The standard CRC-16/MODBUS check value, which the Modbus devices compute.
+            Assert.Equal(0x4B37, ModbusCrc.ComputeChecksum(Encoding.ASCII.GetBytes("123456789"), 9));
 
-            frame[3] ^= 0x01;
-            Assert.NotEqual(0, CrcManager.ComputeChecksum(frame, frame.Length, false));
-        }
+            byte[] serial = SerialMethods.CreateRecorderDataRequestFrame(300, SerialCommand.RecorderData);
+            Assert.Equal(0, CrcManager.ComputeChecksum(serial, serial.Length, false));
+            serial[3] ^= 0x01;
+            Assert.NotEqual(0, CrcManager.ComputeChecksum(serial, serial.Length, false));
 
-        [Fact]
-        public void SerialFrameWithModbusCrcPassesItsCheckAndFailsWithAByteChanged()
-        {
-            var frame = new List<byte> { 8, 3, 1, 0x12, 0x34 };
-            int crc = ModbusCrc.ComputeChecksum(frame.ToArray(), frame.Count);
-            frame.Add((byte)crc);
-            frame.Add((byte)(crc >> 8));
-            Assert.Equal(0, CrcManager.ComputeChecksum(new Queue<byte>(frame), true));
+            var modbus = new List<byte> { 8, 3, 1, 0x12, 0x34 };
+            int crc = ModbusCrc.ComputeChecksum(modbus.ToArray(), modbus.Count);
+            modbus.Add((byte)crc);
+            modbus.Add((byte)(crc >> 8));
+            Assert.Equal(0, CrcManager.ComputeChecksum(new Queue<byte>(modbus), true));
+            modbus[4] ^= 0x01;
+            Assert.NotEqual(0, CrcManager.ComputeChecksum(new Queue<byte>(modbus), true));
 
-            frame[4] ^= 0x01;
-            Assert.NotEqual(0, CrcManager.ComputeChecksum(new Queue<byte>(frame), true));
-        }
-
-        [Fact]
-        public void ProgramFrameWithCrc16PassesItsCheckAndFailsWithAByteChanged()
-        {
             var program = new Program { Id = 7, ProgramName = "Test", Segments = 1, StartDelay = "01:30", ProgramType = ProgramType.SimpleWithTimePriority };
             program[0] = new Segment { SegmentTemperature = 25.5, SegmentTime = "002:15" };
             byte[] frame = new NetworkCommunication().CreateProgramFrame(program);
             Assert.Equal(0, new Crc16().ComputeChecksum(frame, (ushort)frame.Length));
-
             frame[20] ^= 0x01;
             Assert.NotEqual(0, new Crc16().ComputeChecksum(frame, (ushort)frame.Length));
         }

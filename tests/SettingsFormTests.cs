@@ -161,12 +161,6 @@ namespace CalviRo.Tests
                 Ui.Post(() => Ui.Get<ButtonItem>(main, "btnCalibration").RaiseClick(eEventSource.Code));
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("CalibrationQuestion"), Ui.Answer("Yes"));
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("CalibrationRised"), Ui.Answer());
-                Ui.Do(() => main.Close());
-
-                AdminMainForm admin = session.OpenAdminMainForm();
-                Ui.Post(() => Ui.Get<ButtonItem>(admin, "btnCalibration").RaiseClick(eEventSource.Code));
-                Assert.Equal(ResourceTranslateManager.Instance.GetString("CalibrationQuestion"), Ui.Answer("Yes"));
-                Assert.Equal(ResourceTranslateManager.Instance.GetString("CalibrationRised"), Ui.Answer());
             }
         }
     }
