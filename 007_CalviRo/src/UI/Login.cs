@@ -76,8 +76,10 @@ namespace CalviRo.UI
             if (response == LoginResponse.LoggedAsAdmin)
             {
                 sessionStarted = true;
-                // The administrator window ends the program when it closes.
+                // The administrator window ends the program when it closes; under Mono its
+                // Application.Exit ends only this modal loop, so the program's loop is ended here.
                 new AdminMainForm(networkCommunication).ShowDialog(this);
+                Application.Exit();
             }
             else if (response == LoginResponse.LoggedAsUser)
             {
