@@ -248,7 +248,7 @@ namespace Communication.Serial
         }
 
         /// <summary>
-        /// Same exchange as DeviceInfo, but the reply is parsed with the Vwr layout.
+        /// Same exchange as DeviceInfo, but the reply is parsed by GetBellelinDeviceInfoResponseFrame.
         /// </summary>
         public IDevice DeviceVwrInfo()
         {

@@ -135,7 +135,7 @@ namespace CalviRo.UI.Controls
             pane.Y2Axis.Scale.MajorStep = 5;
 
 
-            // With Humidity_3 there is one curve per additional RS485 sensor, and each gets its
+            // With an RS485 humidity sensor there is one curve per additional sensor, and each gets its
             // own colour and symbol. (SymbolType)i picks the enum values 0, 1, 2 in turn.
             if (device.HumiditySensor.Has(HumiditySensor.RS485))
             {

@@ -79,8 +79,8 @@ namespace CalviRo.UI.Controls
 
         private void ShowProtection(SecurityClass protectionClass)
         {
-            // Classes clsa2, clsa3 and clsa3a use an over-temperature limit, and clsa1 and clsa3a
-            // use an under-temperature limit, so clsa3a enables both.
+            // Classes KLASA_2, KLASA_31 and KLASA_33 use an over-temperature limit, and KLASA_32 and
+            // KLASA_33 use an under-temperature limit, so KLASA_33 enables both.
             if (protectionClass == SecurityClass.KLASA_2
                 || protectionClass == SecurityClass.KLASA_31 || protectionClass == SecurityClass.KLASA_33)
             {

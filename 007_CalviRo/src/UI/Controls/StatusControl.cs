@@ -162,7 +162,7 @@ namespace CalviRo.UI.Controls
 
 
                 // The auxiliary reading is shown only when the device reports one and compensation
-                // is not in Low mode. Otherwise the label is hidden.
+                // is not disabled. Otherwise the label is hidden.
                 if(status.Additional.HasValue && NetworkCommunication.TopSettings.Compensation.Mode!= CompensationMode.Disabled)
                 {
                     lbAdditional.Text = string.Format("{0} {1}",
@@ -215,7 +215,7 @@ namespace CalviRo.UI.Controls
 
         public string GetProgramTypeText(ProgramType programType)
         {
-            // After Recipe is removed, any type not listed gives an empty string.
+            // After ScheduledStart is removed, any type not listed gives an empty string.
             switch (programType.Remove(ProgramType.ScheduledStart))
             {
                 case ProgramType.SimpleWithTemperaturePriority:

@@ -60,8 +60,8 @@ namespace CalviRo.UI.ProgrammingPanel
                         else lbActiveCycleValue.Text = status.ActiveCycle.Value.ToString() + "/" + cycles;
                     else lbActiveCycleValue.Text = status.ActiveCycle.Value.ToString() + "/" + cycles;
 
-                    // While cooling or waiting for a delayed start there is no active segment, so
-                    // only the total is shown, e.g. "-/4".
+                    // After the program has ended or while it waits for a delayed start there is no
+                    // active segment, so only the total is shown, e.g. "-/4".
                     if (status.ProfilePhase == ProfilePhase.ProgramEnded || status.ProfilePhase == ProfilePhase.DelayedStart)
                         lbActiveSegmentValue.Text = "-/" + status.RunningProgramSegments.ToString();
                     else

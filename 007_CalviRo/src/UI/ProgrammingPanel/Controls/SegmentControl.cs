@@ -123,7 +123,7 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
             // SegmentOutputs starts from that default, and UV flags are OR'd onto it.
             ISegment segment = new Segment();
 
-            // Ramp (edge) values apply only to Advanced and MiniAdvanced programs. For other types
+            // Ramp (edge) values apply only to the two Advanced program types. For other types
             // they stay at the Segment defaults.
             if (programType.Has(ProgramType.AdvancedWithTemperaturePriority) || programType.Has(ProgramType.AdvancedWithTimePriority))
             {

@@ -173,7 +173,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             }
             else
             {
-                // Ok with an empty user list is still reported as a saving error.
+                // AddUserOK with an empty user list is still reported as a saving error.
                 if (response.Response == UsersResponse.AddUserOK && response.UsersList.Count != 0)
                 {
                     openString = ResourceTranslateManager.Instance.GetString("Information",ConfigurationSettings.CurrentCulture);
@@ -252,7 +252,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     }
                     else
                     {
-                        // Only UserUpdated with a non-empty list counts as success. Anything else
+                        // Only UpdateUserOK with a non-empty list counts as success. Anything else
                         // falls through to the generic error.
                         if (response.Response == UsersResponse.UpdateUserOK && response.UsersList.Count != 0)
                         {
@@ -313,7 +313,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
                 UsersResponse response = NetworkCommunication.AddUser(user);
 
-                // The list is fetched only on Ok. Any other response returns with an empty list.
+                // The list is fetched only on AddUserOK. Any other response returns with an empty list.
                 if (response == UsersResponse.AddUserOK)
                 {
                     users = NetworkCommunication.GetUsersList();
@@ -367,7 +367,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 // the Invoke above.
                 UsersResponse response = NetworkCommunication.UpdateUser(editedUser);
 
-                // The list is fetched only on UserUpdated. Every other response leaves it empty.
+                // The list is fetched only on UpdateUserOK. Every other response leaves it empty.
                 if (response == UsersResponse.UpdateUserOK)
                 {
                     users = NetworkCommunication.GetUsersList();

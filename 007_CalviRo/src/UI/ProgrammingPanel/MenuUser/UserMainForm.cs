@@ -41,7 +41,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 			this.UpdateLanguage();
 
 			// The side bar is fixed once for the whole session from the role at login. Only
-			// Engineer sees the user, event and settings panels; every other role gets them
+			// Service sees the user, event and settings panels; every other role gets them
 			// hidden.
 			if (networkCommunication.Top.UserRole.Value == UserRole.Service) 
 			{
