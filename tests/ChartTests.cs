@@ -113,6 +113,16 @@ namespace CalviRo.Tests
                 Assert.Contains(Text("Avg") + " = " + visible.Average().ToString("0.00") + "\nMin = " + visible.Min() + "\nMax = " + visible.Max() + "\n", report);
                 Assert.Contains(Text("Humidity") + "\n", report);
                 Assert.Contains("Min = 40\nMax = 40", report);
+
+                // A range past the last point holds no data.
+                Ui.Post(() =>
+                {
+                    GraphPane pane = Graph(chart).GraphPane;
+                    pane.XAxis.Scale.Min = pane.XAxis.Scale.Max + 1;
+                    pane.XAxis.Scale.Max = pane.XAxis.Scale.Min + 1;
+                    PressMenuItem(chart, Text("ContextMenu_Raport"));
+                });
+                Assert.Equal(Text("NoData"), Ui.Answer());
             }
         }
 
@@ -168,11 +178,12 @@ namespace CalviRo.Tests
                 Ui.Post(() =>
                 {
                     count = Curve(chart, ChartCurve.Temperature).Points.Count;
-                    Ui.Get<IntegerInput>(form, "tbApproximation").Value = count + 1;
+                    Ui.Get<IntegerInput>(form, "tbApproximation").Value = count;
                     Ui.Get<ButtonX>(form, "btnApproximationStart").PerformClick();
                 });
+                // A fit of degree m needs m + 1 points.
                 string refusal = Ui.Answer();
-                Assert.Equal(string.Format(Text("ApproximationError"), count), refusal);
+                Assert.Equal(string.Format(Text("ApproximationError"), count - 1), refusal);
 
                 Ui.Do(() =>
                 {
@@ -227,6 +238,7 @@ namespace CalviRo.Tests
                 List<TextObj> labels = Ui.Call(() => Graph(chart).GraphPane.GraphObjList.OfType<TextObj>().ToList());
                 Assert.Equal(date.ToString() + Environment.NewLine + "Door opened", Ui.Call(() => labels.Single(t => t.Text.EndsWith("Door opened")).Text));
                 Assert.Equal(date.AddSeconds(2).ToOADate(), Ui.Call(() => labels.Single(t => t.Text == "2").Location.X));
+                Assert.Equal(9f, Ui.Call(() => labels.Single(t => t.Text == "2").FontSpec.Size));
 
                 int objects = Ui.Call(() => Graph(chart).GraphPane.GraphObjList.Count);
                 Ui.Post(() => Ui.Get<ButtonX>(chart, "btnLoadEvents").PerformClick());

@@ -334,7 +334,7 @@ namespace CalviRo.UI.Controls
 
             //ustawienie ID
             TextObj description = new TextObj(eventData.Id.ToString(), eventData.Date.ToOADate(), (double)0.0, CoordType.XScaleYChartFraction);
-            text.FontSpec.Size = 9f;
+            description.FontSpec.Size = 9f;
             description.FontSpec.StringAlignment = System.Drawing.StringAlignment.Center;
             zgc.GraphPane.GraphObjList.Add(description);
 
@@ -463,7 +463,7 @@ namespace CalviRo.UI.Controls
             if (humidityList != null && humidityList.Count > 0 && humidityList[0].Count > 0)
                 newAlarm += GetReportForPoints(humidityList[0], humidityCurve[0]);
 
-            if (newAlarm != "")
+            if (newAlarm.Trim() != "")
                 MessageBoxEx.Show(newAlarm, inf, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("NoData", ConfigurationSettings.CurrentCulture),

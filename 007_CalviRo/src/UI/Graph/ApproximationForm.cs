@@ -98,8 +98,8 @@ namespace CalviRo.UI.Graph
             int approximationDegree = int.Parse(this.tbApproximation.Text);
 
             // When both limits are exceeded, the 200 cap is reported first. For example, with a
-            // 50-point curve, degree 60 reports 50 and degree 250 reports 200.
-            if (approximationDegree > curveTotal || approximationDegree > 200)
+            // 50-point curve, degree 50 reports 49 and degree 250 reports 200.
+            if (approximationDegree >= curveTotal || approximationDegree > 200)
             {
                 if (approximationDegree > 200)
                 {
@@ -107,7 +107,7 @@ namespace CalviRo.UI.Graph
                 }
                 else
                 {
-                    mensage = String.Format(ResourceTranslateManager.Instance.GetString("ApproximationError", SettingsLib.ConfigurationSettings.CurrentCulture), curveTotal);
+                    mensage = String.Format(ResourceTranslateManager.Instance.GetString("ApproximationError", SettingsLib.ConfigurationSettings.CurrentCulture), curveTotal - 1);
                 }
                 MessageBoxEx.Show(mensage, ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture), MessageBoxButtons.OK);
 
