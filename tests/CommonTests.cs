@@ -69,6 +69,17 @@ namespace CalviRo.Tests
 
             string[] row = File.ReadAllLines(text, Encoding.Unicode)[1].Split('\t');
             Assert.Equal(new[] { point.Date.ToString(), "P1", 21.5.ToString(), 45.5.ToString(), 3.25.ToString() }, row);
+
+            // Without the temperature sensor neither file holds the temperature, and the text columns
+            // stay under their titles.
+            device.IsTemperatureSensor = false;
+            ThermostaticBinaryFile.SaveAs(device, new[] { point }, File.Create(binary));
+            ThermostaticBinaryFile.LoadData(out loadedDevice, out loaded, File.OpenRead(binary));
+            Assert.Equal(new double?[] { null, 45.5, 3.25 }, new[] { loaded[0].Temperature, loaded[0].Humidity, loaded[0].Additional });
+            TextFile.SaveAs(device, new[] { point }, File.Create(text));
+            string[] lines = File.ReadAllLines(text, Encoding.Unicode);
+            Assert.Equal(4, lines[0].Split('\t').Length);
+            Assert.Equal(new[] { point.Date.ToString(), "P1", 45.5.ToString(), 3.25.ToString() }, lines[1].Split('\t'));
         }
 
         [Fact]

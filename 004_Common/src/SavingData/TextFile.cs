@@ -181,8 +181,7 @@ namespace Common.SavingData
         }
 
         /// <summary>
-        /// Column titles are localized with the current culture; the temperature column is always
-        /// written, even though rows include it only when IsTemperatureSensor is set.
+        /// Column titles are localized with the current culture.
         /// </summary>
         private static void DeviceInfoHeader(IDevice device, TextWriter txtWriter)
         {
@@ -202,7 +201,8 @@ namespace Common.SavingData
 
             String deviceHeader = ResourceTranslateManager.Instance.GetString("DateTime", ConfigurationSettings.CurrentCulture);
             deviceHeader += "\t" + ResourceTranslateManager.Instance.GetString("Program", ConfigurationSettings.CurrentCulture);
-            deviceHeader += "\t" + ResourceTranslateManager.Instance.GetString("Temperature", ConfigurationSettings.CurrentCulture) + "[" + converter.GetDegreeWithScaleSymbol() + "]";
+            if (device.IsTemperatureSensor)
+                deviceHeader += "\t" + ResourceTranslateManager.Instance.GetString("Temperature", ConfigurationSettings.CurrentCulture) + "[" + converter.GetDegreeWithScaleSymbol() + "]";
             if (device.IsHumiditySensor)
             {
                 if (device.HumiditySensor.Has(HumiditySensor.RS485))

@@ -232,9 +232,7 @@ namespace Common.SavingData
                         point.ProgramName = binReader.ReadString();
                         point.ProfilePhase = ProfilePhase.DaliSegment;
                     }
-                    // The temperature flag is read whatever IsTemperatureSensor says, unlike the
-                    // writer, which writes it only when the sensor is present.
-                    if (binReader.ReadBoolean())
+                    if (device.IsTemperatureSensor && binReader.ReadBoolean())
                     {
                         // LP2122 stores readings as 4-byte floats and every other device as 8-byte
                         // doubles; a wrong width shifts every field that follows.
