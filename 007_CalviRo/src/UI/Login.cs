@@ -131,30 +131,114 @@ namespace CalviRo.UI
 
         private void InitializeComponent()
         {
-            lbDevice = new LabelX { Location = new Point(12, 15), Size = new Size(100, 23), Name = "lbDevice" };
-            tbDevice = new TextBoxX { Location = new Point(118, 15), Size = new Size(150, 23), Name = "tbDevice", ReadOnly = true };
-            btnDevices = new ButtonX { Location = new Point(274, 14), Size = new Size(90, 25), Name = "btnDevices" };
-            lbUsername = new LabelX { Location = new Point(12, 50), Size = new Size(100, 23), Name = "lbUsername" };
-            tbUsername = new TextBoxX { Location = new Point(118, 50), Size = new Size(246, 23), Name = "tbUsername" };
-            lbPassword = new LabelX { Location = new Point(12, 85), Size = new Size(100, 23), Name = "lbPassword" };
-            tbPassword = new TextBoxX { Location = new Point(118, 85), Size = new Size(246, 23), Name = "tbPassword", UseSystemPasswordChar = true };
-            btnUpgrade = new ButtonX { Location = new Point(12, 125), Size = new Size(100, 27), Name = "btnUpgrade" };
-            btnAccept = new ButtonX { Location = new Point(168, 125), Size = new Size(95, 27), Name = "btnAccept" };
-            btnCancel = new ButtonX { Location = new Point(269, 125), Size = new Size(95, 27), Name = "btnCancel" };
-
-            btnDevices.Click += btnDevices_Click;
-            btnUpgrade.Click += btnUpgrade_Click;
-            btnAccept.Click += btnAccept_Click;
-            btnCancel.Click += btnCancel_Click;
-            FormClosed += Login_FormClosed;
-
-            AcceptButton = btnAccept;
-            ClientSize = new Size(376, 164);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Name = "Login";
-            Controls.AddRange(new Control[] { lbDevice, tbDevice, btnDevices, lbUsername, tbUsername, lbPassword, tbPassword, btnUpgrade, btnAccept, btnCancel });
+            this.lbDevice = new LabelX();
+            this.tbDevice = new TextBoxX();
+            this.btnDevices = new ButtonX();
+            this.lbUsername = new LabelX();
+            this.tbUsername = new TextBoxX();
+            this.lbPassword = new LabelX();
+            this.tbPassword = new TextBoxX();
+            this.btnUpgrade = new ButtonX();
+            this.btnAccept = new ButtonX();
+            this.btnCancel = new ButtonX();
+            this.SuspendLayout();
+            // 
+            // lbDevice
+            // 
+            this.lbDevice.Location = new Point(12, 15);
+            this.lbDevice.Name = "lbDevice";
+            this.lbDevice.Size = new Size(100, 23);
+            this.lbDevice.TabIndex = 0;
+            // 
+            // tbDevice
+            // 
+            this.tbDevice.Location = new Point(118, 15);
+            this.tbDevice.Name = "tbDevice";
+            this.tbDevice.ReadOnly = true;
+            this.tbDevice.Size = new Size(150, 23);
+            this.tbDevice.TabIndex = 1;
+            // 
+            // btnDevices
+            // 
+            this.btnDevices.Location = new Point(274, 14);
+            this.btnDevices.Name = "btnDevices";
+            this.btnDevices.Size = new Size(90, 25);
+            this.btnDevices.TabIndex = 2;
+            this.btnDevices.Click += new System.EventHandler(this.btnDevices_Click);
+            // 
+            // lbUsername
+            // 
+            this.lbUsername.Location = new Point(12, 50);
+            this.lbUsername.Name = "lbUsername";
+            this.lbUsername.Size = new Size(100, 23);
+            this.lbUsername.TabIndex = 3;
+            // 
+            // tbUsername
+            // 
+            this.tbUsername.Location = new Point(118, 50);
+            this.tbUsername.Name = "tbUsername";
+            this.tbUsername.Size = new Size(246, 23);
+            this.tbUsername.TabIndex = 4;
+            // 
+            // lbPassword
+            // 
+            this.lbPassword.Location = new Point(12, 85);
+            this.lbPassword.Name = "lbPassword";
+            this.lbPassword.Size = new Size(100, 23);
+            this.lbPassword.TabIndex = 5;
+            // 
+            // tbPassword
+            // 
+            this.tbPassword.Location = new Point(118, 85);
+            this.tbPassword.Name = "tbPassword";
+            this.tbPassword.Size = new Size(246, 23);
+            this.tbPassword.TabIndex = 6;
+            this.tbPassword.UseSystemPasswordChar = true;
+            // 
+            // btnUpgrade
+            // 
+            this.btnUpgrade.Location = new Point(12, 125);
+            this.btnUpgrade.Name = "btnUpgrade";
+            this.btnUpgrade.Size = new Size(100, 27);
+            this.btnUpgrade.TabIndex = 7;
+            this.btnUpgrade.Click += new System.EventHandler(this.btnUpgrade_Click);
+            // 
+            // btnAccept
+            // 
+            this.btnAccept.Location = new Point(168, 125);
+            this.btnAccept.Name = "btnAccept";
+            this.btnAccept.Size = new Size(95, 27);
+            this.btnAccept.TabIndex = 8;
+            this.btnAccept.Click += new System.EventHandler(this.btnAccept_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new Point(269, 125);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(95, 27);
+            this.btnCancel.TabIndex = 9;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // Login
+            // 
+            this.AcceptButton = this.btnAccept;
+            this.ClientSize = new Size(376, 164);
+            this.Controls.Add(this.lbDevice);
+            this.Controls.Add(this.tbDevice);
+            this.Controls.Add(this.btnDevices);
+            this.Controls.Add(this.lbUsername);
+            this.Controls.Add(this.tbUsername);
+            this.Controls.Add(this.lbPassword);
+            this.Controls.Add(this.tbPassword);
+            this.Controls.Add(this.btnUpgrade);
+            this.Controls.Add(this.btnAccept);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.Name = "Login";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.FormClosed += new FormClosedEventHandler(this.Login_FormClosed);
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -50,21 +50,64 @@ namespace CalviRo.UI.Controls
 
         private void InitializeComponent()
         {
-            pnCurves = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Name = "pnCurves" };
-            pnButtons = new Panel { Dock = DockStyle.Bottom, Height = 40, Name = "pnButtons" };
-            btnAccept = new ButtonX { Location = new Point(150, 7), Size = new Size(95, 27), Name = "btnAccept" };
-            btnCancel = new ButtonX { Location = new Point(251, 7), Size = new Size(95, 27), Name = "btnCancel", DialogResult = DialogResult.Cancel };
-            btnAccept.Click += btnAccept_Click;
-            pnButtons.Controls.AddRange(new Control[] { btnAccept, btnCancel });
-            AcceptButton = btnAccept;
-            CancelButton = btnCancel;
-            ClientSize = new Size(360, 420);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Name = "ChartSettings";
-            Controls.Add(pnCurves);
-            Controls.Add(pnButtons);
+            this.pnCurves = new FlowLayoutPanel();
+            this.pnButtons = new Panel();
+            this.btnAccept = new ButtonX();
+            this.btnCancel = new ButtonX();
+            this.pnButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnCurves
+            // 
+            this.pnCurves.AutoScroll = true;
+            this.pnCurves.Dock = DockStyle.Fill;
+            this.pnCurves.FlowDirection = FlowDirection.TopDown;
+            this.pnCurves.Location = new Point(0, 0);
+            this.pnCurves.Name = "pnCurves";
+            this.pnCurves.Size = new Size(360, 380);
+            this.pnCurves.TabIndex = 0;
+            this.pnCurves.WrapContents = false;
+            // 
+            // pnButtons
+            // 
+            this.pnButtons.Controls.Add(this.btnAccept);
+            this.pnButtons.Controls.Add(this.btnCancel);
+            this.pnButtons.Dock = DockStyle.Bottom;
+            this.pnButtons.Location = new Point(0, 380);
+            this.pnButtons.Name = "pnButtons";
+            this.pnButtons.Size = new Size(360, 40);
+            this.pnButtons.TabIndex = 1;
+            // 
+            // btnAccept
+            // 
+            this.btnAccept.Location = new Point(150, 7);
+            this.btnAccept.Name = "btnAccept";
+            this.btnAccept.Size = new Size(95, 27);
+            this.btnAccept.TabIndex = 0;
+            this.btnAccept.Click += new System.EventHandler(this.btnAccept_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(251, 7);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(95, 27);
+            this.btnCancel.TabIndex = 1;
+            // 
+            // ChartSettings
+            // 
+            this.AcceptButton = this.btnAccept;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new Size(360, 420);
+            this.Controls.Add(this.pnCurves);
+            this.Controls.Add(this.pnButtons);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ChartSettings";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.pnButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion

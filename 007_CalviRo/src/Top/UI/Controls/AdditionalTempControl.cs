@@ -13,24 +13,16 @@ namespace CalviRo.Top.UI.Controls
     public class AdditionalTempControl : UserControl, IHumidityControl
     {
         private NetworkCommunication networkCommunication;
-        private LabelX[] lbTemperatures = new LabelX[4];
+        private LabelX[] lbTemperatures;
 
         public AdditionalTempControl(NetworkCommunication networkCommunication)
         {
+            InitializeComponent();
             this.networkCommunication = networkCommunication;
+            lbTemperatures = new LabelX[] { lbT1, lbT2, lbT3, lbT4 };
+            // As on P18Control, sensor N is shown only when the sensor count is at least N.
             for (int i = 0; i < lbTemperatures.Length; i++)
-            {
-                lbTemperatures[i] = new LabelX();
-                lbTemperatures[i].BackColor = Color.Transparent;
-                lbTemperatures[i].Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-                lbTemperatures[i].Location = new Point((i % 2) * 157, (i / 2) * 36);
-                lbTemperatures[i].Name = "lbT" + (i + 1);
-                lbTemperatures[i].Size = new Size(150, 32);
-                lbTemperatures[i].Text = " - ";
-                // As on P18Control, sensor N is shown only when the sensor count is at least N.
                 lbTemperatures[i].Visible = networkCommunication.Top.AdditionalRS485SensorsNumber > i;
-                Controls.Add(lbTemperatures[i]);
-            }
         }
 
         public void ShowHumidity(global::Data.StatusValue status)
@@ -43,5 +35,73 @@ namespace CalviRo.Top.UI.Controls
                     : " - ");
             }
         }
+
+        #region Component Designer generated code
+
+        private LabelX lbT1;
+        private LabelX lbT2;
+        private LabelX lbT3;
+        private LabelX lbT4;
+
+        private void InitializeComponent()
+        {
+            this.lbT1 = new LabelX();
+            this.lbT2 = new LabelX();
+            this.lbT3 = new LabelX();
+            this.lbT4 = new LabelX();
+            this.SuspendLayout();
+            // 
+            // lbT1
+            // 
+            this.lbT1.BackColor = Color.Transparent;
+            this.lbT1.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.lbT1.Location = new Point(0, 0);
+            this.lbT1.Name = "lbT1";
+            this.lbT1.Size = new Size(150, 32);
+            this.lbT1.TabIndex = 0;
+            this.lbT1.Text = " - ";
+            // 
+            // lbT2
+            // 
+            this.lbT2.BackColor = Color.Transparent;
+            this.lbT2.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.lbT2.Location = new Point(157, 0);
+            this.lbT2.Name = "lbT2";
+            this.lbT2.Size = new Size(150, 32);
+            this.lbT2.TabIndex = 1;
+            this.lbT2.Text = " - ";
+            // 
+            // lbT3
+            // 
+            this.lbT3.BackColor = Color.Transparent;
+            this.lbT3.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.lbT3.Location = new Point(0, 36);
+            this.lbT3.Name = "lbT3";
+            this.lbT3.Size = new Size(150, 32);
+            this.lbT3.TabIndex = 2;
+            this.lbT3.Text = " - ";
+            // 
+            // lbT4
+            // 
+            this.lbT4.BackColor = Color.Transparent;
+            this.lbT4.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            this.lbT4.Location = new Point(157, 36);
+            this.lbT4.Name = "lbT4";
+            this.lbT4.Size = new Size(150, 32);
+            this.lbT4.TabIndex = 3;
+            this.lbT4.Text = " - ";
+            // 
+            // AdditionalTempControl
+            // 
+            this.Controls.Add(this.lbT1);
+            this.Controls.Add(this.lbT2);
+            this.Controls.Add(this.lbT3);
+            this.Controls.Add(this.lbT4);
+            this.Name = "AdditionalTempControl";
+            this.Size = new Size(314, 72);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
     }
 }

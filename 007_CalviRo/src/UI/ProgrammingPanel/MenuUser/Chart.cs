@@ -97,6 +97,21 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             }
         }
 
+        private void btnSaveAs_Click(object sender, EventArgs e)
+        {
+            chartControl.SaveAs();
+        }
+
+        private void btnPageSettings_Click(object sender, EventArgs e)
+        {
+            chartControl.DoPageSetup();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            chartControl.DoPrint();
+        }
+
         private void Chart_FormClosing(object sender, FormClosingEventArgs e)
         {
             timer.Stop();
@@ -123,24 +138,76 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
         private void InitializeComponent()
         {
-            chartControl = new ChartControl { Dock = DockStyle.Fill, Name = "chartControl" };
-            pnButtons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36, Name = "pnButtons" };
-            btnLoadEvents = new ButtonX { Size = new Size(140, 27), Name = "btnLoadEvents" };
-            btnSaveAs = new ButtonX { Size = new Size(110, 27), Name = "btnSaveAs" };
-            btnPageSettings = new ButtonX { Size = new Size(110, 27), Name = "btnPageSettings" };
-            btnPrint = new ButtonX { Size = new Size(110, 27), Name = "btnPrint" };
-
-            btnLoadEvents.Click += btnLoadEvents_Click;
-            btnSaveAs.Click += (s, e) => chartControl.SaveAs();
-            btnPageSettings.Click += (s, e) => chartControl.DoPageSetup();
-            btnPrint.Click += (s, e) => chartControl.DoPrint();
-            FormClosing += Chart_FormClosing;
-
-            pnButtons.Controls.AddRange(new Control[] { btnLoadEvents, btnSaveAs, btnPageSettings, btnPrint });
-            ClientSize = new Size(880, 520);
-            Name = "Chart";
-            Controls.Add(chartControl);
-            Controls.Add(pnButtons);
+            this.chartControl = new ChartControl();
+            this.pnButtons = new FlowLayoutPanel();
+            this.btnLoadEvents = new ButtonX();
+            this.btnSaveAs = new ButtonX();
+            this.btnPageSettings = new ButtonX();
+            this.btnPrint = new ButtonX();
+            this.pnButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // chartControl
+            // 
+            this.chartControl.Dock = DockStyle.Fill;
+            this.chartControl.Location = new Point(0, 36);
+            this.chartControl.Name = "chartControl";
+            this.chartControl.Size = new Size(880, 484);
+            this.chartControl.TabIndex = 0;
+            // 
+            // pnButtons
+            // 
+            this.pnButtons.Controls.Add(this.btnLoadEvents);
+            this.pnButtons.Controls.Add(this.btnSaveAs);
+            this.pnButtons.Controls.Add(this.btnPageSettings);
+            this.pnButtons.Controls.Add(this.btnPrint);
+            this.pnButtons.Dock = DockStyle.Top;
+            this.pnButtons.Location = new Point(0, 0);
+            this.pnButtons.Name = "pnButtons";
+            this.pnButtons.Size = new Size(880, 36);
+            this.pnButtons.TabIndex = 1;
+            // 
+            // btnLoadEvents
+            // 
+            this.btnLoadEvents.Location = new Point(3, 3);
+            this.btnLoadEvents.Name = "btnLoadEvents";
+            this.btnLoadEvents.Size = new Size(140, 27);
+            this.btnLoadEvents.TabIndex = 0;
+            this.btnLoadEvents.Click += new System.EventHandler(this.btnLoadEvents_Click);
+            // 
+            // btnSaveAs
+            // 
+            this.btnSaveAs.Location = new Point(149, 3);
+            this.btnSaveAs.Name = "btnSaveAs";
+            this.btnSaveAs.Size = new Size(110, 27);
+            this.btnSaveAs.TabIndex = 1;
+            this.btnSaveAs.Click += new System.EventHandler(this.btnSaveAs_Click);
+            // 
+            // btnPageSettings
+            // 
+            this.btnPageSettings.Location = new Point(265, 3);
+            this.btnPageSettings.Name = "btnPageSettings";
+            this.btnPageSettings.Size = new Size(110, 27);
+            this.btnPageSettings.TabIndex = 2;
+            this.btnPageSettings.Click += new System.EventHandler(this.btnPageSettings_Click);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Location = new Point(381, 3);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new Size(110, 27);
+            this.btnPrint.TabIndex = 3;
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // Chart
+            // 
+            this.ClientSize = new Size(880, 520);
+            this.Controls.Add(this.chartControl);
+            this.Controls.Add(this.pnButtons);
+            this.Name = "Chart";
+            this.FormClosing += new FormClosingEventHandler(this.Chart_FormClosing);
+            this.pnButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion

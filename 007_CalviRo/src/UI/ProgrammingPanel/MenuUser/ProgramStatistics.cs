@@ -42,12 +42,35 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
         private void InitializeComponent()
         {
-            rlStatisticsHeader = new ReflectionLabel { Dock = DockStyle.Top, Height = 45, Name = "rlStatisticsHeader", Font = new Font("Tahoma", 14F) };
-            pnSegments = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, Name = "pnSegments" };
-            ClientSize = new Size(800, 500);
-            Name = "ProgramStatistics";
-            Controls.Add(pnSegments);
-            Controls.Add(rlStatisticsHeader);
+            this.rlStatisticsHeader = new ReflectionLabel();
+            this.pnSegments = new FlowLayoutPanel();
+            this.SuspendLayout();
+            // 
+            // rlStatisticsHeader
+            // 
+            this.rlStatisticsHeader.Dock = DockStyle.Top;
+            this.rlStatisticsHeader.Font = new Font("Tahoma", 14F);
+            this.rlStatisticsHeader.Location = new Point(0, 0);
+            this.rlStatisticsHeader.Name = "rlStatisticsHeader";
+            this.rlStatisticsHeader.Size = new Size(800, 45);
+            this.rlStatisticsHeader.TabIndex = 1;
+            // 
+            // pnSegments
+            // 
+            this.pnSegments.AutoScroll = true;
+            this.pnSegments.Dock = DockStyle.Fill;
+            this.pnSegments.Location = new Point(0, 45);
+            this.pnSegments.Name = "pnSegments";
+            this.pnSegments.Size = new Size(800, 455);
+            this.pnSegments.TabIndex = 0;
+            // 
+            // ProgramStatistics
+            // 
+            this.ClientSize = new Size(800, 500);
+            this.Controls.Add(this.pnSegments);
+            this.Controls.Add(this.rlStatisticsHeader);
+            this.Name = "ProgramStatistics";
+            this.ResumeLayout(false);
         }
 
         #endregion
