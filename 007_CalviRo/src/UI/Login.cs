@@ -120,111 +120,111 @@ namespace CalviRo.UI
 
         #region Windows Form Designer generated code
 
-        private LabelX lbDevice;
-        private TextBoxX tbDevice;
-        private ButtonX btnDevices;
-        private LabelX lbUsername;
-        private TextBoxX tbUsername;
-        private LabelX lbPassword;
-        private TextBoxX tbPassword;
-        private ButtonX btnAccept;
-        private ButtonX btnCancel;
-        private ButtonX btnUpgrade;
+        private DevComponents.DotNetBar.LabelX lbDevice;
+        private DevComponents.DotNetBar.Controls.TextBoxX tbDevice;
+        private DevComponents.DotNetBar.ButtonX btnDevices;
+        private DevComponents.DotNetBar.LabelX lbUsername;
+        private DevComponents.DotNetBar.Controls.TextBoxX tbUsername;
+        private DevComponents.DotNetBar.LabelX lbPassword;
+        private DevComponents.DotNetBar.Controls.TextBoxX tbPassword;
+        private DevComponents.DotNetBar.ButtonX btnAccept;
+        private DevComponents.DotNetBar.ButtonX btnCancel;
+        private DevComponents.DotNetBar.ButtonX btnUpgrade;
 
         private void InitializeComponent()
         {
-            this.lbDevice = new LabelX();
-            this.tbDevice = new TextBoxX();
-            this.btnDevices = new ButtonX();
-            this.lbUsername = new LabelX();
-            this.tbUsername = new TextBoxX();
-            this.lbPassword = new LabelX();
-            this.tbPassword = new TextBoxX();
-            this.btnUpgrade = new ButtonX();
-            this.btnAccept = new ButtonX();
-            this.btnCancel = new ButtonX();
+            this.lbDevice = new DevComponents.DotNetBar.LabelX();
+            this.tbDevice = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.btnDevices = new DevComponents.DotNetBar.ButtonX();
+            this.lbUsername = new DevComponents.DotNetBar.LabelX();
+            this.tbUsername = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.lbPassword = new DevComponents.DotNetBar.LabelX();
+            this.tbPassword = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.btnUpgrade = new DevComponents.DotNetBar.ButtonX();
+            this.btnAccept = new DevComponents.DotNetBar.ButtonX();
+            this.btnCancel = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             // 
             // lbDevice
             // 
-            this.lbDevice.Location = new Point(12, 15);
+            this.lbDevice.Location = new System.Drawing.Point(12, 15);
             this.lbDevice.Name = "lbDevice";
-            this.lbDevice.Size = new Size(100, 23);
+            this.lbDevice.Size = new System.Drawing.Size(100, 23);
             this.lbDevice.TabIndex = 0;
             // 
             // tbDevice
             // 
-            this.tbDevice.Location = new Point(118, 15);
+            this.tbDevice.Location = new System.Drawing.Point(118, 15);
             this.tbDevice.Name = "tbDevice";
             this.tbDevice.ReadOnly = true;
-            this.tbDevice.Size = new Size(150, 23);
+            this.tbDevice.Size = new System.Drawing.Size(150, 23);
             this.tbDevice.TabIndex = 1;
             // 
             // btnDevices
             // 
-            this.btnDevices.Location = new Point(274, 14);
+            this.btnDevices.Location = new System.Drawing.Point(274, 14);
             this.btnDevices.Name = "btnDevices";
-            this.btnDevices.Size = new Size(90, 25);
+            this.btnDevices.Size = new System.Drawing.Size(90, 25);
             this.btnDevices.TabIndex = 2;
             this.btnDevices.Click += new System.EventHandler(this.btnDevices_Click);
             // 
             // lbUsername
             // 
-            this.lbUsername.Location = new Point(12, 50);
+            this.lbUsername.Location = new System.Drawing.Point(12, 50);
             this.lbUsername.Name = "lbUsername";
-            this.lbUsername.Size = new Size(100, 23);
+            this.lbUsername.Size = new System.Drawing.Size(100, 23);
             this.lbUsername.TabIndex = 3;
             // 
             // tbUsername
             // 
-            this.tbUsername.Location = new Point(118, 50);
+            this.tbUsername.Location = new System.Drawing.Point(118, 50);
             this.tbUsername.Name = "tbUsername";
-            this.tbUsername.Size = new Size(246, 23);
+            this.tbUsername.Size = new System.Drawing.Size(246, 23);
             this.tbUsername.TabIndex = 4;
             // 
             // lbPassword
             // 
-            this.lbPassword.Location = new Point(12, 85);
+            this.lbPassword.Location = new System.Drawing.Point(12, 85);
             this.lbPassword.Name = "lbPassword";
-            this.lbPassword.Size = new Size(100, 23);
+            this.lbPassword.Size = new System.Drawing.Size(100, 23);
             this.lbPassword.TabIndex = 5;
             // 
             // tbPassword
             // 
-            this.tbPassword.Location = new Point(118, 85);
+            this.tbPassword.Location = new System.Drawing.Point(118, 85);
             this.tbPassword.Name = "tbPassword";
-            this.tbPassword.Size = new Size(246, 23);
+            this.tbPassword.Size = new System.Drawing.Size(246, 23);
             this.tbPassword.TabIndex = 6;
             this.tbPassword.UseSystemPasswordChar = true;
             // 
             // btnUpgrade
             // 
-            this.btnUpgrade.Location = new Point(12, 125);
+            this.btnUpgrade.Location = new System.Drawing.Point(12, 125);
             this.btnUpgrade.Name = "btnUpgrade";
-            this.btnUpgrade.Size = new Size(100, 27);
+            this.btnUpgrade.Size = new System.Drawing.Size(100, 27);
             this.btnUpgrade.TabIndex = 7;
             this.btnUpgrade.Click += new System.EventHandler(this.btnUpgrade_Click);
             // 
             // btnAccept
             // 
-            this.btnAccept.Location = new Point(168, 125);
+            this.btnAccept.Location = new System.Drawing.Point(168, 125);
             this.btnAccept.Name = "btnAccept";
-            this.btnAccept.Size = new Size(95, 27);
+            this.btnAccept.Size = new System.Drawing.Size(95, 27);
             this.btnAccept.TabIndex = 8;
             this.btnAccept.Click += new System.EventHandler(this.btnAccept_Click);
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new Point(269, 125);
+            this.btnCancel.Location = new System.Drawing.Point(269, 125);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(95, 27);
+            this.btnCancel.Size = new System.Drawing.Size(95, 27);
             this.btnCancel.TabIndex = 9;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // Login
             // 
             this.AcceptButton = this.btnAccept;
-            this.ClientSize = new Size(376, 164);
+            this.ClientSize = new System.Drawing.Size(376, 164);
             this.Controls.Add(this.lbDevice);
             this.Controls.Add(this.tbDevice);
             this.Controls.Add(this.btnDevices);
@@ -235,11 +235,11 @@ namespace CalviRo.UI
             this.Controls.Add(this.btnUpgrade);
             this.Controls.Add(this.btnAccept);
             this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "Login";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.FormClosed += new FormClosedEventHandler(this.Login_FormClosed);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Login_FormClosed);
             this.ResumeLayout(false);
         }
 

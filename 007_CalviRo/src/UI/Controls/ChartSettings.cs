@@ -43,28 +43,28 @@ namespace CalviRo.UI.Controls
 
         #region Windows Form Designer generated code
 
-        private FlowLayoutPanel pnCurves;
-        private Panel pnButtons;
-        private ButtonX btnAccept;
-        private ButtonX btnCancel;
+        private System.Windows.Forms.FlowLayoutPanel pnCurves;
+        private System.Windows.Forms.Panel pnButtons;
+        private DevComponents.DotNetBar.ButtonX btnAccept;
+        private DevComponents.DotNetBar.ButtonX btnCancel;
 
         private void InitializeComponent()
         {
-            this.pnCurves = new FlowLayoutPanel();
-            this.pnButtons = new Panel();
-            this.btnAccept = new ButtonX();
-            this.btnCancel = new ButtonX();
+            this.pnCurves = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnButtons = new System.Windows.Forms.Panel();
+            this.btnAccept = new DevComponents.DotNetBar.ButtonX();
+            this.btnCancel = new DevComponents.DotNetBar.ButtonX();
             this.pnButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnCurves
             // 
             this.pnCurves.AutoScroll = true;
-            this.pnCurves.Dock = DockStyle.Fill;
-            this.pnCurves.FlowDirection = FlowDirection.TopDown;
-            this.pnCurves.Location = new Point(0, 0);
+            this.pnCurves.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnCurves.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.pnCurves.Location = new System.Drawing.Point(0, 0);
             this.pnCurves.Name = "pnCurves";
-            this.pnCurves.Size = new Size(360, 380);
+            this.pnCurves.Size = new System.Drawing.Size(360, 380);
             this.pnCurves.TabIndex = 0;
             this.pnCurves.WrapContents = false;
             // 
@@ -72,40 +72,40 @@ namespace CalviRo.UI.Controls
             // 
             this.pnButtons.Controls.Add(this.btnAccept);
             this.pnButtons.Controls.Add(this.btnCancel);
-            this.pnButtons.Dock = DockStyle.Bottom;
-            this.pnButtons.Location = new Point(0, 380);
+            this.pnButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnButtons.Location = new System.Drawing.Point(0, 380);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new Size(360, 40);
+            this.pnButtons.Size = new System.Drawing.Size(360, 40);
             this.pnButtons.TabIndex = 1;
             // 
             // btnAccept
             // 
-            this.btnAccept.Location = new Point(150, 7);
+            this.btnAccept.Location = new System.Drawing.Point(150, 7);
             this.btnAccept.Name = "btnAccept";
-            this.btnAccept.Size = new Size(95, 27);
+            this.btnAccept.Size = new System.Drawing.Size(95, 27);
             this.btnAccept.TabIndex = 0;
             this.btnAccept.Click += new System.EventHandler(this.btnAccept_Click);
             // 
             // btnCancel
             // 
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(251, 7);
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(251, 7);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(95, 27);
+            this.btnCancel.Size = new System.Drawing.Size(95, 27);
             this.btnCancel.TabIndex = 1;
             // 
             // ChartSettings
             // 
             this.AcceptButton = this.btnAccept;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(360, 420);
+            this.ClientSize = new System.Drawing.Size(360, 420);
             this.Controls.Add(this.pnCurves);
             this.Controls.Add(this.pnButtons);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ChartSettings";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -38,56 +38,56 @@ namespace CalviRo.Top.UI.Controls
 
         #region Component Designer generated code
 
-        private LabelX lbT1;
-        private LabelX lbT2;
-        private LabelX lbT3;
-        private LabelX lbT4;
+        private DevComponents.DotNetBar.LabelX lbT1;
+        private DevComponents.DotNetBar.LabelX lbT2;
+        private DevComponents.DotNetBar.LabelX lbT3;
+        private DevComponents.DotNetBar.LabelX lbT4;
 
         private void InitializeComponent()
         {
-            this.lbT1 = new LabelX();
-            this.lbT2 = new LabelX();
-            this.lbT3 = new LabelX();
-            this.lbT4 = new LabelX();
+            this.lbT1 = new DevComponents.DotNetBar.LabelX();
+            this.lbT2 = new DevComponents.DotNetBar.LabelX();
+            this.lbT3 = new DevComponents.DotNetBar.LabelX();
+            this.lbT4 = new DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
             // 
             // lbT1
             // 
-            this.lbT1.BackColor = Color.Transparent;
-            this.lbT1.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lbT1.Location = new Point(0, 0);
+            this.lbT1.BackColor = System.Drawing.Color.Transparent;
+            this.lbT1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbT1.Location = new System.Drawing.Point(0, 0);
             this.lbT1.Name = "lbT1";
-            this.lbT1.Size = new Size(150, 32);
+            this.lbT1.Size = new System.Drawing.Size(150, 32);
             this.lbT1.TabIndex = 0;
             this.lbT1.Text = " - ";
             // 
             // lbT2
             // 
-            this.lbT2.BackColor = Color.Transparent;
-            this.lbT2.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lbT2.Location = new Point(157, 0);
+            this.lbT2.BackColor = System.Drawing.Color.Transparent;
+            this.lbT2.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbT2.Location = new System.Drawing.Point(157, 0);
             this.lbT2.Name = "lbT2";
-            this.lbT2.Size = new Size(150, 32);
+            this.lbT2.Size = new System.Drawing.Size(150, 32);
             this.lbT2.TabIndex = 1;
             this.lbT2.Text = " - ";
             // 
             // lbT3
             // 
-            this.lbT3.BackColor = Color.Transparent;
-            this.lbT3.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lbT3.Location = new Point(0, 36);
+            this.lbT3.BackColor = System.Drawing.Color.Transparent;
+            this.lbT3.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbT3.Location = new System.Drawing.Point(0, 36);
             this.lbT3.Name = "lbT3";
-            this.lbT3.Size = new Size(150, 32);
+            this.lbT3.Size = new System.Drawing.Size(150, 32);
             this.lbT3.TabIndex = 2;
             this.lbT3.Text = " - ";
             // 
             // lbT4
             // 
-            this.lbT4.BackColor = Color.Transparent;
-            this.lbT4.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lbT4.Location = new Point(157, 36);
+            this.lbT4.BackColor = System.Drawing.Color.Transparent;
+            this.lbT4.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbT4.Location = new System.Drawing.Point(157, 36);
             this.lbT4.Name = "lbT4";
-            this.lbT4.Size = new Size(150, 32);
+            this.lbT4.Size = new System.Drawing.Size(150, 32);
             this.lbT4.TabIndex = 3;
             this.lbT4.Text = " - ";
             // 
@@ -98,7 +98,7 @@ namespace CalviRo.Top.UI.Controls
             this.Controls.Add(this.lbT3);
             this.Controls.Add(this.lbT4);
             this.Name = "AdditionalTempControl";
-            this.Size = new Size(314, 72);
+            this.Size = new System.Drawing.Size(314, 72);
             this.ResumeLayout(false);
         }
 

@@ -23,21 +23,21 @@ namespace CalviRo.Top.UI.Controls
 
         #region Component Designer generated code
 
-        private LabelX lbHumidity;
+        private DevComponents.DotNetBar.LabelX lbHumidity;
 
         private void InitializeComponent()
         {
-            this.lbHumidity = new LabelX();
+            this.lbHumidity = new DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
             // 
             // lbHumidity
             // 
-            this.lbHumidity.BackColor = Color.Transparent;
-            this.lbHumidity.Dock = DockStyle.Fill;
-            this.lbHumidity.Font = new Font("Microsoft Sans Serif", 20.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.lbHumidity.Location = new Point(0, 0);
+            this.lbHumidity.BackColor = System.Drawing.Color.Transparent;
+            this.lbHumidity.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbHumidity.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbHumidity.Location = new System.Drawing.Point(0, 0);
             this.lbHumidity.Name = "lbHumidity";
-            this.lbHumidity.Size = new Size(178, 36);
+            this.lbHumidity.Size = new System.Drawing.Size(178, 36);
             this.lbHumidity.TabIndex = 0;
             this.lbHumidity.Text = " - ";
             // 
@@ -45,7 +45,7 @@ namespace CalviRo.Top.UI.Controls
             // 
             this.Controls.Add(this.lbHumidity);
             this.Name = "HumidityControl";
-            this.Size = new Size(178, 36);
+            this.Size = new System.Drawing.Size(178, 36);
             this.ResumeLayout(false);
         }
 

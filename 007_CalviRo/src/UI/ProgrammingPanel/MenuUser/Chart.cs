@@ -129,30 +129,30 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
         #region Windows Form Designer generated code
 
-        private ChartControl chartControl;
-        private FlowLayoutPanel pnButtons;
-        private ButtonX btnLoadEvents;
-        private ButtonX btnSaveAs;
-        private ButtonX btnPageSettings;
-        private ButtonX btnPrint;
+        private CalviRo.UI.Controls.ChartControl chartControl;
+        private System.Windows.Forms.FlowLayoutPanel pnButtons;
+        private DevComponents.DotNetBar.ButtonX btnLoadEvents;
+        private DevComponents.DotNetBar.ButtonX btnSaveAs;
+        private DevComponents.DotNetBar.ButtonX btnPageSettings;
+        private DevComponents.DotNetBar.ButtonX btnPrint;
 
         private void InitializeComponent()
         {
-            this.chartControl = new ChartControl();
-            this.pnButtons = new FlowLayoutPanel();
-            this.btnLoadEvents = new ButtonX();
-            this.btnSaveAs = new ButtonX();
-            this.btnPageSettings = new ButtonX();
-            this.btnPrint = new ButtonX();
+            this.chartControl = new CalviRo.UI.Controls.ChartControl();
+            this.pnButtons = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnLoadEvents = new DevComponents.DotNetBar.ButtonX();
+            this.btnSaveAs = new DevComponents.DotNetBar.ButtonX();
+            this.btnPageSettings = new DevComponents.DotNetBar.ButtonX();
+            this.btnPrint = new DevComponents.DotNetBar.ButtonX();
             this.pnButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // chartControl
             // 
-            this.chartControl.Dock = DockStyle.Fill;
-            this.chartControl.Location = new Point(0, 36);
+            this.chartControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartControl.Location = new System.Drawing.Point(0, 36);
             this.chartControl.Name = "chartControl";
-            this.chartControl.Size = new Size(880, 484);
+            this.chartControl.Size = new System.Drawing.Size(880, 484);
             this.chartControl.TabIndex = 0;
             // 
             // pnButtons
@@ -161,51 +161,51 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             this.pnButtons.Controls.Add(this.btnSaveAs);
             this.pnButtons.Controls.Add(this.btnPageSettings);
             this.pnButtons.Controls.Add(this.btnPrint);
-            this.pnButtons.Dock = DockStyle.Top;
-            this.pnButtons.Location = new Point(0, 0);
+            this.pnButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnButtons.Location = new System.Drawing.Point(0, 0);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new Size(880, 36);
+            this.pnButtons.Size = new System.Drawing.Size(880, 36);
             this.pnButtons.TabIndex = 1;
             // 
             // btnLoadEvents
             // 
-            this.btnLoadEvents.Location = new Point(3, 3);
+            this.btnLoadEvents.Location = new System.Drawing.Point(3, 3);
             this.btnLoadEvents.Name = "btnLoadEvents";
-            this.btnLoadEvents.Size = new Size(140, 27);
+            this.btnLoadEvents.Size = new System.Drawing.Size(140, 27);
             this.btnLoadEvents.TabIndex = 0;
             this.btnLoadEvents.Click += new System.EventHandler(this.btnLoadEvents_Click);
             // 
             // btnSaveAs
             // 
-            this.btnSaveAs.Location = new Point(149, 3);
+            this.btnSaveAs.Location = new System.Drawing.Point(149, 3);
             this.btnSaveAs.Name = "btnSaveAs";
-            this.btnSaveAs.Size = new Size(110, 27);
+            this.btnSaveAs.Size = new System.Drawing.Size(110, 27);
             this.btnSaveAs.TabIndex = 1;
             this.btnSaveAs.Click += new System.EventHandler(this.btnSaveAs_Click);
             // 
             // btnPageSettings
             // 
-            this.btnPageSettings.Location = new Point(265, 3);
+            this.btnPageSettings.Location = new System.Drawing.Point(265, 3);
             this.btnPageSettings.Name = "btnPageSettings";
-            this.btnPageSettings.Size = new Size(110, 27);
+            this.btnPageSettings.Size = new System.Drawing.Size(110, 27);
             this.btnPageSettings.TabIndex = 2;
             this.btnPageSettings.Click += new System.EventHandler(this.btnPageSettings_Click);
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new Point(381, 3);
+            this.btnPrint.Location = new System.Drawing.Point(381, 3);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new Size(110, 27);
+            this.btnPrint.Size = new System.Drawing.Size(110, 27);
             this.btnPrint.TabIndex = 3;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
             // Chart
             // 
-            this.ClientSize = new Size(880, 520);
+            this.ClientSize = new System.Drawing.Size(880, 520);
             this.Controls.Add(this.chartControl);
             this.Controls.Add(this.pnButtons);
             this.Name = "Chart";
-            this.FormClosing += new FormClosingEventHandler(this.Chart_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Chart_FormClosing);
             this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }

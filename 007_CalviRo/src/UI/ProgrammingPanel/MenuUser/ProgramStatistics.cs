@@ -37,36 +37,36 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
         #region Windows Form Designer generated code
 
-        private ReflectionLabel rlStatisticsHeader;
-        private FlowLayoutPanel pnSegments;
+        private DevComponents.DotNetBar.Controls.ReflectionLabel rlStatisticsHeader;
+        private System.Windows.Forms.FlowLayoutPanel pnSegments;
 
         private void InitializeComponent()
         {
-            this.rlStatisticsHeader = new ReflectionLabel();
-            this.pnSegments = new FlowLayoutPanel();
+            this.rlStatisticsHeader = new DevComponents.DotNetBar.Controls.ReflectionLabel();
+            this.pnSegments = new System.Windows.Forms.FlowLayoutPanel();
             this.SuspendLayout();
             // 
             // rlStatisticsHeader
             // 
-            this.rlStatisticsHeader.Dock = DockStyle.Top;
-            this.rlStatisticsHeader.Font = new Font("Tahoma", 14F);
-            this.rlStatisticsHeader.Location = new Point(0, 0);
+            this.rlStatisticsHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.rlStatisticsHeader.Font = new System.Drawing.Font("Tahoma", 14F);
+            this.rlStatisticsHeader.Location = new System.Drawing.Point(0, 0);
             this.rlStatisticsHeader.Name = "rlStatisticsHeader";
-            this.rlStatisticsHeader.Size = new Size(800, 45);
+            this.rlStatisticsHeader.Size = new System.Drawing.Size(800, 45);
             this.rlStatisticsHeader.TabIndex = 1;
             // 
             // pnSegments
             // 
             this.pnSegments.AutoScroll = true;
-            this.pnSegments.Dock = DockStyle.Fill;
-            this.pnSegments.Location = new Point(0, 45);
+            this.pnSegments.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnSegments.Location = new System.Drawing.Point(0, 45);
             this.pnSegments.Name = "pnSegments";
-            this.pnSegments.Size = new Size(800, 455);
+            this.pnSegments.Size = new System.Drawing.Size(800, 455);
             this.pnSegments.TabIndex = 0;
             // 
             // ProgramStatistics
             // 
-            this.ClientSize = new Size(800, 500);
+            this.ClientSize = new System.Drawing.Size(800, 500);
             this.Controls.Add(this.pnSegments);
             this.Controls.Add(this.rlStatisticsHeader);
             this.Name = "ProgramStatistics";
