@@ -49,6 +49,15 @@ namespace DeviceStandIn
             set { device.DeviceType = value; }
         }
 
+        /// <summary>
+        /// The RS485 humidity sensors that Login tells of (after Start); 0 for none.
+        /// </summary>
+        public int Rs485Sensors
+        {
+            get { return device.Rs485Sensors; }
+            set { device.Rs485Sensors = value; }
+        }
+
         public int TelnetPort { get { return telnet.Port; } }
 
         /// <summary>

@@ -149,6 +149,12 @@ namespace DeviceStandIn
 
         public string DeviceType { get; set; } = "CLW";
 
+        /// <summary>
+        /// 0: the humidity sensor is the device's own (Hygroclip); more: RS485 sensors, whose
+        /// readings follow the humidity in the recorder and the measure data.
+        /// </summary>
+        public int Rs485Sensors { get; set; }
+
         public double Temperature { get; private set; } = AmbientTemperature;
 
         public double Humidity { get; private set; } = AmbientHumidity;
@@ -270,7 +276,7 @@ namespace DeviceStandIn
                         return Text(Recorder.Count.ToString());
                     case "GetRecorder":
                         return StartStream(session, Recorder.Select((p, i) => string.Join(";", i + 1, p.Date.ToString(DateFormat), p.Program,
-                            Number(p.Temperature), "False", "", Number(p.Humidity))));
+                            Number(p.Temperature), "False", "", Number(p.Humidity) + Rs485(p.Humidity))));
                     case "ClearRecorder":
                         Recorder.Clear();
                         return Text("RecorderErased");
@@ -330,20 +336,25 @@ namespace DeviceStandIn
         /// <summary>
         /// Login fields 3 to 35, which GetDeviceConfiguration sends as its fields 1 to 33. The
         /// device type goes by its name, which Login also shows ("CLW TOP+"); the other enum fields
-        /// are numbers: AdditionalSensor 0, SecurityClass as stored, HumiditySensor 1,
-        /// RS485Devices 0.
+        /// are numbers: AdditionalSensor 0, SecurityClass as stored, HumiditySensor 1 (8, RS485,
+        /// with Rs485Sensors), RS485Devices 0.
         /// </summary>
         private string DeviceFields()
         {
             return string.Join(";", DeviceType, -10, 70, true, 0, true, true, FanControl, true, false, true, settings[2],
                 false, false, false, 0, 0, 20, run != null ? run.Program.Name : "", 10, 60, settings[35], 20, 90,
-                false, 0, settings[15], settings[16], settings[17], 1, SerialNumber, 0, 0);
+                false, 0, settings[15], settings[16], settings[17], Rs485Sensors > 0 ? 8 : 1, SerialNumber, 0, Rs485Sensors);
         }
 
         private string MeasureData()
         {
             return string.Join(";", Now.ToString(DateFormat), Phase, run != null && run.Segment > 0 ? run.Segment.ToString() : "Null",
-                Number(Temperature), false, "Null", Number(Humidity));
+                Number(Temperature), false, "Null", Number(Humidity) + Rs485(Humidity));
+        }
+
+        private string Rs485(double humidity)
+        {
+            return string.Concat(Enumerable.Repeat(";" + Number(humidity), Rs485Sensors));
         }
 
         /// <summary>

@@ -5,8 +5,8 @@ using System.Threading;
 namespace DeviceStandIn
 {
     /// <summary>
-    /// mono DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty]; runs until
-    /// killed.
+    /// mono DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty]
+    /// [--rs485 N]; runs until killed.
     /// </summary>
     internal static class Program
     {
@@ -15,6 +15,7 @@ namespace DeviceStandIn
             int port = 3000;
             int telnetPort = 23;
             string serialPath = null;
+            int rs485 = 0;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--port")
@@ -23,14 +24,17 @@ namespace DeviceStandIn
                     telnetPort = int.Parse(args[i + 1]);
                 else if (args[i] == "--serial")
                     serialPath = args[i + 1];
+                else if (args[i] == "--rs485")
+                    rs485 = int.Parse(args[i + 1]);
                 else
                 {
-                    Console.Error.WriteLine("Usage: DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty]");
+                    Console.Error.WriteLine("Usage: DeviceStandIn.exe --port 3000 [--telnet-port 23] [--serial /path/to/pty] [--rs485 N]");
                     return 2;
                 }
             }
             var controller = new Controller(port, telnetPort, serialPath);
             controller.Start();
+            controller.Rs485Sensors = rs485;
             Console.WriteLine("Device stand-in on 127.0.0.1:{0}, telnet on 127.0.0.1:{1}{2}", controller.Port, controller.TelnetPort,
                 serialPath != null ? ", serial on " + serialPath : "");
             Thread.Sleep(Timeout.Infinite);
