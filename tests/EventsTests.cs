@@ -53,6 +53,7 @@ namespace CalviRo.Tests
                 Assert.Equal(Text("DeleteEvents"), Ui.Answer("Yes"));
                 Assert.Equal(Text("DeletingCompleted"), Ui.Answer());
                 Assert.Equal(0, Ui.Call(() => session.NetworkCommunication.GetEventsState(null)));
+                Assert.False(Ui.Call(() => Ui.Get<ButtonX>(form, "btnSaveRecorder").Enabled));
             }
         }
 

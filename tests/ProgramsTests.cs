@@ -277,6 +277,11 @@ namespace CalviRo.Tests
 
                 DateTime later = DateTime.Now.AddHours(2);
                 ProgramStart start = Ui.WaitForForm<ProgramStart>();
+                // A start from the device's own panel while the window is open: its stop button stops it.
+                Ui.Do(() => session.NetworkCommunication.ProgramStart(session.NetworkCommunication.GetProgramList().First().Id, null));
+                Ui.WaitFor(() => Ui.Get<ButtonX>(start, "btnStopProgram").Enabled ? "enabled" : null);
+                Ui.Post(() => Ui.Get<ButtonX>(start, "btnStopProgram").PerformClick());
+                Assert.Equal(Text("ProgramStoped"), Ui.Answer());
                 Ui.Do(() =>
                 {
                     DateTimeInput date = Ui.Get<DateTimeInput>(start, "dtDelayedStart");

@@ -55,6 +55,8 @@ namespace CalviRo.Tests
         {
             using (var session = new Session())
             {
+                // Two RS485 humidity sensors: their two columns come before the door's.
+                session.Device.Rs485Sensors = 2;
                 UserMainForm main = session.OpenUserMainForm("user");
                 RunProgram(session, "Recorder", 2, 30);
                 RecorderForm form = Open<RecorderForm>(main, "btnShowRecorder");
@@ -93,12 +95,16 @@ namespace CalviRo.Tests
                 Control page = Ui.Call(() => Ui.Get<Microsoft.Reporting.WinForms.ReportViewer>(viewer, "reportViewer1").Controls[0]);
                 Assert.Contains("DeviceName: Chamber", Ui.Call(() => page.Controls[0].Text));
                 DataGridView printed = Ui.Call(() => page.Controls.OfType<DataGridView>().Single());
-                Assert.Equal(points[1].Date, Ui.Call(() => (DateTime)printed.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).Cells["Date"].Value));
+                DataGridViewRow row = Ui.Call(() => printed.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow));
+                Assert.Equal(points[1].Date, Ui.Call(() => (DateTime)row.Cells["Date"].Value));
+                Assert.Equal(new object[] { points[1].HumidityAdditional1, points[1].HumidityAdditional2, DBNull.Value, Text("DoorClosed") },
+                    Ui.Call(() => new[] { "HumidityAdditional1", "HumidityAdditional2", "HumidityAdditional3", "OpenDoor" }.Select(c => row.Cells[c].Value).ToArray()));
 
                 Ui.Post(() => Ui.Get<ButtonX>(form, "btnDeleteData").PerformClick());
                 Assert.Equal(Text("DeleteRecorder"), Ui.Answer("Yes"));
                 Assert.Equal(Text("DeletingCompleted"), Ui.Answer());
                 Assert.Equal(0, Ui.Call(() => session.NetworkCommunication.GetRecorderState()));
+                Assert.False(Ui.Call(() => Ui.Get<ButtonX>(form, "btnSaveRecorder").Enabled || Ui.Get<ButtonX>(form, "btnPrint").Enabled));
                 Directory.Delete(folder, true);
             }
         }
@@ -132,6 +138,7 @@ namespace CalviRo.Tests
                 Assert.Equal(Text("DeleteEvents"), Ui.Answer("Yes"));
                 Assert.Equal(Text("DeletingCompleted"), Ui.Answer());
                 Assert.Equal(0, Ui.Call(() => session.NetworkCommunication.GetUserEventsState()));
+                Assert.False(Ui.Call(() => Ui.Get<ButtonX>(form, "btnUserEventsSave").Enabled));
             }
         }
 

@@ -133,6 +133,7 @@ namespace CalviRo.Tests
                 // The status view polls the device on the UI thread: requests from here go through it too.
                 Ui.Do(() => session.NetworkCommunication.ProgramStart(session.AddProgram("Warm", 45), null));
                 Ui.WaitFor(() => Ui.Get<LabelX>(status, "lbActiveProgramValue").Text == "Warm" ? "shown" : null);
+                Assert.True(Ui.Call(() => Ui.Get<GroupPanel>(status, "gpStatusDetails").Visible));
                 Assert.Equal("45.0 °C", Ui.Call(() => Ui.Get<LabelX>(status, "lbSetTemperatureValue").Text));
                 Assert.Equal("1/1", Ui.Call(() => Ui.Get<LabelX>(status, "lbActiveSegmentValue").Text));
                 Assert.Equal("user", Ui.Call(() => Ui.Get<LabelX>(status, "lbProgramUserValue").Text));

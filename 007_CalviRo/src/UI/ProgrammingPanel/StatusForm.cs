@@ -24,8 +24,8 @@ namespace CalviRo.UI.ProgrammingPanel
         }
         /// <summary>
         /// Refreshes every visible field from one status read on the UI thread. If no program is
-        /// running, only the program caption changes and the details panel is hidden. The current
-        /// temperature and sensor readings are always refreshed.
+        /// running, only the program caption changes and the details panel is hidden until one
+        /// runs. The current temperature and sensor readings are always refreshed.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
@@ -35,6 +35,7 @@ namespace CalviRo.UI.ProgrammingPanel
 
                 if (status.RunningProgram != null)
                 {
+                    gpStatusDetails.Visible = true;
                     lbActiveProgramValue.Text = lbProgram.Text = status.RunningProgram;
                     lbProgramUserValue.Text = status.User;
                     if (status.RunningProgramStartDate != "")
@@ -87,10 +88,13 @@ namespace CalviRo.UI.ProgrammingPanel
                 // this cast fails.
                 if (humidityControl != null) ((IHumidityControl)humidityControl).ShowHumidity(status);
 
-                // The extra reading is shown only when the device sends one and compensation is
+                // The extra reading is shown only while the device sends one and compensation is
                 // enabled.
                 if (status.Additional != null && NetworkCommunication.TopSettings.Compensation.Mode != CompensationMode.Disabled)
+                {
                     lbAdditional.Text = status.Additional.Value.ToString("0.0", new CultureInfo("en-US")) + " " + NetworkCommunication.TemperatureConverter.GetDegreeWithScaleSymbol();
+                    lbAdditional.Show();
+                }
                 else
                     lbAdditional.Hide();
             }

@@ -286,10 +286,11 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
             string resultError = ResourceTranslateManager.Instance.GetString("DeleteEvents", ConfigurationSettings.CurrentCulture);
             // Clearing the device log cannot be undone, so it runs only after an explicit Yes.
             if (DialogResult.Yes == DevComponents.DotNetBar.MessageBoxEx.Show(resultError, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
-                // The grid is cleared only after the device confirms the clear. On failure the
-                // displayed list is left as it was.
+                // The grid is cleared and Save turned off only after the device confirms the
+                // clear. On failure the displayed list is left as it was.
                 if (NetworkCommunication.ClearEvents(String.Empty) == true) {
                     this.dgEventsLogger.DataSource = null;
+                    this.btnSaveRecorder.Enabled = false;
 
                     resultInfo = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
                     resultError = ResourceTranslateManager.Instance.GetString("DeletingCompleted", ConfigurationSettings.CurrentCulture);

@@ -56,9 +56,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         }
 
         /// <summary>
-        /// Refreshes the running program and its user. The stop button is only ever disabled here,
-        /// never re-enabled, so a program started elsewhere leaves it disabled until this user
-        /// starts one from this window.
+        /// Refreshes the running program and its user, and enables the stop button while a program
+        /// runs, also one that began while the window was open.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
@@ -71,6 +70,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 {
                     this.lbActiveProgramValue.Text = status.RunningProgram;
                     this.lbProgramUserValue.Text = status.User;
+                    this.btnStopProgram.Enabled = true;
                 }
                 else
                 {

@@ -476,8 +476,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         }
 
         /// <summary>
-        /// Erases the recorder on the device only after a Yes answer. The grid is cleared only when
-        /// the device reports success, so a failed erase leaves the shown data in place.
+        /// Erases the recorder on the device only after a Yes answer. The grid is cleared, and save
+        /// and print turned off as after an empty download, only when the device reports success,
+        /// so a failed erase leaves the shown data in place.
         /// </summary>
         private void btnDeleteData_Click(object sender, EventArgs e)
         {
@@ -488,6 +489,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 if (NetworkCommunication.ClearRecorder())
                 {
                     dgRecorder.DataSource = null;
+                    btnSaveRecorder.Enabled = btnPrint.Enabled = false;
                     header = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
                     message = ResourceTranslateManager.Instance.GetString("DeletingCompleted", ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(message, header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -851,8 +853,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         #endregion
 
         /// <summary>
-        /// Erases the event log on the device after a Yes answer. The events grid is cleared only
-        /// on success.
+        /// Erases the event log on the device after a Yes answer. The events grid is cleared and its
+        /// save turned off only on success.
         /// </summary>
         private void btnUserEventsDelete_Click(object sender, EventArgs e)
         {
@@ -863,6 +865,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 if (NetworkCommunication.ClearUserEventsData())
                 {
                     dgEventsLogger.DataSource = null;
+                    btnUserEventsSave.Enabled = false;
                     header = ResourceTranslateManager.Instance.GetString("Information", ConfigurationSettings.CurrentCulture);
                     message = ResourceTranslateManager.Instance.GetString("DeletingCompleted", ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(message, header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -916,16 +919,12 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
                     if (NetworkCommunication.Top.IsHumiditySensor)
                     {
-                        // With RS485 sensors, three consecutive cells are read into slots 6 to 8,
-                        // and a DBNull cell is kept as DBNull.
+                        // With RS485 sensors, one cell per sensor column is read into slots 6
+                        // onwards, and a DBNull cell is kept as DBNull.
                         if (NetworkCommunication.Top.HumiditySensor.Has(HumiditySensor.RS485))
                         {
-                            values[6] = row.Cells[i].Value != DBNull.Value ? (object)(double?)(row.Cells[i].Value) : DBNull.Value;
-                            i++;
-                            values[7] = row.Cells[i].Value != DBNull.Value ? (object)(double?)(row.Cells[i].Value) : DBNull.Value;
-                            i++;
-                            values[8] = row.Cells[i].Value != DBNull.Value ? (object)(double?)(row.Cells[i].Value) : DBNull.Value;
-                            i++;
+                            for (int k = 0; k < NetworkCommunication.Top.AdditionalRS485SensorsNumber; k++, i++)
+                                values[6 + k] = row.Cells[i].Value != DBNull.Value ? (object)(double?)(row.Cells[i].Value) : DBNull.Value;
                         }
                         else
                         {
