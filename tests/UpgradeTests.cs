@@ -83,7 +83,7 @@ namespace CalviRo.Tests
             return folder;
         }
 
-        /// <summary>An upgrade package: the upgrade program in Upgrade, a text file and a folder of two files.</summary>
+        /// <summary>An upgrade package: the upgrade program and a folder of two files in Upgrade, a text file and a folder of two files.</summary>
         private static string UpgradeZip(string password)
         {
             string zip = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N") + ".zip");
@@ -91,6 +91,8 @@ namespace CalviRo.Tests
             {
                 file.Password = password;
                 file.AddEntry("Upgrade/Upgrader.exe", "upgrader");
+                file.AddEntry("Upgrade/Lib/helper.dll", "helper");
+                file.AddEntry("Upgrade/Lib/other.dll", "other");
                 file.AddEntry("Readme.txt", "readme");
                 file.AddEntry("Config/Language.xml", "<language />");
                 file.AddEntry("Config/Settings.xml", "<settings />");
@@ -150,7 +152,8 @@ namespace CalviRo.Tests
             {
                 StartUpgrade(session, zip);
                 Assert.Equal(Text("UpgradeEndsSuccessfully"), Ui.Answer("OK", 60000));
-                Assert.Equal(new[] { "FlashDisk/Config/Language.xml", "FlashDisk/Config/Settings.xml", "FlashDisk/Readme.txt", "FlashDisk/Upgrade/Upgrader.exe" }, ftp.Files);
+                Assert.Equal(new[] { "FlashDisk/Config/Language.xml", "FlashDisk/Config/Settings.xml", "FlashDisk/Readme.txt", "FlashDisk/Upgrade/Lib/helper.dll", "FlashDisk/Upgrade/Lib/other.dll", "FlashDisk/Upgrade/Upgrader.exe" }, ftp.Files);
+                Assert.False(Directory.Exists(Path.Combine(ftp.Root, "FlashDisk", "Lib")));
                 Assert.Equal(UpgradeCommands, session.Device.TelnetCommands);
             }
             File.Delete(zip);

@@ -102,18 +102,18 @@ namespace Communication.Ftp
             FileInfo[] files = dirInfo.GetFiles();
             byte progressCount = 1;
             Uri ftpAdress;
-            IList<string> directoryList = GetFtpDirectoryList();
+            IList<string> directoryList = GetFtpDirectoryList("Upgrade//");
 
             foreach (DirectoryInfo dir in dirs)
             {
                 foreach (FileInfo file in dir.GetFiles())
                 {
                     ftpAdress = new Uri(string.Format("ftp://" + hostname + "//FlashDisk//Upgrade//{0}//" + file.Name, dir.Name));
-                    // This is checked against the FlashDisk root listing, but MakeDirectory
-                    // creates the folder under FlashDisk rather than under FlashDisk/Upgrade.
+                    // Checked against the FlashDisk/Upgrade listing; the folder is made there, once.
                     if (!directoryList.Contains(dir.Name.ToUpper()))
                     {
-                        MakeDirectory(dir.Name);
+                        MakeDirectory("Upgrade//" + dir.Name);
+                        directoryList.Add(dir.Name.ToUpper());
                     }
                     SendFile(ftpAdress, file);
                     if (OnReportProgress != null)
@@ -212,13 +212,13 @@ namespace Communication.Ftp
 			}
 		}
 
-		private IList<string> GetFtpDirectoryList()
+		private IList<string> GetFtpDirectoryList(string folder = "")
 		{
 			FtpWebResponse response = null;
 			StreamReader reader = null;
 			try
 			{
-				FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + hostname + "//FlashDisk//"));
+				FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + hostname + "//FlashDisk//" + folder));
 				request.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
 				request.Credentials = new NetworkCredential("<FTP_USER>", "<FTP_PASSWORD>");
 				request.UseBinary = true;
