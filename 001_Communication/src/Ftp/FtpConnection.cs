@@ -189,11 +189,10 @@ namespace Communication.Ftp
 				System.Threading.Thread.Sleep(500);
 
 				response = (FtpWebResponse)request.GetResponse();
-				// An upload is taken as successful only on 226 ClosingData; the IOException is
-				// thrown only when an OnErrorShow handler is attached.
-				if (response.StatusCode != FtpStatusCode.ClosingData && OnErrorShow != null)
+				// An upload is taken as successful only on 226 ClosingData.
+				if (response.StatusCode != FtpStatusCode.ClosingData)
 				{
-					OnErrorShow(response.StatusDescription);
+					if (OnErrorShow != null) OnErrorShow(response.StatusDescription);
 					throw new IOException();
 				}
 				response.Close();
