@@ -249,7 +249,7 @@ namespace DevComponents.DotNetBar.Controls
             base.OnPaint(e);
             if (TextVisible)
             {
-                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, SystemColors.ControlText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
