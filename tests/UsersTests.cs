@@ -31,15 +31,15 @@ namespace CalviRo.Tests
                 .Select(r => r.Controls.OfType<LabelX>().Single().Text).ToArray());
         }
 
-        /// <summary>Fills the user form as a user would and presses its button.</summary>
-        private static void Fill(UserForm form, string login, string password, UserRole role, int programs)
+        /// <summary>Fills the user form as a user would, typing the program count, and presses its button.</summary>
+        private static void Fill(UserForm form, string login, string password, UserRole role, string programs)
         {
             Ui.Post(() =>
             {
                 Ui.Get<TextBoxX>(form, "tbLogin").Text = login;
                 Ui.Get<TextBoxX>(form, "tbPassword").Text = password;
                 Ui.Get<ComboBoxEx>(form, "cbUserRole").SelectedValue = role.ToString();
-                Ui.Get<IntegerInput>(form, "nrNumberOfProg").Value = programs;
+                Ui.Get<IntegerInput>(form, "nrNumberOfProg").Text = programs;
                 Ui.Get<ButtonX>(form, "btnCommand").PerformClick();
             });
         }
@@ -51,7 +51,7 @@ namespace CalviRo.Tests
             {
                 UserMainForm main = session.OpenUserMainForm("service");
                 Ui.Do(() => Ui.Get<ButtonItem>(main, "btnNewUser").RaiseClick(eEventSource.Code));
-                Fill(Ui.WaitForForm<UserForm>(), "operator", "secret", UserRole.Production, 5);
+                Fill(Ui.WaitForForm<UserForm>(), "operator", "secret", UserRole.Production, "5");
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("UserSavingSuccessful"), Ui.Answer());
                 Assert.Contains("operator", Names(Ui.WaitForForm<UsersList>()));
 
@@ -68,8 +68,9 @@ namespace CalviRo.Tests
                 UserMainForm main = session.OpenUserMainForm("service");
                 Ui.Do(() => Ui.Get<ButtonItem>(main, "btnNewUser").RaiseClick(eEventSource.Code));
                 UserForm form = Ui.WaitForForm<UserForm>();
-                Fill(form, "", "secret", UserRole.User, 5);
+                Fill(form, "", "secret", UserRole.User, "");
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("SetUsername"), Ui.WaitFor(() => Ui.Get<ErrorProvider>(form, "errorProvider1").GetError(Ui.Get<TextBoxX>(form, "tbLogin")) is string error && error != "" ? error : null, 5000));
+                Assert.Equal(ResourceTranslateManager.Instance.GetString("SetNumberOfProg"), Ui.Call(() => Ui.Get<ErrorProvider>(form, "errorProvider1").GetError(Ui.Get<IntegerInput>(form, "nrNumberOfProg"))));
                 Assert.Equal(4, Ui.Call(() => session.NetworkCommunication.GetUsersList()).Count);
             }
         }
@@ -90,7 +91,7 @@ namespace CalviRo.Tests
 
                 // The last place is taken while the form is open: the device refuses the user.
                 Ui.Do(() => session.NetworkCommunication.AddUser(new global::Data.Users.UserValue { Name = "last", Password = "p", UserRole = UserRole.User, NumberOfPrograms = 1 }));
-                Fill(form, "operator", "secret", UserRole.User, 5);
+                Fill(form, "operator", "secret", UserRole.User, "5");
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("UserSpaceUsed"), Ui.Answer());
 
                 Ui.Post(() => Ui.Get<ButtonItem>(main, "btnNewProgram").RaiseClick(eEventSource.Code));
@@ -110,7 +111,7 @@ namespace CalviRo.Tests
                 PressInRow(Ui.WaitForForm<UsersList>(), "production", "btnUserEdit");
                 UserForm form = Ui.WaitForForm<UserForm>();
                 Assert.Equal("production", Ui.Call(() => Ui.Get<TextBoxX>(form, "tbLogin").Text));
-                Fill(form, "production", "changed", UserRole.Service, 20);
+                Fill(form, "production", "changed", UserRole.Service, "20");
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("UserEditSuccessful"), Ui.Answer());
                 Ui.WaitForForm<UsersList>();
                 Ui.Do(() => main.Close());

@@ -32,7 +32,14 @@ namespace DevComponents.Editors
             ButtonFreeText = new InputButtonSettings();
             box.DecimalPlaces = decimalPlaces;
             box.ValueChanged += (sender, e) => OnValueChanged(e);
-            box.TextChanged += (sender, e) => empty = empty && box.Text.Length == 0;
+            box.TextChanged += (sender, e) =>
+            {
+                // Emptied by the user, the box stays empty where AllowEmptyState allows it, and
+                // Mono is kept from parsing the empty text back into the value.
+                empty = box.Text.Length == 0 && (empty || AllowEmptyState);
+                if (empty)
+                    box.KeepEmpty();
+            };
             check.CheckedChanged += (sender, e) =>
             {
                 box.Enabled = !showCheckBox || check.Checked;
@@ -50,7 +57,10 @@ namespace DevComponents.Editors
 
         public event EventHandler LockUpdateChanged;
 
-        public bool AllowEmptyState { get; set; }
+        /// <summary>
+        /// True by default, as in DotNetBar: the user may empty the box.
+        /// </summary>
+        public bool AllowEmptyState { get; set; } = true;
 
         public ElementStyle BackgroundStyle { get; private set; }
 
@@ -179,6 +189,21 @@ namespace DevComponents.Editors
             public void ShowValue()
             {
                 UpdateEditText();
+            }
+
+            public void KeepEmpty()
+            {
+                UserEdit = false;
+            }
+
+            /// <summary>
+            /// Mono leaves ChangingText set when the text shown was already there, and then takes
+            /// the user's next key for its own change, so that a typed value never reached Value.
+            /// </summary>
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                ChangingText = false;
             }
 
             /// <summary>
