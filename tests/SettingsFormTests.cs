@@ -55,7 +55,7 @@ namespace CalviRo.Tests
             using (var session = new Session())
             {
                 UserMainForm main = session.OpenUserMainForm("service");
-                Ui.Do(() => session.NetworkCommunication.SetSettings(new TopConfigurationSettings { CurrentDateTime = DateTime.Now.AddDays(-3) }));
+                Ui.Do(() => session.NetworkCommunication.SetSettings(new TopConfigurationSettings { CurrentDateTime = DateTime.Now.AddDays(-3), TemperatureScale = TemperatureScale.Fahrenheit, TemperatureAlarm = 7.2f }));
                 SettingsForm form = Open<SettingsForm>(main, "btnShowSettings");
                 Assert.Equal(DateTime.Today.AddDays(-3), Ui.Call(() => Ui.Get<DateTimeInput>(form, "dtDate").Value.Date));
 
@@ -64,7 +64,7 @@ namespace CalviRo.Tests
                 TopConfigurationSettings stored = Ui.Call(() => session.NetworkCommunication.GetSettings());
                 Assert.True(Math.Abs((stored.CurrentDateTime.Value - DateTime.Now).TotalSeconds) < 10, stored.CurrentDateTime.ToString());
                 // Only the clock was sent: the groups left alone keep their values.
-                Assert.Equal(new object[] { (byte?)5, "600100200" }, new object[] { stored.DelayAfterPowerRestart, stored.Sms.Number1 });
+                Assert.Equal(new object[] { (byte?)5, "600100200", 7.2f }, new object[] { stored.DelayAfterPowerRestart, stored.Sms.Number1, stored.TemperatureAlarm });
             }
         }
 
@@ -74,7 +74,12 @@ namespace CalviRo.Tests
             using (var session = new Session())
             {
                 session.Device.DeviceType = "SLN";
-                SettingsForm form = Open<SettingsForm>(session.OpenUserMainForm("service"), "btnShowSettings");
+                UserMainForm main = session.OpenUserMainForm("service");
+                // Correction points 2 to 5, which the window doesn't show, and a compensation sensor.
+                Ui.Do(() => session.NetworkCommunication.SetSettings(new TopConfigurationSettings { UserCorrectionT1 = 0, UserCorrectionT2 = 1.5f, UserCorrectionT3 = 2.5f,
+                    UserCorrectionT4 = -1.5f, UserCorrectionT5 = 0.5f, UserHumidityPoint1 = 0, UserHumidityPoint2 = 0, UserHumidityPoint3 = 0 }));
+                session.NetworkCommunication.Top.AdditionalSensor = SettingsLib.Enum.AdditionalSensor.CompensatorySensor;
+                SettingsForm form = Open<SettingsForm>(main, "btnShowSettings");
                 Ui.Do(() =>
                 {
                     // Defrosting first: the tabs visited afterwards hide its tab before the save.
@@ -83,10 +88,13 @@ namespace CalviRo.Tests
                     Ui.Get<IntegerInput>(defrosting, "nrDefrostingFrequency").Value = 120;
                     Ui.Get<IntegerInput>(defrosting, "nrTimeOfDefrosting").Value = 90;
                     Ui.Get<IntegerInput>(defrosting, "nrDelayAfterDefrosting").Value = 3;
+                    Ui.Get<DoubleInput>(Ui.Get<CompensationControl>(form, "compensationControl1"), "nrLimit").Value = 7;
                     SelectTab(form, "stiAlarms");
                     Ui.Get<DoubleInput>(form, "nrTemperatureHysteresis").LockUpdateChecked = true;
-                    Ui.Get<DoubleInput>(form, "nrTemperatureHysteresis").Value = 2.5;
-                    Ui.Get<IntegerInput>(form, "nrAlarmActiveTime").Value = 30;
+                    Ui.Get<DoubleInput>(form, "nrTemperatureHysteresis").Text = "2.5";
+                    Ui.Get<IntegerInput>(form, "nrAlarmActiveTime").Text = "30";
+                    SelectTab(form, "stiCorrections");
+                    Ui.Get<DoubleInput>(form, "nrCorrectionPoint1").Text = "3";
                     SelectTab(form, "stiModem");
                     Ui.Get<TextBoxX>(form, "tbNumber1").Text = "500600700";
                     Ui.Get<TextBoxX>(form, "tbNumber2").Text = "511622733";
@@ -94,7 +102,7 @@ namespace CalviRo.Tests
                     SelectTab(form, "stiEmail");
                     Ui.Get<CheckBoxX>(form, "chbEmailEnabled").Checked = true;
                     Ui.Get<TextBoxX>(form, "tbSmtpServer").Text = "smtp.example.com";
-                    Ui.Get<IntegerInput>(form, "nrSmtpPort").Value = 587;
+                    Ui.Get<IntegerInput>(form, "nrSmtpPort").Text = "587";
                     Ui.Get<TextBoxX>(form, "tbTo1").Text = "lab@example.com";
                     SelectTab(form, "stiBaseSettings");
                     Ui.Get<CheckBoxX>(form, "chbFarenheit").Checked = true;
@@ -103,8 +111,13 @@ namespace CalviRo.Tests
 
                 Assert.True(Ui.Call(() => Ui.Get<CheckBoxX>(again, "chbFarenheit").Checked));
                 Assert.Equal(TemperatureScale.Fahrenheit, session.NetworkCommunication.TemperatureConverter.DeviceConfiguration.TemperatureScale);
-                Assert.Equal(new object[] { true, 2.5, 30 }, Ui.Call(() => new object[] { Ui.Get<DoubleInput>(again, "nrTemperatureHysteresis").LockUpdateChecked,
-                    Ui.Get<DoubleInput>(again, "nrTemperatureHysteresis").Value, Ui.Get<IntegerInput>(again, "nrAlarmActiveTime").Value }));
+                Assert.Equal(new object[] { true, 2.5, 30, 3.0 }, Ui.Call(() => new object[] { Ui.Get<DoubleInput>(again, "nrTemperatureHysteresis").LockUpdateChecked,
+                    Ui.Get<DoubleInput>(again, "nrTemperatureHysteresis").Value, Ui.Get<IntegerInput>(again, "nrAlarmActiveTime").Value, Ui.Get<DoubleInput>(again, "nrCorrectionPoint1").Value }));
+                // Left alone: the protection limits that this class hides and correction points 2 to 5;
+                // the compensation limit was set on a tab left before the save.
+                TopConfigurationSettings stored = Ui.Call(() => session.NetworkCommunication.GetSettings());
+                Assert.Equal(new object[] { (short)-15, (short)75, 1.5f, 2.5f, -1.5f, 0.5f, (byte)7 }, new object[] { stored.ProtectionTempMin, stored.ProtectionTempMax,
+                    stored.UserCorrectionT2, stored.UserCorrectionT3, stored.UserCorrectionT4, stored.UserCorrectionT5, stored.Compensation.Limit });
                 Assert.Equal(new object[] { "500600700", "511622733", true }, Ui.Call(() => new object[] { Ui.Get<TextBoxX>(again, "tbNumber1").Text,
                     Ui.Get<TextBoxX>(again, "tbNumber2").Text, Ui.Get<CheckBoxX>(again, "chbTemperatureAlarming").Checked }));
                 Assert.Equal(new object[] { true, "smtp.example.com", 587, "lab@example.com" }, Ui.Call(() => new object[] { Ui.Get<CheckBoxX>(again, "chbEmailEnabled").Checked,

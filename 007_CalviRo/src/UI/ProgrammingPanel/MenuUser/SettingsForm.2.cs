@@ -171,12 +171,12 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
 				}
 				if (IsCorrectionDirty) {
 					// Only the first temperature correction point is edited here. Points 2 to 5
-					// are always sent as zero when corrections are saved.
+					// are sent back as read.
 					topConfigurationSettings.UserCorrectionT1 = (float) nrCorrectionPoint1.Value;
-					topConfigurationSettings.UserCorrectionT2 = 0f;
-					topConfigurationSettings.UserCorrectionT3 = 0f;
-					topConfigurationSettings.UserCorrectionT4 = 0f;
-					topConfigurationSettings.UserCorrectionT5 = 0f;
+					topConfigurationSettings.UserCorrectionT2 = oldTopSettings.UserCorrectionT2;
+					topConfigurationSettings.UserCorrectionT3 = oldTopSettings.UserCorrectionT3;
+					topConfigurationSettings.UserCorrectionT4 = oldTopSettings.UserCorrectionT4;
+					topConfigurationSettings.UserCorrectionT5 = oldTopSettings.UserCorrectionT5;
 					topConfigurationSettings.UserHumidityPoint1 = (float)nrHumidityCorrection1.Value;
 					topConfigurationSettings.UserHumidityPoint2 = (float)nrHumidityCorrection2.Value;
 					topConfigurationSettings.UserHumidityPoint3 = (float)nrHumidityCorrection3.Value;
@@ -184,8 +184,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
 				// These fields are sent on every save, whether or not they changed.
 				topConfigurationSettings.ExternalStorageDevice = chbExternalStorageDevice.Checked;
 				// Defrosting and compensation data are included only when their controls are
-				// visible. The defrosting control is shown for the timed mode; its Visible is false
-				// whenever another tab than its own is selected.
+				// shown: defrosting for the timed mode, compensation for a compensatory sensor. A
+				// control's Visible is false whenever another tab than its own is selected.
 				if (oldTopSettings.DefrostingType == DefrostingType.InHrsPeriod && NetworkCommunication.Top.DeviceType == DeviceType.SLN) {
 					defrostingControl1.GetData(topConfigurationSettings);
 				}
@@ -204,7 +204,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
 				}
 				topConfigurationSettings.FanMinimumValue = (byte) nrMinFanSpeed.Value;
 				topConfigurationSettings.OpenDoorAlarmDelay = (byte) nrOpenDoorAlarmDelay.Value;
-				if (compensationControl1.Visible) {
+				if (NetworkCommunication.Top.AdditionalSensor == SettingsLib.Enum.AdditionalSensor.CompensatorySensor) {
 					topConfigurationSettings.Compensation = compensationControl1.GetData();
 				}
 				// The local converter switches scale only after the device accepts the settings,

@@ -332,6 +332,11 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             }
 
             //Range alarms
+            // Each limit's range is first its own value, not the designer's 0 to 5, so that a limit
+            // this protection class hides keeps the device's value for the save. RegisterHandlers
+            // sets the range of a shown limit.
+            nrProtectionTempMin.MaxValue = nrProtectionTempMin.MinValue = (int)topSettings.ProtectionTempMin.Value;
+            nrProtectionTempMax.MaxValue = nrProtectionTempMax.MinValue = (int)topSettings.ProtectionTempMax.Value;
             nrProtectionTempMin.Value = (int)topSettings.ProtectionTempMin.Value;
             nrProtectionTempMax.Value = (int)topSettings.ProtectionTempMax.Value;
 
@@ -444,9 +449,14 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             {
                 // The Fahrenheit bounds are the Celsius ones scaled by 1.8, the size of one
                 // Celsius degree in Fahrenheit. So 0.5 becomes 0.9 and 5.0 becomes 9.0. The
-                // hysteresis value was already assigned before these bounds were set.
+                // hysteresis value, assigned in ShowSettings within the designer's 0 to 5, is
+                // assigned again within these bounds.
                 nrTemperatureHysteresis.MinValue = 0.9;
                 nrTemperatureHysteresis.MaxValue = 9.0;
+                if (topSettings.TemperatureAlarm.HasValue)
+                {
+                    nrTemperatureHysteresis.Value = (double)topSettings.TemperatureAlarm.Value;
+                }
             }
             else
             {
@@ -475,10 +485,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 nrProtectionTempMax.Visible = true;
                 lbOverTemp.Visible = true;
 
-                // Set the value again now that the range is known. The value assigned in
-                // ShowSettings may have been clamped by the designer's range. This assignment
-                // comes before AlarmsValueChanged is attached, so it does not mark the alarms
-                // group dirty.
+                // Set the value again now that the range is known. This assignment comes before
+                // AlarmsValueChanged is attached, so it does not mark the alarms group dirty.
                 nrProtectionTempMax.Value = (int)topSettings.ProtectionTempMax.Value;
             }
             else
@@ -526,10 +534,11 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
             if (topSettings.TemperatureScale == TemperatureScale.Fahrenheit)
             {
-                // ±1.8 °F equals ±1 °C of correction. For Celsius, nothing is set here, so the
-                // range configured on the control stays in effect.
-                nrCorrectionPoint1.MinValue = -1.8;
-                nrCorrectionPoint1.MaxValue = 1.8;
+                // ±9 °F equals the ±5 °C configured on the control, which stays in effect for
+                // Celsius. The value, assigned in ShowSettings within ±5, is assigned again.
+                nrCorrectionPoint1.MinValue = -9.0;
+                nrCorrectionPoint1.MaxValue = 9.0;
+                nrCorrectionPoint1.Value = (double)topSettings.UserCorrectionT1.Value;
             }
 
             // Only the first two letters of the device type's enum name are matched. A name
