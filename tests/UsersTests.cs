@@ -108,16 +108,19 @@ namespace CalviRo.Tests
                 UserMainForm main = session.OpenUserMainForm("service");
                 Ui.Do(() => Ui.Get<ButtonItem>(main, "btnUsersList").RaiseClick(eEventSource.Code));
                 // A row below the first: the form must open on the user of the pressed row.
-                PressInRow(Ui.WaitForForm<UsersList>(), "production", "btnUserEdit");
+                PressInRow(Ui.WaitForForm<UsersList>(), "admin", "btnUserEdit");
                 UserForm form = Ui.WaitForForm<UserForm>();
-                Assert.Equal("production", Ui.Call(() => Ui.Get<TextBoxX>(form, "tbLogin").Text));
-                Fill(form, "production", "changed", UserRole.Service, "20");
+                Assert.Equal("admin", Ui.Call(() => Ui.Get<TextBoxX>(form, "tbLogin").Text));
+                // The administrator made a service user needs a program count.
+                Fill(form, "admin", "changed", UserRole.Service, "");
+                Assert.Equal(ResourceTranslateManager.Instance.GetString("SetNumberOfProg"), Ui.WaitFor(() => Ui.Get<ErrorProvider>(form, "errorProvider1").GetError(Ui.Get<IntegerInput>(form, "nrNumberOfProg")) is string error && error != "" ? error : null, 5000));
+                Fill(form, "admin", "changed", UserRole.Service, "20");
                 Assert.Equal(ResourceTranslateManager.Instance.GetString("UserEditSuccessful"), Ui.Answer());
                 Ui.WaitForForm<UsersList>();
                 Ui.Do(() => main.Close());
 
-                Assert.NotEqual(LoginResponse.LoggedAsUser, session.Login("production"));
-                Assert.Equal(LoginResponse.LoggedAsUser, session.Login("production", "changed"));
+                Assert.NotEqual(LoginResponse.LoggedAsUser, session.Login("admin"));
+                Assert.Equal(LoginResponse.LoggedAsUser, session.Login("admin", "changed"));
                 main = Ui.Call(() => { UserMainForm again = new UserMainForm(session.NetworkCommunication); again.Show(); return again; });
                 Assert.Equal(UserRole.Service, session.NetworkCommunication.Top.UserRole);
                 Assert.True(Ui.Call(() => Ui.Get<SideBarPanelItem>(main, "sideBarPanelUsers").Visible));

@@ -124,9 +124,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             //walidacja danych w formatce
             bool isValidName = ValidateName();
             bool isValidNumberOfPrograms = true;
-            // The check uses the role stored before editing, not the role now chosen in the combo.
-            // For an admin the program count is never validated.
-            if (this.editedUser.UserRole != UserRole.Admin)
+            // The check uses the role now chosen in the combo. For an admin the program count is
+            // never validated.
+            if ((string)this.cbUserRole.SelectedValue != UserRole.Admin.ToString())
             {
                 isValidNumberOfPrograms = ValidateNumberOfPrograms();
             }
