@@ -58,7 +58,7 @@ namespace DevComponents.Editors
         public event EventHandler LockUpdateChanged;
 
         /// <summary>
-        /// True by default, as in DotNetBar: the user may empty the box.
+        /// True by default (the forms' designers set it only to false): the user may empty the box.
         /// </summary>
         public bool AllowEmptyState { get; set; } = true;
 
