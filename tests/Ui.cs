@@ -23,6 +23,9 @@ namespace CalviRo.Tests
         {
             // The windows' hosts list goes to a file of the test run, not the machine's.
             SettingsLib.ConfigurationSettings.HostsDocumentPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString(), "Hosts.xml");
+            // Mono's file dialog opens on the desktop when its last folder (a test's temporary one) is
+            // gone, and then refuses to save if the machine has no desktop folder.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         /// <summary>The form of the UI thread, made on first use.</summary>
