@@ -124,8 +124,8 @@ namespace CalviRo.Tests
             {
                 var connection = new TcpDeviceConnection(session.Top);
                 var device = (TopHelp)connection.DeviceInfo();
-                Assert.Equal(new object[] { DeviceType.CLW, "CLW TOP+ stand-in", "TS-000123", HumiditySensor.Hygroclip },
-                    new object[] { device.DeviceType, device.DeviceDescription, device.SerialNumber, device.HumiditySensor });
+                Assert.Equal(new object[] { DeviceType.CLW, "CLW TOP+ stand-in", "TS-000123", HumiditySensor.Hygroclip, true },
+                    new object[] { device.DeviceType, device.DeviceDescription, device.SerialNumber, device.HumiditySensor, device.IsTemperatureSensor });
                 Assert.Equal(new short[] { -10, 70, -15, 75 }, new[] { device.TemperatureMin, device.TemperatureMax, device.ProtectionTempMin, device.ProtectionTempMax });
 
                 var points = new List<RecorderPointValue>();

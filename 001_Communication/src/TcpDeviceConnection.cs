@@ -151,6 +151,9 @@ namespace Communication
                     tmpDevice.DeviceType = (DeviceType)Enum.Parse(typeof(DeviceType), frames[1]);//1
                     tmpDevice.TemperatureMin = Convert.ToInt16(frames[2]);//2
                     tmpDevice.TemperatureMax = Convert.ToInt16(frames[3]);//3
+                    // A TOP+ device always measures its chamber temperature; the files written
+                    // from its readings hold the temperature only with this flag set.
+                    topHelp.IsTemperatureSensor = true;
                     tmpDevice.IsOpenDoorSensor = Convert.ToBoolean(frames[4]);//4
                     tmpDevice.AdditionalSensor = (AdditionalSensor)Enum.Parse(typeof(AdditionalSensor), frames[5]);//5
 

@@ -58,6 +58,24 @@ namespace DeviceStandIn
             set { device.Rs485Sensors = value; }
         }
 
+        /// <summary>
+        /// The temperatures of a pt100x4 sensor that Login tells of (after Start); 0 for none.
+        /// </summary>
+        public int Pt100Sensors
+        {
+            get { return device.Pt100Sensors; }
+            set { device.Pt100Sensors = value; }
+        }
+
+        /// <summary>
+        /// The additional sensor that Login tells of (after Start): 0 none, 1 normal, 2 compensatory.
+        /// </summary>
+        public int AdditionalSensor
+        {
+            get { return device.AdditionalSensor; }
+            set { device.AdditionalSensor = value; }
+        }
+
         public int TelnetPort { get { return telnet.Port; } }
 
         /// <summary>

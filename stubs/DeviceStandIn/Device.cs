@@ -141,9 +141,9 @@ namespace DeviceStandIn
                 "", "English", "Celsius", "127.0.0.1", "255.0.0.0", "127.0.0.1", "127.0.0.1", port.ToString(),
                 "None", "0", "9600", "00:01:00", "1", "", "",
                 "0", "-15", "75", "0", "0", "0", "0", "0", "0", "0", "0",
-                "False", "3", "6", "20", "600100200", "", "False", "False", "20", "20",
-                "0", "0", "0", "False", "", "25", "", "", "", "", "", "False",
-                "Chamber", "60", "True", "False", "10", "5", "10", "5"
+                "False", "3", "6", "60", "600100200", "", "False", "False", "20", "20",
+                "0", "0", "1", "False", "", "25", "", "", "", "", "", "False",
+                "Chamber", "5", "True", "False", "10", "5", "10", "5"
             };
         }
 
@@ -154,6 +154,18 @@ namespace DeviceStandIn
         /// readings follow the humidity in the recorder and the measure data.
         /// </summary>
         public int Rs485Sensors { get; set; }
+
+        /// <summary>
+        /// 0, or the temperatures (1 to 4) of a pt100x4 sensor, the humidity sensor of a device
+        /// without RS485 sensors; the status sends them where it sends the RS485 temperatures.
+        /// </summary>
+        public int Pt100Sensors { get; set; }
+
+        /// <summary>
+        /// The AdditionalSensor number: 0 none, 1 normal, 2 compensatory. Its reading, the
+        /// chamber temperature, goes in the status, the measure data and the recorder.
+        /// </summary>
+        public int AdditionalSensor { get; set; }
 
         public double Temperature { get; private set; } = AmbientTemperature;
 
@@ -276,7 +288,7 @@ namespace DeviceStandIn
                         return Text(Recorder.Count.ToString());
                     case "GetRecorder":
                         return StartStream(session, Recorder.Select((p, i) => string.Join(";", i + 1, p.Date.ToString(DateFormat), p.Program,
-                            Number(p.Temperature), "False", "", Number(p.Humidity) + Rs485(p.Humidity))));
+                            Number(p.Temperature), "False", AdditionalSensor > 0 ? Number(p.Temperature) : "", Number(p.Humidity) + Rs485(p.Humidity))));
                     case "ClearRecorder":
                         Recorder.Clear();
                         return Text("RecorderErased");
@@ -336,20 +348,20 @@ namespace DeviceStandIn
         /// <summary>
         /// Login fields 3 to 35, which GetDeviceConfiguration sends as its fields 1 to 33. The
         /// device type goes by its name, which Login also shows ("CLW TOP+"); the other enum fields
-        /// are numbers: AdditionalSensor 0, SecurityClass as stored, HumiditySensor 1 (8, RS485,
-        /// with Rs485Sensors), RS485Devices 0.
+        /// are numbers: AdditionalSensor as set, SecurityClass as stored, HumiditySensor 1 (8, RS485,
+        /// with Rs485Sensors; 16, pt100x4, with Pt100Sensors), RS485Devices 0, then the count of either.
         /// </summary>
         private string DeviceFields()
         {
-            return string.Join(";", DeviceType, -10, 70, true, 0, true, true, FanControl, true, false, true, settings[2],
+            return string.Join(";", DeviceType, -10, 70, true, AdditionalSensor, true, true, FanControl, true, false, true, settings[2],
                 false, false, false, 0, 0, 20, run != null ? run.Program.Name : "", 10, 60, settings[35], 20, 90,
-                false, 0, settings[15], settings[16], settings[17], Rs485Sensors > 0 ? 8 : 1, SerialNumber, 0, Rs485Sensors);
+                false, 0, settings[15], settings[16], settings[17], Rs485Sensors > 0 ? 8 : Pt100Sensors > 0 ? 16 : 1, SerialNumber, 0, Math.Max(Rs485Sensors, Pt100Sensors));
         }
 
         private string MeasureData()
         {
             return string.Join(";", Now.ToString(DateFormat), Phase, run != null && run.Segment > 0 ? run.Segment.ToString() : "Null",
-                Number(Temperature), false, "Null", Number(Humidity) + Rs485(Humidity));
+                Number(Temperature), false, AdditionalSensor > 0 ? Number(Temperature) : "Null", Number(Humidity) + Rs485(Humidity));
         }
 
         private string Rs485(double humidity)
@@ -365,10 +377,18 @@ namespace DeviceStandIn
             var f = new string[26];
             for (int i = 18; i < 25; i++)
                 f[i] = "Null";
+            // Each RS485 sensor's humidity and temperature from field 18 on; the pt100x4
+            // temperatures in 19, 21, 23 and 24.
+            for (int k = 0; k < Math.Max(Rs485Sensors, Pt100Sensors); k++)
+            {
+                f[k < 3 ? 19 + 2 * k : 24] = Number(Temperature);
+                if (k < Rs485Sensors)
+                    f[18 + 2 * k] = Number(Humidity);
+            }
             f[11] = Number(Temperature);
             f[12] = Number(Humidity);
             f[13] = "False";
-            f[14] = "Null";
+            f[14] = AdditionalSensor > 0 ? Number(Temperature) : "Null";
             if (run != null)
             {
                 var p = run.Program;

@@ -303,6 +303,8 @@ namespace DevComponents.Editors
     /// </summary>
     public class IpAddressInput : TextBox, ISupportInitialize
     {
+        private string last;
+
         public IpAddressInput()
         {
             BackgroundStyle = new ElementStyle();
@@ -311,7 +313,11 @@ namespace DevComponents.Editors
 
         public event EventHandler ValueChanged;
 
-        public bool AllowEmptyState { get; set; }
+        /// <summary>
+        /// True by default, as in the number inputs. Where it is false, a box that the user
+        /// empties keeps its last address, and shows it again once left.
+        /// </summary>
+        public bool AllowEmptyState { get; set; } = true;
 
         public bool AutoOverwrite { get; set; }
 
@@ -327,7 +333,7 @@ namespace DevComponents.Editors
 
         public string Value
         {
-            get { return Text.Trim().Length == 0 ? null : Text.Trim(); }
+            get { return Text.Trim().Length > 0 ? Text.Trim() : AllowEmptyState ? null : last; }
             set { Text = value ?? ""; }
         }
 
@@ -341,8 +347,17 @@ namespace DevComponents.Editors
 
         protected override void OnTextChanged(EventArgs e)
         {
+            if (Text.Trim().Length > 0)
+                last = Text.Trim();
             base.OnTextChanged(e);
             ValueChanged?.Invoke(this, e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (Text.Trim().Length == 0 && Value != null)
+                Text = Value;
         }
     }
 }
