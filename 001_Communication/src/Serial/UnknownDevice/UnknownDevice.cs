@@ -23,7 +23,15 @@ namespace Communication.Serial.UnknownDevice
             }
             set
             {
+                if (serial != null)
+                {
+                    serial.DataReceived -= new SerialDataReceivedEventHandler(serial_DataReceived);
+                }
                 serial = value;
+                if (serial != null)
+                {
+                    serial.DataReceived += new SerialDataReceivedEventHandler(serial_DataReceived);
+                }
             }
         }
 
