@@ -81,6 +81,7 @@ namespace Communication
 
         TcpClient tcpClient = new TcpClient();
         UTF8Encoding encoder = new UTF8Encoding();
+        private readonly object streamLock = new object();
 
         private TopHelp topHelp;
         
@@ -134,6 +135,7 @@ namespace Communication
         public IDevice DeviceInfo()
         {
             ITopDevice tmpDevice = null;
+            lock (streamLock)
             try
             {
                 byte[] buffer = encoder.GetBytes("GetDeviceConfiguration;");
@@ -275,6 +277,7 @@ namespace Communication
         }
         private void GetRecorderValue()
         {
+            lock (streamLock)
             try
             {
                 RecorderPointValue recorderPointValue = null;
