@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Common;
 using Common.SavingData;
@@ -101,6 +102,17 @@ namespace CalviRo.Tests
             ThermomatRecorderPointValue back = Assert.Single(loaded);
             Assert.Equal(point.Date, back.Date);
             Assert.Equal(new double?[] { 1.5, null, 3.25 }, new[] { back.Sensor1Value, back.Sensor2Value, back.Sensor3Value });
+
+            // A channel switched off while saving goes on rewrites the header; the records that
+            // already hold its value still load whole.
+            string continuous = TempFile("continuous.dat");
+            ThermomatBinaryFile.ContinuousSaving(continuous, device, point);
+            device.ThermomatSettings.SetSensor(0, false);
+            ThermomatBinaryFile.ContinuousSaving(continuous, device, point);
+            ThermomatBinaryFile.LoadThermomatData(out loadedDevice, out loaded, File.OpenRead(continuous));
+            Assert.Equal(new[] { point.Date, point.Date }, loaded.Select(p => p.Date));
+            Assert.Equal(new double?[] { 3.25, 3.25 }, loaded.Select(p => p.Sensor3Value));
+            device.ThermomatSettings.SetSensor(0, true);
 
             string text = TempFile("thermomat.txt");
             ThermomatTextFile.SaveAs(device, new[] { point }, File.Create(text));

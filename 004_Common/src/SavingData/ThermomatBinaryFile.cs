@@ -218,10 +218,9 @@ namespace Common.SavingData
 
                     bool sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    // A value is read only if the flag is true and the header has the sensor
-                    // enabled. A file whose flag is set while its sensor is disabled would leave
-                    // the double unread and shift every following field.
-                    if (sensor && device.ThermomatSettings.GetSensor(0))
+                    // A value is read whenever the flag is true, even if the header now has the
+                    // sensor disabled, so every following field stays aligned.
+                    if (sensor)
                     {
                         point.Sensor1Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -229,7 +228,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(1))
+                    if (sensor)
                     {
                         point.Sensor2Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -237,7 +236,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(2))
+                    if (sensor)
                     {
                         point.Sensor3Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -245,7 +244,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(3))
+                    if (sensor)
                     {
                         point.Sensor4Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -253,7 +252,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(4))
+                    if (sensor)
                     {
                         point.Sensor5Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -261,7 +260,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(5))
+                    if (sensor)
                     {
                         point.Sensor6Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -269,7 +268,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(6))
+                    if (sensor)
                     {
                         point.Sensor7Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -277,7 +276,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(7))
+                    if (sensor)
                     {
                         point.Sensor8Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -285,7 +284,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(8))
+                    if (sensor)
                     {
                         point.Sensor9Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -293,7 +292,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(9))
+                    if (sensor)
                     {
                         point.Sensor10Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -301,7 +300,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(10))
+                    if (sensor)
                     {
                         point.Sensor11Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -309,7 +308,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(11))
+                    if (sensor)
                     {
                         point.Sensor12Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -317,7 +316,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(12))
+                    if (sensor)
                     {
                         point.Sensor13Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -325,7 +324,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(13))
+                    if (sensor)
                     {
                         point.Sensor14Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -333,7 +332,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(14))
+                    if (sensor)
                     {
                         point.Sensor15Value = binReader.ReadDouble();
                         fileSize -= 8;
@@ -341,7 +340,7 @@ namespace Common.SavingData
 
                     sensor = binReader.ReadBoolean();
                     fileSize -= 1;
-                    if (sensor && device.ThermomatSettings.GetSensor(15))
+                    if (sensor)
                     {
                         point.Sensor16Value = binReader.ReadDouble();
                         fileSize -= 8;
