@@ -129,7 +129,7 @@ namespace CalviRo.Top.UI.MenuUser
 		
 		        //Open the Document
 		        document.Open();
-                Paragraph naglowek = new Paragraph(TranslateManager.ResourceTranslateManager.Instance.GetString("RecorderReport", SettingsLib.ConfigurationSettings.CurrentCulture));
+                Paragraph naglowek = new Paragraph(TranslateManager.ResourceTranslateManager.Instance.GetString("RecorderReport", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal);
                 naglowek.Alignment = Element.ALIGN_CENTER;
                 naglowek.Font = fontNormal;
 		        document.Add(naglowek);
@@ -161,7 +161,7 @@ namespace CalviRo.Top.UI.MenuUser
                 {
                     // Segments are counted from zero in code but shown from one, so index 0 prints
                     // as "Segment 1".
-                    naglowek = new Paragraph(TranslateManager.ResourceTranslateManager.Instance.GetString("Segment", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + (segmentIndex + 1).ToString());
+                    naglowek = new Paragraph(TranslateManager.ResourceTranslateManager.Instance.GetString("Segment", SettingsLib.ConfigurationSettings.CurrentCulture) + " " + (segmentIndex + 1).ToString(), fontNormal);
                     naglowek.Alignment = Element.ALIGN_CENTER;
                     naglowek.Font = fontNormal;
                     document.Add(naglowek);
