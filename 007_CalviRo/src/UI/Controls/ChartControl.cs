@@ -414,6 +414,8 @@ namespace CalviRo.UI.Controls
             // against the primary Y axis.
             if (chartCurve != ChartCurve.Temperature)
                 approximationCurve.IsY2Axis = true;
+            if (chartCurve == ChartCurve.Additional && additionalCurve != null)
+                approximationCurve.YAxisIndex = additionalCurve.YAxisIndex;
             approximationCurve.Tag = ChartCurve.Approximation;
             zgc.AxisChange();
 
