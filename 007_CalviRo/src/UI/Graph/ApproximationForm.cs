@@ -95,7 +95,13 @@ namespace CalviRo.UI.Graph
             // The curve is found by its label text, so the degree is checked against the point
             // count of the curve the user picked.
             int curveTotal = graphControl.GraphPane.CurveList[((Data.Dictionary.Dictionary)cbTrend.SelectedItem).Name].Points.Count;
-            int approximationDegree = int.Parse(this.tbApproximation.Text);
+            int approximationDegree;
+            if (!int.TryParse(this.tbApproximation.Text, out approximationDegree))
+            {
+                mensage = String.Format(ResourceTranslateManager.Instance.GetString("ApproximationError", SettingsLib.ConfigurationSettings.CurrentCulture), Math.Min(curveTotal - 1, 200));
+                MessageBoxEx.Show(mensage, ResourceTranslateManager.Instance.GetString("Error", SettingsLib.ConfigurationSettings.CurrentCulture), MessageBoxButtons.OK);
+                return;
+            }
 
             // When both limits are exceeded, the 200 cap is reported first. For example, with a
             // 50-point curve, degree 50 reports 49 and degree 250 reports 200.
