@@ -139,6 +139,26 @@ namespace CalviRo.Tests
         }
     
         [Fact]
+        public void ALightLevelKeepsTheTemperatureFloorOfATickedHumidity()
+        {
+            using (var session = new Session())
+            {
+                UserMainForm main = session.OpenUserMainForm("user");
+                session.NetworkCommunication.Top.IsSegmentLightControl = true;
+                session.NetworkCommunication.Top.LightTemperatureMax = 40;
+                Click(main, "btnNewProgram");
+                SegmentControl first = Segment(Ui.WaitForForm<ProgramForm>(), 1);
+                double floor = Ui.Call(() =>
+                {
+                    Ui.Get<IntegerInput>(first, "nrSegmentHumidity").LockUpdateChecked = true;
+                    Ui.Get<IntegerInput>(first, "nrSegmentLight1").Value = 50;
+                    return Ui.Get<DoubleInput>(first, "nrTemperature").MinValue;
+                });
+                Assert.Equal((double)session.NetworkCommunication.Top.HumidityTemperatureMin, floor);
+            }
+        }
+
+        [Fact]
         public void NewProgramIsRefusedWithoutAFreeSlotAndTheListTellsWhenNoneIsDefined()
         {
             using (var session = new Session())

@@ -471,30 +471,36 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
         /// <summary>
         /// Shared by every light-level input. Whichever input raised the event decides: above 0 it
         /// switches the temperature range to the light limits, at 0 it switches back to the device
-        /// limits. A value outside the light limits is pulled to the nearest one.
+        /// limits. A ticked humidity keeps its temperature floor. A value outside the light range is
+        /// pulled to the nearest limit.
         /// </summary>
         private void nrSegmentLight_ValueChanged(object sender, EventArgs e)
         {
             if ((sender as IntegerInput).Value > 0)
             {
-                nrTemperature.MaxValue = networkCommunication.Top.LightTemperatureMax;
-                nrTemperature.MinValue = networkCommunication.Top.LightTemperatureMin;
+                nrTemperature.MaxValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMax);
+                nrTemperature.MinValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMin);
             }
             else
             {
-                nrTemperature.MaxValue = networkCommunication.Top.TemperatureMax;
-                nrTemperature.MinValue = networkCommunication.Top.TemperatureMin;
+                nrTemperature.MaxValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.TemperatureMax);
+                nrTemperature.MinValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.TemperatureMin);
             }
 
-            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value > networkCommunication.Top.LightTemperatureMax)
+            if (networkCommunication.Top.IsSegmentHumidityControl && nrSegmentHumidity.LockUpdateChecked)
             {
-                nrTemperature.Value = networkCommunication.Top.LightTemperatureMax;
+                nrTemperature.MinValue = Math.Max(nrTemperature.MinValue, networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.HumidityTemperatureMin));
+            }
+
+            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value > nrTemperature.MaxValue)
+            {
+                nrTemperature.Value = nrTemperature.MaxValue;
                 return;
             }
 
-            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value < networkCommunication.Top.LightTemperatureMin)
+            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value < nrTemperature.MinValue)
             {
-                nrTemperature.Value = networkCommunication.Top.LightTemperatureMin;
+                nrTemperature.Value = nrTemperature.MinValue;
                 return;
             }
 
@@ -506,24 +512,29 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
         {
             if (chbSegmentLightOnOff.Checked)
             {
-                nrTemperature.MaxValue = networkCommunication.Top.LightTemperatureMax;
-                nrTemperature.MinValue = networkCommunication.Top.LightTemperatureMin;
+                nrTemperature.MaxValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMax);
+                nrTemperature.MinValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMin);
             }
             else
             {
-                nrTemperature.MaxValue = networkCommunication.Top.TemperatureMax;
-                nrTemperature.MinValue = networkCommunication.Top.TemperatureMin;
+                nrTemperature.MaxValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.TemperatureMax);
+                nrTemperature.MinValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.TemperatureMin);
             }
 
-            if (chbSegmentLightOnOff.Checked && nrTemperature.Value > networkCommunication.Top.LightTemperatureMax)
+            if (networkCommunication.Top.IsSegmentHumidityControl && nrSegmentHumidity.LockUpdateChecked)
             {
-                nrTemperature.Value = networkCommunication.Top.LightTemperatureMax;
+                nrTemperature.MinValue = Math.Max(nrTemperature.MinValue, networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.HumidityTemperatureMin));
+            }
+
+            if (chbSegmentLightOnOff.Checked && nrTemperature.Value > nrTemperature.MaxValue)
+            {
+                nrTemperature.Value = nrTemperature.MaxValue;
                 return;
             }
 
-            if (chbSegmentLightOnOff.Checked && nrTemperature.Value < networkCommunication.Top.LightTemperatureMin)
+            if (chbSegmentLightOnOff.Checked && nrTemperature.Value < nrTemperature.MinValue)
             {
-                nrTemperature.Value = networkCommunication.Top.LightTemperatureMin;
+                nrTemperature.Value = nrTemperature.MinValue;
                 return;
             }
 
