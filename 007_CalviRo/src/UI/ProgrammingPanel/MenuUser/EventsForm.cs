@@ -224,6 +224,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
                     string resultError = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(ResourceTranslateManager.Instance.GetString("DownloadingFailure", ConfigurationSettings.CurrentCulture),
                                           resultError, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    this.btnGetData.Enabled = true;
+                    this.btnDeleteData.Enabled = true;
                     this.progressBar.BackgroundCompleted = true;
                     this.progressBar.Close();
                     return;
@@ -323,7 +325,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
             // one row is selected, and the bound item is always a TopEventData from
             // EventsRecorder.
             if (this.dgEventsLogger.SelectedRows.Count == 1) {
-                TopEventData selectedEventData = (TopEventData)this.dgEventsLogger.SelectedRows[0].DataBoundItem;
+                TopEventData selectedEventData = (TopEventData)this.dgEventsLogger.Rows[e.RowIndex].DataBoundItem;
                 this.eventDescription1.ShowEvent(selectedEventData);
             }          
         }
