@@ -34,6 +34,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         /// <param name="networkCommunication">Komunikacja sieciowa.</param>
         public UserForm(NetworkCommunication networkCommunication)
         {
+            this.NetworkCommunication = networkCommunication;
+
             InitializeComponent();
             // Must follow InitializeComponent, because it writes into the labels created there.
             UpdateLanguage();
