@@ -57,7 +57,15 @@ namespace CalviRo.UI.Top.MenuUser
                         // With no programs left the repeater would be blank, so the status view is
                         // shown instead.
                         if (programsList.Count > 0)
+                        {
+                            lbProgramName.DataBindings.Clear();
+                            btnProgramDelete.DataBindings.Clear();
+                            btnProgramEdit.DataBindings.Clear();
+                            lbProgramName.DataBindings.Add("Text", programsList, "Name");
+                            btnProgramDelete.DataBindings.Add("Tag", programsList, "Id");
+                            btnProgramEdit.DataBindings.Add("Tag", programsList, "Id");
                             dataRepeater.DataSource = programsList;
+                        }
                         else
                         {
                             var statusForm = new StatusForm {NetworkCommunication = this.NetworkCommunication};
@@ -88,6 +96,8 @@ namespace CalviRo.UI.Top.MenuUser
 
             // Only one download can run at a time. RunWorkerAsync throws InvalidOperationException
             // if the worker is still busy from an earlier click.
+            if (backgroundWorker1.IsBusy)
+                return;
             backgroundWorker1.RunWorkerAsync(id);
         }
 
