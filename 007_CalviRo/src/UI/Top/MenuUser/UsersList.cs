@@ -55,7 +55,15 @@ namespace CalviRo.UI.Top.MenuUser
                     // empty list.
                     IList<UserValue> userList = NetworkCommunication.GetUsersList();
                     if (userList.Count > 0)
+                    {
+                        lbUserName.DataBindings.Clear();
+                        btnUserDelete.DataBindings.Clear();
+                        btnUserEdit.DataBindings.Clear();
+                        lbUserName.DataBindings.Add("Text", userList, "Name");
+                        btnUserDelete.DataBindings.Add("Tag", userList, "Id");
+                        btnUserEdit.DataBindings.Add("Tag", userList, "Id");
                         dataRepeater.DataSource = userList;
+                    }
                     else
                     {
                         StatusForm statusForm = new StatusForm
@@ -101,8 +109,14 @@ namespace CalviRo.UI.Top.MenuUser
         private void btnUserEdit_Click(object sender, EventArgs e)
         {
             var userId = Convert.ToInt32(((ButtonX)sender).Tag);
-            // The Id travels as the worker's argument, and the fetch runs off the UI thread.
-            backgroundWorker1.RunWorkerAsync(userId);
+            if (backgroundWorker1.IsBusy)
+                return;
+            UserValue clickedUser = null;
+            foreach (var user in (IList<UserValue>)dataRepeater.DataSource)
+                if (user.Id == userId)
+                    clickedUser = user;
+            // The Id and its user travel as the worker's argument, and the fetch runs off the UI thread.
+            backgroundWorker1.RunWorkerAsync(new object[] { userId, clickedUser });
         }
 
         private void UsersList_Load(object sender, EventArgs e)
@@ -121,10 +135,10 @@ namespace CalviRo.UI.Top.MenuUser
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            var userId = (int)e.Argument;
-            // The name comes from the repeater's current row, not from userId. The two match only
-            // when the current row is the row whose button was pressed.
-            var userName = ((IList<UserValue>)dataRepeater.DataSource)[dataRepeater.CurrentItemIndex].Name;
+            var args = (object[])e.Argument;
+            var userId = (int)args[0];
+            // The name comes from the user whose Id was on the pressed button, found on the UI thread.
+            var userName = ((UserValue)args[1]).Name;
             IUser result = NetworkCommunication.GetUser(userId, userName);
             e.Result = result;
         }
