@@ -95,12 +95,13 @@ namespace CalviRo.UI
 
                 int waitTime = 0;
 
-                FtpConnection ftpConnection = new FtpConnection(TopIpAddress.Value);
+                string hostname = (string)Invoke(new Func<string>(delegate { return TopIpAddress.Value; }));
+                FtpConnection ftpConnection = new FtpConnection(hostname);
                 ftpConnection.OnReportProgress += new ReportProgress(w.ReportProgress);
                 ftpConnection.OnErrorShow += new ErrorHandler(ShowErrorMessage);
                 waitTime += ftpConnection.SendUpgradeSoftwareFiles(destinationPath + "Upgrade");
 
-                TelnetConnection telnetConnection = new TelnetConnection(TopIpAddress.Value, 23);
+                TelnetConnection telnetConnection = new TelnetConnection(hostname, 23);
                 string s = telnetConnection.Login("<TELNET_USER>", "<TELNET_PASSWORD>", 1000);
                 string prompt = s.TrimEnd();
                 prompt = s.Substring(prompt.Length - 1, 1);
@@ -138,6 +139,7 @@ namespace CalviRo.UI
                     string response2 = response + telnetConnection.Read();
 
                     waitTime = 0;
+                    string failure = null;
                     if (response2 == "\\FlashDisk> \\FlashDisk\\Upgrade> ")
                     {
                         Thread.Sleep(7000);
@@ -159,21 +161,19 @@ namespace CalviRo.UI
                                 }));
                             }
 
-                            ftpConnection = new FtpConnection(TopIpAddress.Value);
+                            ftpConnection = new FtpConnection(hostname);
                             ftpConnection.OnReportProgress += new ReportProgress(w.ReportProgress);
                             ftpConnection.OnErrorShow += new ErrorHandler(ShowErrorMessage);
                             waitTime += ftpConnection.SendFiles(destinationPath);
                         }
                         catch (IOException)
                         {
-                            string message = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture) + " [IOException]";
-                            MessageBoxEx.Show(this, message, ConfigurationSettings.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            failure = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture) + " [IOException]";
                         }
                     }
                     else
                     {
-                        string message = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture);
-                        MessageBoxEx.Show(this, message, ConfigurationSettings.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        failure = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture);
                     }
 
                     prompt = "exit";
@@ -185,6 +185,9 @@ namespace CalviRo.UI
 
                     // oczekiwanie na odpowiedź modułu
                     Thread.Sleep(5000);
+
+                    if (failure != null)
+                        throw new Exception(failure);
                 }
             }
             else
