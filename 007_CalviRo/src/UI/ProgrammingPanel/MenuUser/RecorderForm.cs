@@ -404,7 +404,8 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             if (e.Error != null)
             {
                 // A socket failure means the connection is gone, so the whole parent window is
-                // closed after the message. Any other error only closes the progress window.
+                // closed after the message. Any other error closes the progress window and brings
+                // back download and delete, as a cancel does.
                 if (e.Error.InnerException is SocketException)
                 {
                     header = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
@@ -421,6 +422,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     header = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
                     message = ResourceTranslateManager.Instance.GetString("DownloadingFailure", ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(message, header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    btnDeleteData.Enabled = btnGetData.Enabled = btnUserEventsDelete.Enabled = btnDownloadUserEvents.Enabled = true;
                     progressBar.BackgroundCompleted = true;
                     progressBar.Close();
                 }
@@ -736,6 +738,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     header = ResourceTranslateManager.Instance.GetString("Error", ConfigurationSettings.CurrentCulture);
                     message = ResourceTranslateManager.Instance.GetString("DownloadingFailure", ConfigurationSettings.CurrentCulture);
                     MessageBoxEx.Show(message, header, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    btnDeleteData.Enabled = btnGetData.Enabled = btnUserEventsDelete.Enabled = btnDownloadUserEvents.Enabled = true;
                     progressBar.BackgroundCompleted = true;
                     progressBar.Close();
                 }
