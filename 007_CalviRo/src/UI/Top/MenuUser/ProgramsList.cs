@@ -98,7 +98,11 @@ namespace CalviRo.UI.Top.MenuUser
             // if the worker is still busy from an earlier click.
             if (backgroundWorker1.IsBusy)
                 return;
-            backgroundWorker1.RunWorkerAsync(id);
+            ProgramValue clickedProgram = null;
+            foreach (var program in (System.Collections.Generic.IList<ProgramValue>)dataRepeater.DataSource)
+                if (program.Id == id)
+                    clickedProgram = program;
+            backgroundWorker1.RunWorkerAsync(new object[] { id, clickedProgram });
         }
 
         private void ProgramsList_Load(object sender, EventArgs e)
@@ -108,13 +112,12 @@ namespace CalviRo.UI.Top.MenuUser
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            var progId = (int)e.Argument;
+            var args = (object[])e.Argument;
+            var progId = (int)args[0];
 
-            // The id comes from the clicked button's Tag, while the name is read from the
-            // repeater's current item. Both must point to the same program for the download to
-            // match the row.
-            var itemName =
-                ((System.Collections.Generic.IList<ProgramValue>) dataRepeater.DataSource)[dataRepeater.CurrentItemIndex].Name;
+            // The id comes from the clicked button's Tag, and the name from the program with that
+            // id, found on the UI thread.
+            var itemName = ((ProgramValue)args[1]).Name;
                 var result = NetworkCommunication.GetProgram(progId, itemName);
             
             e.Result = result;
