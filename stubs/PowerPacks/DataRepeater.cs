@@ -35,7 +35,7 @@ namespace Microsoft.VisualBasic.PowerPacks
     /// <summary>
     /// Shows a copy of ItemTemplate for each item of DataSource, one below the other. Each copy gets
     /// the template's bindings applied to its own item and the template's Click handlers, which see
-    /// the copy as sender and find CurrentItemIndex already set to its row.
+    /// the copy as sender.
     /// </summary>
     public class DataRepeater : ContainerControl
     {
@@ -46,7 +46,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         {
             ItemTemplate = new DataRepeaterItem();
             AutoScroll = true;
-            CurrentItemIndex = -1;
         }
 
         public event DataRepeaterItemEventHandler DrawItem;
@@ -56,12 +55,6 @@ namespace Microsoft.VisualBasic.PowerPacks
         public bool ItemHeaderVisible { get; set; }
 
         public Color SelectionColor { get; set; }
-
-        /// <summary>
-        /// Index of the row last clicked (0 once rows are built, -1 with none). A plain value, so it
-        /// can be read from any thread.
-        /// </summary>
-        public int CurrentItemIndex { get; set; }
 
         /// <summary>
         /// Setting it builds the rows again.
@@ -81,7 +74,6 @@ namespace Microsoft.VisualBasic.PowerPacks
             var oldRows = Controls.Cast<Control>().ToList();
             Controls.Clear();
             oldRows.ForEach(r => r.Dispose());
-            CurrentItemIndex = -1;
             if (dataSource == null)
             {
                 return;
@@ -95,10 +87,9 @@ namespace Microsoft.VisualBasic.PowerPacks
                                   Size = ItemTemplate.Size,
                                   BackColor = ItemTemplate.BackColor
                               };
-                int rowIndex = index;
                 foreach (Control template in ItemTemplate.Controls)
                 {
-                    row.Controls.Add(CopyOf(template, item, rowIndex));
+                    row.Controls.Add(CopyOf(template, item));
                 }
                 Controls.Add(row);
                 if (DrawItem != null)
@@ -107,10 +98,9 @@ namespace Microsoft.VisualBasic.PowerPacks
                 }
                 index++;
             }
-            CurrentItemIndex = index > 0 ? 0 : -1;
         }
 
-        private Control CopyOf(Control template, object item, int rowIndex)
+        private Control CopyOf(Control template, object item)
         {
             var copy = (Control)Activator.CreateInstance(template.GetType());
             Type type = template.GetType();
@@ -131,7 +121,6 @@ namespace Microsoft.VisualBasic.PowerPacks
                 object value = source.GetValue(item);
                 target.SetValue(copy, target.PropertyType == typeof(string) ? Convert.ToString(value) : value, null);
             }
-            copy.Click += (sender, e) => CurrentItemIndex = rowIndex;
             var handlers = (EventHandler)EventsOf(template)[ClickEventKey];
             if (handlers != null)
             {
