@@ -405,6 +405,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     message = message + telnetConnection.Read();
 
                     int wait = 0;
+                    string failure = null;
 
                     if (message == "\\FlashDisk> \\FlashDisk\\Upgrade> ")
                     {
@@ -438,17 +439,12 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                         }
                         catch (IOException ex)
                         {
-                            string faildMessage = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture);
-                            faildMessage = faildMessage + " [IOException]";
-
-                            MessageBoxEx.Show(this, faildMessage, ConfigurationSettings.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            failure = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture) + " [IOException]";
                         }
                     }
                     else
                     {
-                        string faildMessage = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture);
-
-                        MessageBoxEx.Show(this, faildMessage, ConfigurationSettings.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        failure = ResourceTranslateManager.Instance.GetString("UpgradeEndsWithFailure", ConfigurationSettings.CurrentCulture);
                     }                    
 
                     promt = "exit";
@@ -457,6 +453,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     Thread.Sleep(wait);
                     worker.ReportProgress(100);
                     Thread.Sleep(5000);
+
+                    if (failure != null)
+                        throw new Exception(failure);
                 }                
             }
             else
