@@ -134,7 +134,7 @@ namespace Communication
 
         public IDevice DeviceInfo()
         {
-            ITopDevice tmpDevice = null;
+            ITopDevice topDevice = null;
             lock (streamLock)
             try
             {
@@ -149,76 +149,76 @@ namespace Communication
                     // before splitting. Only one Read is made, so the reply must arrive whole
                     // within the 500 ms wait and fit in 1024 bytes.
                     string[] frames = encoder.GetString(data).TrimEnd('\0').Split(';');
-                    tmpDevice = (ITopDevice)Device;
-                    tmpDevice.DeviceType = (DeviceType)Enum.Parse(typeof(DeviceType), frames[1]);//1
-                    tmpDevice.TemperatureMin = Convert.ToInt16(frames[2]);//2
-                    tmpDevice.TemperatureMax = Convert.ToInt16(frames[3]);//3
+                    topDevice = (ITopDevice)Device;
+                    topDevice.DeviceType = (DeviceType)Enum.Parse(typeof(DeviceType), frames[1]);//1
+                    topDevice.TemperatureMin = Convert.ToInt16(frames[2]);//2
+                    topDevice.TemperatureMax = Convert.ToInt16(frames[3]);//3
                     // A TOP+ device always measures its chamber temperature; the files written
                     // from its readings hold the temperature only with this flag set.
                     topHelp.IsTemperatureSensor = true;
-                    tmpDevice.IsOpenDoorSensor = Convert.ToBoolean(frames[4]);//4
-                    tmpDevice.AdditionalSensor = (AdditionalSensor)Enum.Parse(typeof(AdditionalSensor), frames[5]);//5
+                    topDevice.IsOpenDoorSensor = Convert.ToBoolean(frames[4]);//4
+                    topDevice.AdditionalSensor = (AdditionalSensor)Enum.Parse(typeof(AdditionalSensor), frames[5]);//5
 
-                    tmpDevice.IsAdditionalTemperatureSensor = tmpDevice.AdditionalSensor != AdditionalSensor.None ? true : false;
+                    topDevice.IsAdditionalTemperatureSensor = topDevice.AdditionalSensor != AdditionalSensor.None ? true : false;
 
-                    tmpDevice.IsHumiditySensor = Convert.ToBoolean(frames[6]);//6
-                    tmpDevice.IsSegmentAirFlapControl = Convert.ToBoolean(frames[7]);//7
-                    tmpDevice.IsSegmentFanControl = Convert.ToBoolean(frames[8]);//8
-                    tmpDevice.IsSegmentHumidityControl = Convert.ToBoolean(frames[9]);//9
-                    tmpDevice.IsSegmentLightControl = Convert.ToBoolean(frames[10]);//10
-                    tmpDevice.IsMobileAlarming = Convert.ToBoolean(frames[11]);//11
-                    tmpDevice.TemperatureScale = (TemperatureScale)Enum.Parse(typeof(TemperatureScale), frames[12]);//12
-                    tmpDevice.IsSegmentUVAControl = Convert.ToBoolean(frames[13]);//13
-                    tmpDevice.IsSegmentUVBControl = Convert.ToBoolean(frames[14]);//14
-                    tmpDevice.IsSegmentLightOnOffStep = Convert.ToBoolean(frames[15]);//15
-                    tmpDevice.LightTemperatureMin = Convert.ToInt16(frames[16]);//16
-                    tmpDevice.LightTemperatureMax = Convert.ToInt16(frames[17]);//17
-                    tmpDevice.ProgramSegments = Convert.ToInt16(frames[18]);//18
-                    tmpDevice.RunningProgram = frames[19];//19
-                    tmpDevice.HumidityTemperatureMin = Convert.ToInt16(frames[20]);//20
-                    tmpDevice.HumidityTemperatureMax = Convert.ToInt16(frames[21]);//21
-                    tmpDevice.FanMinimumValue = Convert.ToByte(frames[22]);//22
-                    tmpDevice.HumidityMin = Convert.ToInt16(frames[23]);//23
-                    tmpDevice.HumidityMax = Convert.ToInt16(frames[24]);//24
-                    tmpDevice.IsDaliProtocolEnabled = Convert.ToBoolean(frames[25]);//25
-                    tmpDevice.DaliGroups = Convert.ToByte(frames[26]);//26
+                    topDevice.IsHumiditySensor = Convert.ToBoolean(frames[6]);//6
+                    topDevice.IsSegmentAirFlapControl = Convert.ToBoolean(frames[7]);//7
+                    topDevice.IsSegmentFanControl = Convert.ToBoolean(frames[8]);//8
+                    topDevice.IsSegmentHumidityControl = Convert.ToBoolean(frames[9]);//9
+                    topDevice.IsSegmentLightControl = Convert.ToBoolean(frames[10]);//10
+                    topDevice.IsMobileAlarming = Convert.ToBoolean(frames[11]);//11
+                    topDevice.TemperatureScale = (TemperatureScale)Enum.Parse(typeof(TemperatureScale), frames[12]);//12
+                    topDevice.IsSegmentUVAControl = Convert.ToBoolean(frames[13]);//13
+                    topDevice.IsSegmentUVBControl = Convert.ToBoolean(frames[14]);//14
+                    topDevice.IsSegmentLightOnOffStep = Convert.ToBoolean(frames[15]);//15
+                    topDevice.LightTemperatureMin = Convert.ToInt16(frames[16]);//16
+                    topDevice.LightTemperatureMax = Convert.ToInt16(frames[17]);//17
+                    topDevice.ProgramSegments = Convert.ToInt16(frames[18]);//18
+                    topDevice.RunningProgram = frames[19];//19
+                    topDevice.HumidityTemperatureMin = Convert.ToInt16(frames[20]);//20
+                    topDevice.HumidityTemperatureMax = Convert.ToInt16(frames[21]);//21
+                    topDevice.FanMinimumValue = Convert.ToByte(frames[22]);//22
+                    topDevice.HumidityMin = Convert.ToInt16(frames[23]);//23
+                    topDevice.HumidityMax = Convert.ToInt16(frames[24]);//24
+                    topDevice.IsDaliProtocolEnabled = Convert.ToBoolean(frames[25]);//25
+                    topDevice.DaliGroups = Convert.ToByte(frames[26]);//26
                     // Only the protection class is matched ignoring case; the other enum fields
                     // must match the names exactly.
-                    tmpDevice.ProtectionClass = (SecurityClass)Enum.Parse(typeof(SecurityClass), frames[27], true);//27
-                    tmpDevice.ProtectionTempMin = Convert.ToInt16(frames[28]);//28
-                    tmpDevice.ProtectionTempMax = Convert.ToInt16(frames[29]);//29
+                    topDevice.ProtectionClass = (SecurityClass)Enum.Parse(typeof(SecurityClass), frames[27], true);//27
+                    topDevice.ProtectionTempMin = Convert.ToInt16(frames[28]);//28
+                    topDevice.ProtectionTempMax = Convert.ToInt16(frames[29]);//29
                     // Fields from index 30 on are optional. A 30-field reply leaves SerialNumber,
                     // RS485Device, AdditionalRS485SensorsNumber and the description unchanged. It
                     // sets HumiditySensor to Hygroclip only when a humidity sensor is reported.
                     if (frames.Length > 30)
                     {
-                        tmpDevice.HumiditySensor = (HumiditySensor)Enum.Parse(typeof(HumiditySensor), frames[30]);
+                        topDevice.HumiditySensor = (HumiditySensor)Enum.Parse(typeof(HumiditySensor), frames[30]);
                     }
                     else
                     {
-                        if (tmpDevice.IsHumiditySensor)
+                        if (topDevice.IsHumiditySensor)
                         {
-                            tmpDevice.HumiditySensor = HumiditySensor.Hygroclip;
+                            topDevice.HumiditySensor = HumiditySensor.Hygroclip;
                         }
                     }
                     if (frames.Length > 31)
                     {
-                        tmpDevice.SerialNumber = frames[31];
+                        topDevice.SerialNumber = frames[31];
                     }
                     if (frames.Length > 32)
                     {
-                        tmpDevice.RS485Device = (RS485Devices)Enum.Parse(typeof(RS485Devices), frames[32]);
+                        topDevice.RS485Device = (RS485Devices)Enum.Parse(typeof(RS485Devices), frames[32]);
                     }
                     if (frames.Length > 33)
                     {
-                        tmpDevice.AdditionalRS485SensorsNumber = Convert.ToByte(frames[33]);
+                        topDevice.AdditionalRS485SensorsNumber = Convert.ToByte(frames[33]);
                     }
                     if (frames.Length > 34)
                     {
                         topHelp.DeviceDescription = frames[34];
                     }
                 }
-                // Device returns topHelp, so the fields set through tmpDevice are on the returned
+                // Device returns topHelp, so the fields set through topDevice are on the returned
                 // object. If the stream cannot read, the request is still sent and topHelp comes
                 // back unchanged.
                 return topHelp;

@@ -105,7 +105,7 @@ namespace Communication.Network
                     Top.IsTemperatureSensor = true;
                     Top.IsOpenDoorSensor = Convert.ToBoolean(response[6]);
                     Top.AdditionalSensor = (SettingsLib.Enum.AdditionalSensor)Enum.Parse(typeof(SettingsLib.Enum.AdditionalSensor), response[7]);
-                    Top.IsAdditionalTemperatureSensor = Top.AdditionalSensor != 0;
+                    Top.IsAdditionalTemperatureSensor = Top.AdditionalSensor != SettingsLib.Enum.AdditionalSensor.None;
                     Top.IsHumiditySensor = Convert.ToBoolean(response[8]);
                     Top.IsSegmentAirFlapControl = Convert.ToBoolean(response[9]);
                     Top.IsSegmentFanControl = Convert.ToBoolean(response[10]);
@@ -1697,13 +1697,13 @@ namespace Communication.Network
                 if (response[0] != "NoData")
                 {
                     report = new ProgramReport();
-                    var device = new TopDeviceProcessInfo();
-                    device.SerialNumber = response[0];
+                    var processInfo = new TopDeviceProcessInfo();
+                    processInfo.SerialNumber = response[0];
                     report.Program = GetProgram(int.Parse(response[1]), response[2]);
 
-                    device.ProgramStartTime = Convert.ToDateTime(response[3]);
-                    device.ProgramEndTime = Convert.ToDateTime(response[4]);
-                    report.TopDeviceProcessInfo = device;
+                    processInfo.ProgramStartTime = Convert.ToDateTime(response[3]);
+                    processInfo.ProgramEndTime = Convert.ToDateTime(response[4]);
+                    report.TopDeviceProcessInfo = processInfo;
                     report.SegmentStatistic = GetStatistics();
                 }
                 return report;

@@ -430,7 +430,7 @@ namespace Communication.Serial
             }
         }
 
-        public IList<DeviceEventModel> GetEventsLogger(BackgroundWorker bw, int recorderCount)
+        public IList<DeviceEventModel> GetEventsLogger(BackgroundWorker bw, int eventsCount)
         {
             IList<Data.Events.DeviceEventModel> events = new List<Data.Events.DeviceEventModel>();
             int missingCounter = 0;
@@ -442,7 +442,7 @@ namespace Communication.Serial
                 // one was accepted. After three failed attempts the index is therefore skipped,
                 // but only thrown exceptions count as missing. Progress reports the zero-based
                 // index, not a count.
-                for (int i = 0; i < recorderCount; i++)
+                for (int i = 0; i < eventsCount; i++)
                 {
                     missing2 = 0;
                     if (bw.CancellationPending)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Communication.Serial.Enums;
+using Data.Enums;
 
 namespace Communication.Serial
 {
@@ -19,9 +20,9 @@ namespace Communication.Serial
         {
             // Length 5, command 1, target address, one data byte, then a CRC slot. The CRC covers
             // only the first 4 bytes, so it must be written after they are set.
-            byte[] index = { 5, 1, deviceAddress, 1, 0 };
-            index[4] = CrcLib.Crc8.ComputeCRC(index, 4);
-            return index;
+            byte[] frame = { 5, (byte)SerialCommand.DeviceInfo, deviceAddress, 1, 0 };
+            frame[4] = CrcLib.Crc8.ComputeCRC(frame, 4);
+            return frame;
         }
 
         public static byte[] CreateDataRequestFrame(SerialCommand command)
@@ -51,19 +52,19 @@ namespace Communication.Serial
             // This must come after the description is read, because the type is parsed from its
             // first word.
             device.DeviceType = GetDeviceType(frame, device);
-            device.IsTemperatureSensor = Convert.ToBoolean((statusByte & 0x01));
-            device.IsOpenDoorSensor = Convert.ToBoolean((statusByte & 0x02));
-            device.IsAdditionalTemperatureSensor = Convert.ToBoolean((statusByte & 0x04));
-            device.IsHumiditySensor = Convert.ToBoolean((statusByte & 0x08));
-            device.IsMemory = Convert.ToBoolean((statusByte & 0x10));
-            // Bit 0x20 set means the second scale, Fahrenheit.
-            device.TemperatureScale = (statusByte & 0x20) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
+            device.IsTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.TemperatureSensor);
+            device.IsOpenDoorSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.OpenDoorSensor);
+            device.IsAdditionalTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.AdditionalSensor);
+            device.IsHumiditySensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.HumiditySensor);
+            device.IsMemory = Convert.ToBoolean(statusByte & (int)DeviceSensor.Memory);
+            // The scale bit set means the second scale, Fahrenheit.
+            device.TemperatureScale = (statusByte & (int)DeviceSensor.TemperatureScale) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
             // The temperature limits are signed big-endian 16-bit values. For example, 0xFF,0xF6
             // gives -10.
             device.TemperatureMin = (short)((frame[20] << 8) + frame[21]);
             device.TemperatureMax = (short)((frame[22] << 8) + frame[23]);
-            device.IsAmbientTemperatureSensor = Convert.ToBoolean((statusByte & 0x40));
-            device.IsModbusCrc = Convert.ToBoolean((statusByte & 0x80));
+            device.IsAmbientTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.AmbientTemperatureSensor);
+            device.IsModbusCrc = Convert.ToBoolean(statusByte & (int)DeviceSensor.ModbusCrc);
 
             // The serial number starts after byte 23. One or two trailing CRC bytes, flagged by
             // bit 0x80, are excluded from it.
@@ -121,18 +122,18 @@ namespace Communication.Serial
             // counting from.
             var statusByte = frame[cnt++];
             device.DeviceType = GetDeviceType(frame, device);
-            device.IsTemperatureSensor = Convert.ToBoolean((statusByte & 0x01));
-            device.IsOpenDoorSensor = Convert.ToBoolean((statusByte & 0x02));
-            device.IsAdditionalTemperatureSensor = Convert.ToBoolean((statusByte & 0x04));
-            device.IsHumiditySensor = Convert.ToBoolean((statusByte & 0x08));
-            device.IsMemory = Convert.ToBoolean((statusByte & 0x10));
-            device.TemperatureScale = (statusByte & 0x20) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
+            device.IsTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.TemperatureSensor);
+            device.IsOpenDoorSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.OpenDoorSensor);
+            device.IsAdditionalTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.AdditionalSensor);
+            device.IsHumiditySensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.HumiditySensor);
+            device.IsMemory = Convert.ToBoolean(statusByte & (int)DeviceSensor.Memory);
+            device.TemperatureScale = (statusByte & (int)DeviceSensor.TemperatureScale) != 0 ? SettingsLib.TemperatureScale.Fahrenheit : SettingsLib.TemperatureScale.Celsius;
             // C# evaluates operands left to right, so the first cnt++ reads the high byte and the
             // second reads the low byte.
             device.TemperatureMin = (short)((frame[cnt++] << 8) + frame[cnt++]);
             device.TemperatureMax = (short)((frame[cnt++] << 8) + frame[cnt]);
-            device.IsAmbientTemperatureSensor = Convert.ToBoolean((statusByte & 0x40));
-            device.IsModbusCrc = Convert.ToBoolean((statusByte & 0x80));
+            device.IsAmbientTemperatureSensor = Convert.ToBoolean(statusByte & (int)DeviceSensor.AmbientTemperatureSensor);
+            device.IsModbusCrc = Convert.ToBoolean(statusByte & (int)DeviceSensor.ModbusCrc);
 
             var modbusCrcLength = (byte)1; // 1 or 2, 1 is default, 2 if was spethrough modbus
             if (device.IsModbusCrc)
@@ -221,7 +222,7 @@ namespace Communication.Serial
 
             // Skips one byte before the program segment and the profile phase.
             cnt++;
-            point.ProgramSegment = Convert.ToByte(frame[cnt++]);
+            point.ProgramSegment = frame[cnt++];
             point.ProfilePhase = (Data.Enums.ProfilePhase)frame[cnt];
 
             return point;
