@@ -152,10 +152,10 @@ namespace Reports
             switch (e.ReportPath)
             {
                 case "ProgramDetail":
-                    var recorderDatasource = new ReportDataSource();
-                    recorderDatasource.Name = "Data_IProgram";
-                    recorderDatasource.Value = new List<Data.IProgram> { programReportData.Program };
-                    e.DataSources.Add(recorderDatasource);
+                    var programDatasource = new ReportDataSource();
+                    programDatasource.Name = "Data_IProgram";
+                    programDatasource.Value = new List<Data.IProgram> { programReportData.Program };
+                    e.DataSources.Add(programDatasource);
                     break;
                 case "Statistic":
                     var statisticDatasource = new ReportDataSource();

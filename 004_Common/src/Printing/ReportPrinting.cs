@@ -36,15 +36,15 @@ namespace Common.Printing {
         private void PrintThermostaticCabinetReport() {
             System.Drawing.Printing.PrintDocument DocumentToPrint = new System.Drawing.Printing.PrintDocument();
 
-            System.Windows.Forms.PrintDialog printDlgListener = new PrintDialog();
-            printDlgListener.Document = DocumentToPrint;
+            System.Windows.Forms.PrintDialog printDialog = new PrintDialog();
+            printDialog.Document = DocumentToPrint;
             // The preview dialog is set up but never shown; only the print dialog decides whether
             // printing happens.
-            System.Windows.Forms.PrintPreviewDialog printPrevListener = new PrintPreviewDialog();
-            printPrevListener.Document = DocumentToPrint;
+            System.Windows.Forms.PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
+            printPreviewDialog.Document = DocumentToPrint;
             DocumentToPrint.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(DocumentPrintPage);
             // If the user cancels the dialog, nothing is printed and no page event fires.
-            if (printDlgListener.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
+            if (printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 DocumentToPrint.Print();
             }
         }
@@ -52,23 +52,23 @@ namespace Common.Printing {
             // This prints the document.
             System.Drawing.Graphics gr;
             System.Drawing.Font printFont;
-            object[] ItemMassCntrlEmp;
+            object[] rowValues;
             // Print Header
             gr = e.Graphics;
             printFont = new System.Drawing.Font("Tahoma", 10);
             // Only row 0 is read. Any further rows are ignored.
-            ItemMassCntrlEmp = (object[])ReportDT.Rows[0].ItemArray;
+            rowValues = ReportDT.Rows[0].ItemArray;
 
             // One line under the other, 20 units apart, from (10, 10).
             gr.DrawString("\t\t\t\t" + ResourceTranslateManager.Instance.GetString("ReportTxt", culture), printFont, System.Drawing.Brushes.Black, 10, 10);
             gr.DrawString("---------------------------------------------------------------------------------", printFont, System.Drawing.Brushes.Black, 10, 30);
             gr.DrawString(ResourceTranslateManager.Instance.GetString("Device", culture) + " " + ResourceTranslateManager.Instance.GetString("ThermostatCabinet", culture), printFont, System.Drawing.Brushes.Black, 10, 50);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStart", culture) + " " + ItemMassCntrlEmp[0].ToString(), printFont, System.Drawing.Brushes.Black, 10, 70);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStop", culture) + " " + ItemMassCntrlEmp[1].ToString(), printFont, System.Drawing.Brushes.Black, 10, 90);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("DataCountReport", culture) + " " + ItemMassCntrlEmp[2].ToString(), printFont, System.Drawing.Brushes.Black, 10, 110);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("MinValReport", culture) + " " + ItemMassCntrlEmp[3].ToString(), printFont, System.Drawing.Brushes.Black,10, 130);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("MaxValReport", culture) + " " + ItemMassCntrlEmp[4].ToString(), printFont, System.Drawing.Brushes.Black, 10, 150);
-            gr.DrawString(ResourceTranslateManager.Instance.GetString("AvgValReport", culture) + " " + ItemMassCntrlEmp[5].ToString(), printFont, System.Drawing.Brushes.Black, 10, 170);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStart", culture) + " " + rowValues[0].ToString(), printFont, System.Drawing.Brushes.Black, 10, 70);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DateTimeStop", culture) + " " + rowValues[1].ToString(), printFont, System.Drawing.Brushes.Black, 10, 90);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("DataCountReport", culture) + " " + rowValues[2].ToString(), printFont, System.Drawing.Brushes.Black, 10, 110);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("MinValReport", culture) + " " + rowValues[3].ToString(), printFont, System.Drawing.Brushes.Black,10, 130);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("MaxValReport", culture) + " " + rowValues[4].ToString(), printFont, System.Drawing.Brushes.Black, 10, 150);
+            gr.DrawString(ResourceTranslateManager.Instance.GetString("AvgValReport", culture) + " " + rowValues[5].ToString(), printFont, System.Drawing.Brushes.Black, 10, 170);
             
             
             // The brush is a shared system brush and is not disposed. Only the font created here

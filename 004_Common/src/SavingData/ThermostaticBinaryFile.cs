@@ -197,7 +197,6 @@ namespace Common.SavingData
                 while (binReader.BaseStream.Position < binReader.BaseStream.Length)
                 {
                     RecorderPointValue point = new RecorderPointValue();
-                    FileData.BinaryFile appInfoRead = new FileData.BinaryFile();
                     // Files from "TOP+" devices use a different point layout: a file-time date, a
                     // segment, two strings (the first is skipped), and no phase byte.
                     if (!device.DeviceDescription.StartsWith("TOP+"))
