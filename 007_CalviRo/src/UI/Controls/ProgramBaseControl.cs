@@ -62,7 +62,7 @@ namespace CalviRo.UI.Controls
             nrNumberOfSegments.ValueChanged += new EventHandler(nrNumberOfSegments_ValueChanged);
             cbProtectionClass.SelectedValueChanged += new EventHandler(cbProtectionClass_SelectedValueChanged);
             // This assignment can leave the value unchanged and raise no event, so
-            // RefreshSegmentsActivity is also called directly at 475.
+            // RefreshSegmentsActivity is also called directly below.
             nrNumberOfSegments.Value = 1;
             cbProtectionClass.SelectedValue = networkCommunication.Top.ProtectionClass.ToString();
             cbProtectionClass.Enabled = ConfigurationSettings.Company != Company.WELREREN;
@@ -161,8 +161,8 @@ namespace CalviRo.UI.Controls
                 string segmentName = "segmentControl" + i;
                 SegmentControl segmentControl = ((ProgramForm)ParentForm).tableLayoutPanel.Controls.Find(segmentName, true)[0] as SegmentControl;
                 segmentControl.Enabled = true;
-                // Program type Ids 2 and 4 turn on the advanced segment fields.
-                if (((Dictionary)cbProgramType.SelectedItem).Id == 4 || ((Dictionary)cbProgramType.SelectedItem).Id == 2)
+                // The two advanced program types turn on the advanced segment fields.
+                if (((Dictionary)cbProgramType.SelectedItem).Id == (int)ProgramType.AdvancedWithTimePriority || ((Dictionary)cbProgramType.SelectedItem).Id == (int)ProgramType.AdvancedWithTemperaturePriority)
                 {                    
                     segmentControl.EnabledAdvancedSegment(true);
                 }
@@ -187,7 +187,7 @@ namespace CalviRo.UI.Controls
             {
                 string segmentName = "segmentControl" + i;
                 SegmentControl segmentControl = ((ProgramForm)ParentForm).tableLayoutPanel.Controls.Find(segmentName, true)[0] as SegmentControl;
-                if (((Dictionary)cbProgramType.SelectedItem).Id == 4 || ((Dictionary)cbProgramType.SelectedItem).Id == 2)
+                if (((Dictionary)cbProgramType.SelectedItem).Id == (int)ProgramType.AdvancedWithTimePriority || ((Dictionary)cbProgramType.SelectedItem).Id == (int)ProgramType.AdvancedWithTemperaturePriority)
                 {
                     segmentControl.EnabledAdvancedSegment(true);
                 }
@@ -299,7 +299,7 @@ namespace CalviRo.UI.Controls
             program.ProgramType = (ProgramType)(byte)(int)cbProgramType.SelectedValue;
             program.Segments = (short)nrNumberOfSegments.Value;
             // The Description must be a numeric string from 0 to 255. The default interval is "5",
-            // set at 533.
+            // set in SetCombosDataSource.
             program.Interval = Byte.Parse(((Dictionary)cbRecorderInterval.SelectedItem).Description);
             // Byte.MaxValue (255) stores endless repetition. nrCycle is capped at 99, so a counted
             // cycle never reaches 255. ShowData reads 255 back as the checked box.
@@ -340,7 +340,7 @@ namespace CalviRo.UI.Controls
                 nrCycle.Value = program.Cycle;
                 this.chbCycle.Checked = false;
             }
-            // Set last because selecting the start type at 702 can raise the start type handler,
+            // Set last because selecting the start type above can raise the start type handler,
             // and its default branch overwrites the delay with "00:00".
             mtbStartDelay.Text = program.StartDelay;
             tbProgramName.Select();
