@@ -160,7 +160,7 @@ namespace CalviRo.UI.Controls
                 PointPairList l = new PointPairList();
                 humidityList.Add(l);
 
-                LineItem lt = pane.AddCurve(humidityString, l, Color.Blue, (SymbolType)0);
+                LineItem lt = pane.AddCurve(humidityString, l, Color.Blue, SymbolType.Square);
                 lt.Symbol.Fill = new Fill(Color.Blue);
                 lt.Symbol.Size = 2.2f;
                 lt.IsY2Axis = true;
@@ -305,23 +305,23 @@ namespace CalviRo.UI.Controls
             double barPositionOnXAxis = eventData.Date.Subtract(new TimeSpan(0, 0, 10)).ToOADate();
             double barPositionOnYAxis = zgc.GraphPane.YAxis.Scale.Max - (zgc.GraphPane.YAxis.Scale.MajorStep * 1);
 
-            string textObject = eventData.Date.ToString() + System.Environment.NewLine + eventData.Description;
+            string labelText = eventData.Date.ToString() + System.Environment.NewLine + eventData.Description;
             // X is in axis units and Y is a fraction of the chart rectangle, so the label keeps
             // its height on the chart whatever the Y scale or zoom. The anchor sits 10 s before
             // the event (an event at 12:00:10 gives 12:00:00), and right alignment keeps the text
             // to the left of the event time.
-            TextObj text = new TextObj(textObject, barPositionOnXAxis, (double)0.9f, CoordType.XScaleYChartFraction);
-            text.Location.AlignH = AlignH.Right;
-            text.Location.AlignV = AlignV.Center;
-            text.FontSpec.Size = 9f;
-            text.FontSpec.Fill = new Fill(Color.White, Color.PowderBlue, 45F);
-            text.FontSpec.StringAlignment = System.Drawing.StringAlignment.Near;
-            text.ZOrder = ZOrder.D_BehindAxis;
-            text.IsClippedToChartRect = true;
+            TextObj label = new TextObj(labelText, barPositionOnXAxis, (double)0.9f, CoordType.XScaleYChartFraction);
+            label.Location.AlignH = AlignH.Right;
+            label.Location.AlignV = AlignV.Center;
+            label.FontSpec.Size = 9f;
+            label.FontSpec.Fill = new Fill(Color.White, Color.PowderBlue, 45F);
+            label.FontSpec.StringAlignment = System.Drawing.StringAlignment.Near;
+            label.ZOrder = ZOrder.D_BehindAxis;
+            label.IsClippedToChartRect = true;
 
             //ustawienie strzałki od wydarzenia
-            double arrowStartX = text.Location.X;
-            double arrowStartY = text.Location.Y;
+            double arrowStartX = label.Location.X;
+            double arrowStartY = label.Location.Y;
             // The arrow runs from the label anchor to the exact event time, at fraction 0.7 in the
             // same mixed frame as the label.
             ArrowObj arrow = new ArrowObj(arrowStartX, arrowStartY, eventData.Date.ToOADate(), 0.7f);
@@ -329,11 +329,11 @@ namespace CalviRo.UI.Controls
             arrow.IsClippedToChartRect = true;
 
             //dodajemy obiekt do wykresu
-            zgc.GraphPane.GraphObjList.Add(text);
+            zgc.GraphPane.GraphObjList.Add(label);
             zgc.GraphPane.GraphObjList.Add(arrow);
 
             //ustawienie ID
-            TextObj description = new TextObj(eventData.Id.ToString(), eventData.Date.ToOADate(), (double)0.0, CoordType.XScaleYChartFraction);
+            TextObj description = new TextObj(eventData.Id.ToString(), eventData.Date.ToOADate(), 0.0, CoordType.XScaleYChartFraction);
             description.FontSpec.Size = 9f;
             description.FontSpec.StringAlignment = System.Drawing.StringAlignment.Center;
             zgc.GraphPane.GraphObjList.Add(description);
@@ -377,7 +377,7 @@ namespace CalviRo.UI.Controls
                 case ChartCurve.Temperature:
                     foreach (PointPair point in temperatureList)
                     {
-                        listArr.Add(new ApproximationPoint((double)point.X, (double)point.Y, (double)point.X));
+                        listArr.Add(new ApproximationPoint(point.X, point.Y, point.X));
                     }
                     break;
                 // Points from every humidity list are merged into one set, so a single trend
@@ -387,14 +387,14 @@ namespace CalviRo.UI.Controls
                     {
                         foreach (PointPair point in pointList1)
                         {
-                            listArr.Add(new ApproximationPoint((double)point.X, (double)point.Y, (double)point.X));
+                            listArr.Add(new ApproximationPoint(point.X, point.Y, point.X));
                         }
                     }
                     break;
                 case ChartCurve.Additional:
                     foreach (PointPair point in additionalList)
                     {
-                        listArr.Add(new ApproximationPoint((double)point.X, (double)point.Y, (double)point.X));
+                        listArr.Add(new ApproximationPoint(point.X, point.Y, point.X));
                     }
                     break;
             }

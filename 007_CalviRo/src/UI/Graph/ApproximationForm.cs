@@ -143,11 +143,11 @@ namespace CalviRo.UI.Graph
             }));
 
             // The argument is read through the interface that ApproximationParams is passed as.
-            CalviRo.UI.App_View.IApproximationParams IAprrox = e.Argument as CalviRo.UI.App_View.IApproximationParams;
+            CalviRo.UI.App_View.IApproximationParams approximationParams = e.Argument as CalviRo.UI.App_View.IApproximationParams;
 
             // The fit runs on the worker thread, so the dialog stays responsive while the marquee
             // bar animates.
-            graphControl.ApproximationTrend(IAprrox.ApproximationRange, IAprrox.SelectedTrend);
+            graphControl.ApproximationTrend(approximationParams.ApproximationRange, approximationParams.SelectedTrend);
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace CalviRo.Top.UI.MenuUser
                     // in column one.
                     cell.Colspan = 2;
                     cell.Border = 0;
-                    cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
                     //add headers to the table
                     table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("SetTemperature", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
@@ -214,7 +214,7 @@ namespace CalviRo.Top.UI.MenuUser
                         cell = new PdfPCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("Humidity", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));
                         cell.Colspan = 2;
                         cell.Border = 0;
-                        cell.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         table.AddCell(cell);
                         //add headers to the table
                         table.AddCell(new Phrase(TranslateManager.ResourceTranslateManager.Instance.GetString("SetHumidity", SettingsLib.ConfigurationSettings.CurrentCulture), fontNormal));

@@ -555,7 +555,7 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
                 nrSegmentHumidity.MinValue = (int)networkCommunication.Top.HumidityMin;
                 nrSegmentHumidity.Value = (int)networkCommunication.Top.HumidityMin;
 
-                var minTemp = networkCommunication.TemperatureConverter.GetTemperature((double)networkCommunication.Top.HumidityTemperatureMin);
+                var minTemp = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.HumidityTemperatureMin);
                 nrTemperature.MinValue = minTemp;
 
                 if (nrTemperature.Value < minTemp)

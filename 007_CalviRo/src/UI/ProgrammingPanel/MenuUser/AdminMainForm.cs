@@ -473,9 +473,9 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBar.Progress.Value = e.ProgressPercentage;
-            int z;
-            z = (int)(((double)progressBar.Progress.Value / (double)progressBar.Progress.Maximum) * 100d);
-            progressBar.Progress.Text = z + " %";
+            int progress;
+            progress = (int)(((double)progressBar.Progress.Value / (double)progressBar.Progress.Maximum) * 100d);
+            progressBar.Progress.Text = progress + " %";
 
             if (progressBar.backgroundWorker.CancellationPending)
             {

@@ -306,7 +306,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
             }
         }
 
-        private void dgRecorder_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
+        private void dgEventsLogger_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
             // Row numbers are 1-based and left-padded to four characters, so row index 0 draws as
             // "   1". They are drawn into the 60-pixel row header and centred vertically in the
             // row.
@@ -384,7 +384,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser {
             this.dgEventsLogger.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgEventsLogger.Size = new System.Drawing.Size(529, 390);
             this.dgEventsLogger.TabIndex = 0;
-            this.dgEventsLogger.RowPostPaint += this.dgRecorder_RowPostPaint;
+            this.dgEventsLogger.RowPostPaint += this.dgEventsLogger_RowPostPaint;
             // rlRecorderHeader
             this.rlRecorderHeader.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.rlRecorderHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));

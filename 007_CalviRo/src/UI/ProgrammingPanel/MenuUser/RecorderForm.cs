@@ -89,13 +89,13 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
             userNameCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             DataGridViewCellStyle userNameHeaderCellStyle = new DataGridViewCellStyle();
             userNameHeaderCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            DataGridViewColumnHeaderCell tempHumidityHeaderCell = new DataGridViewColumnHeaderCell();
-            tempHumidityHeaderCell.Style = userNameHeaderCellStyle;
-            tempHumidityHeaderCell.Value = ResourceTranslateManager.Instance.GetString("Sender", ConfigurationSettings.CurrentCulture);
+            DataGridViewColumnHeaderCell userNameHeaderCell = new DataGridViewColumnHeaderCell();
+            userNameHeaderCell.Style = userNameHeaderCellStyle;
+            userNameHeaderCell.Value = ResourceTranslateManager.Instance.GetString("Sender", ConfigurationSettings.CurrentCulture);
             
             DataGridViewTextBoxColumn userNameColumn = new DataGridViewTextBoxColumn();
             
-            userNameColumn.HeaderCell = tempHumidityHeaderCell;
+            userNameColumn.HeaderCell = userNameHeaderCell;
             userNameColumn.DataPropertyName = "Source";
             userNameColumn.DefaultCellStyle = userNameCellStyle;
             userNameColumn.ValueType = typeof(string);
@@ -341,9 +341,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                 if (progressBar.InvokeRequired)
                     progressBar.Invoke(new EventHandler(delegate
                     {
-                        // Must stay in step with progressStart: the offset here and the constant
-                        // above are both 30.
-                        progressBar.Progress.Maximum = recorderCount + 30;
+                        progressBar.Progress.Maximum = recorderCount + progressStart;
                     }));
 
                 if (progressBar.backgroundWorker.CancellationPending)
@@ -672,7 +670,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     {
                         // The bar is sized as the event count plus the 30 initialization steps,
                         // for example 120 events give 150.
-                        progressBar.Progress.Maximum = eventsCount + 30;
+                        progressBar.Progress.Maximum = eventsCount + progressStart;
                     }));
 
                 if (progressBar.backgroundWorker.CancellationPending)
@@ -889,7 +887,7 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
         {
             if (dgRecorder.SelectedRows.Count > 0)
             {
-                RecorderReport reportEnergyPerDayList = new RecorderReport();
+                RecorderReport recorderReport = new RecorderReport();
 
                 foreach (DataGridViewRow row in dgRecorder.SelectedRows)
                 {
@@ -962,13 +960,13 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
                     }
 
                     // Slots that no sensor filled stay null in the row array.
-                    reportEnergyPerDayList.Tables[0].Rows.Add(values);
+                    recorderReport.Tables[0].Rows.Add(values);
                 }
 
                 // The viewer opens in the same MDI parent, maximized. PrintData also receives the
                 // device description.
                 ReportViewer viewer = new ReportViewer { MdiParent = MdiParent, WindowState = FormWindowState.Maximized };
-                viewer.PrintData(reportEnergyPerDayList, NetworkCommunication.Top);
+                viewer.PrintData(recorderReport, NetworkCommunication.Top);
                 viewer.Show();
             }
         }

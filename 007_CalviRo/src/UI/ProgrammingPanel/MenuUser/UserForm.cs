@@ -184,10 +184,10 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
                     // Opens the refreshed list in the same MDI parent with the same connection,
                     // then closes this form.
-                    UsersList userForm = new UsersList(response.UsersList);
-                    userForm.NetworkCommunication = NetworkCommunication;
-                    userForm.MdiParent = this.MdiParent;
-                    userForm.Show();
+                    UsersList usersList = new UsersList(response.UsersList);
+                    usersList.NetworkCommunication = NetworkCommunication;
+                    usersList.MdiParent = this.MdiParent;
+                    usersList.Show();
                     this.Close();
                 }
                 else
@@ -264,10 +264,10 @@ namespace CalviRo.UI.ProgrammingPanel.MenuUser
 
                             // Opens the refreshed list in the same MDI parent with the same
                             // connection, then closes this form.
-                            UsersList userForm = new UsersList(response.UsersList);
-                            userForm.NetworkCommunication = NetworkCommunication;
-                            userForm.MdiParent = this.MdiParent;
-                            userForm.Show();
+                            UsersList usersList = new UsersList(response.UsersList);
+                            usersList.NetworkCommunication = NetworkCommunication;
+                            usersList.MdiParent = this.MdiParent;
+                            usersList.Show();
                             this.Close();
                         }
                         else

@@ -47,8 +47,8 @@ namespace CalviRo.UI.Top.MenuUser
             if (DialogResult.Yes == MessageBoxEx.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 // Tag holds the Id bound for this row.
-                int index = Convert.ToInt32(((ButtonX)sender).Tag);
-                ProgramResponse programDeleteResponse = NetworkCommunication.DeleteProgram(index);
+                int programId = Convert.ToInt32(((ButtonX)sender).Tag);
+                ProgramResponse programDeleteResponse = NetworkCommunication.DeleteProgram(programId);
 
                 switch (programDeleteResponse)
                 {
