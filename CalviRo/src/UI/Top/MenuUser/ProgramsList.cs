@@ -29,13 +29,21 @@ namespace CalviRo.UI.Top.MenuUser
             InitializeComponent();
             // This must follow InitializeComponent, because it writes to controls created there.
             UpdateLanguage();
+            btnProgramEdit.Click += btnProgramEdit_Click;
+            btnProgramDelete.Click += btnProgramDelete_Click;
+            ShowPrograms(programsList);
+        }
+
+        private void ShowPrograms(System.Collections.Generic.IList<ProgramValue> programsList)
+        {
             // These bindings are set on the item template before DataSource is assigned, so every
             // repeated row gets its own name and an Id in each button's Tag.
+            lbProgramName.DataBindings.Clear();
+            btnProgramDelete.DataBindings.Clear();
+            btnProgramEdit.DataBindings.Clear();
             lbProgramName.DataBindings.Add("Text", programsList, "Name");
             btnProgramDelete.DataBindings.Add("Tag", programsList, "Id");
             btnProgramEdit.DataBindings.Add("Tag", programsList, "Id");
-            btnProgramEdit.Click += btnProgramEdit_Click;
-            btnProgramDelete.Click += btnProgramDelete_Click;
             dataRepeater.DataSource = programsList;
         }
 
@@ -57,15 +65,7 @@ namespace CalviRo.UI.Top.MenuUser
                         // With no programs left the repeater would be blank, so the status view is
                         // shown instead.
                         if (programsList.Count > 0)
-                        {
-                            lbProgramName.DataBindings.Clear();
-                            btnProgramDelete.DataBindings.Clear();
-                            btnProgramEdit.DataBindings.Clear();
-                            lbProgramName.DataBindings.Add("Text", programsList, "Name");
-                            btnProgramDelete.DataBindings.Add("Tag", programsList, "Id");
-                            btnProgramEdit.DataBindings.Add("Tag", programsList, "Id");
-                            dataRepeater.DataSource = programsList;
-                        }
+                            ShowPrograms(programsList);
                         else
                         {
                             var statusForm = new StatusForm {NetworkCommunication = this.NetworkCommunication};

@@ -21,14 +21,22 @@ namespace CalviRo.UI.Top.MenuUser
             InitializeComponent();
             UpdateLanguage();
 
+            btnUserEdit.Click += btnUserEdit_Click;
+            btnUserDelete.Click += btnUserDelete_Click;
+
+            ShowUsers(usersList);
+        }
+
+        private void ShowUsers(IList<UserValue> usersList)
+        {
             // The repeater copies its item template for each row, so these bindings give every
             // row's label its user's name and give its two buttons that user's Id in Tag.
+            lbUserName.DataBindings.Clear();
+            btnUserDelete.DataBindings.Clear();
+            btnUserEdit.DataBindings.Clear();
             lbUserName.DataBindings.Add("Text", usersList, "Name");
             btnUserDelete.DataBindings.Add("Tag", usersList, "Id");
             btnUserEdit.DataBindings.Add("Tag", usersList, "Id");
-
-            btnUserEdit.Click += btnUserEdit_Click;
-            btnUserDelete.Click += btnUserDelete_Click;
 
             // The source is attached after the bindings so that the rows are built with them in
             // place.
@@ -55,15 +63,7 @@ namespace CalviRo.UI.Top.MenuUser
                     // empty list.
                     IList<UserValue> userList = NetworkCommunication.GetUsersList();
                     if (userList.Count > 0)
-                    {
-                        lbUserName.DataBindings.Clear();
-                        btnUserDelete.DataBindings.Clear();
-                        btnUserEdit.DataBindings.Clear();
-                        lbUserName.DataBindings.Add("Text", userList, "Name");
-                        btnUserDelete.DataBindings.Add("Tag", userList, "Id");
-                        btnUserEdit.DataBindings.Add("Tag", userList, "Id");
-                        dataRepeater.DataSource = userList;
-                    }
+                        ShowUsers(userList);
                     else
                     {
                         StatusForm statusForm = new StatusForm
