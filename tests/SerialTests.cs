@@ -96,6 +96,13 @@ namespace CalviRo.Tests
             Assert.Equal(new double?[] { -2.5, 30.0 }, points.Select(p => p.Temperature));
             Assert.Equal(new double?[] { 45.4, 45.5 }, points.Select(p => p.Humidity));
             Assert.Equal(new bool?[] { false, true }, points.Select(p => p.IsDoorOpen));
+
+            // Without a door sensor the additional temperature follows the humidity at once.
+            device.IsOpenDoorSensor = false;
+            device.IsAdditionalTemperatureSensor = true;
+            package = Frame(4, 1, true, 0, 20, 6, 5, 24, 9, 8, 7, 0xE7, 0xFF, 0xC6, 0x01, 0x2C, 0x01);
+            Assert.Equal(30.0, SerialMethods.GetRecorderPackageDataFrame(package, device, 20).Single().Additional);
+            Assert.Equal(40000, SerialMethods.GetRecorderDataCountFrame(Frame(3, 1, false, 0x9C, 0x40)));
         }
 
         [Fact]

@@ -244,19 +244,22 @@ namespace Communication.Serial
             point.Temperature = ((short)(frame[12] << 8) + frame[11]) / 10.0; // 0..B  MSB LSB, 0.1°C = 1 digit
             point.Humidity = (((short)(frame[14] << 8) + frame[13]) / 10.0); // 0..D  MSB LSB, 0.1°C = 1 digit
 
+            // The optional fields follow one another, each present only with its sensor.
+            int offset = 15;
             if (device.IsOpenDoorSensor)
             {
-                point.IsDoorOpen = Convert.ToBoolean(frame[15]); // 0..E 0 = closed, 1 = open
+                point.IsDoorOpen = Convert.ToBoolean(frame[offset++]); // 0..E 0 = closed, 1 = open
             }
 
             if (device.IsAdditionalTemperatureSensor)
             {
-                point.Additional = ((short)(frame[17] << 8) + frame[16]) / 10.0; // 0..10 MSB LSB, 0.1°C = 1 digit CO2 ,...
+                point.Additional = ((short)(frame[offset + 1] << 8) + frame[offset]) / 10.0; // 0..10 MSB LSB, 0.1°C = 1 digit CO2 ,...
+                offset += 2;
             }
 
             if (device.IsAmbientTemperatureSensor)
             {
-                point.AmbientTemperature = ((short)(frame[19] << 8) + frame[18]) / 10.0; // 0..12 MSB LSB, 0.1°C = 1 digit ,...
+                point.AmbientTemperature = ((short)(frame[offset + 1] << 8) + frame[offset]) / 10.0; // 0..12 MSB LSB, 0.1°C = 1 digit ,...
             }
 
             return point;
@@ -348,8 +351,7 @@ namespace Communication.Serial
 
         public static int GetRecorderDataCountFrame(byte[] frame)
         {
-            // The cast to short makes counts of 32768 and above come out negative.
-            return ((short)(frame[3] << 8) + frame[4]);
+            return (frame[3] << 8) + frame[4];
         }
     }
 }
