@@ -337,8 +337,9 @@ namespace CalviRo.UI.Controls
             }
             else
             {
-                nrCycle.Value = program.Cycle;
+                // Unchecking resets the count to 1, so the count is set after it.
                 this.chbCycle.Checked = false;
+                nrCycle.Value = program.Cycle;
             }
             // Set last because selecting the start type above can raise the start type handler,
             // and its default branch overwrites the delay with "00:00".
