@@ -51,6 +51,7 @@ namespace CalviRo.UI.Controls
 
                 if (status.RunningProgram != null)
                 {
+                    gpStatusDetails.Visible = true;
                     // aktywny program
                     lbActiveProgramValue.Text = lbProgram.Text = status.RunningProgram;
 
@@ -81,7 +82,7 @@ namespace CalviRo.UI.Controls
                     // cykle
                     string cycles = string.Empty;
                     // A cycle count of 0 is shown as "-" and 255 as "∞". For example, a count of 3
-                    // with active cycle 2 gives "2/3", and an active cycle of 0 gives "-/3".
+                    // with active cycle 2 gives "2/3", and an active cycle of 0 or none gives "-/3".
                     if (status.RunningProgramCycle == 0)
                     {
                         cycles = "-";
@@ -95,7 +96,7 @@ namespace CalviRo.UI.Controls
                         cycles = ((int)status.RunningProgramCycle).ToString();
                     }
 
-                    if (status.ActiveCycle.HasValue && status.ActiveCycle.Value == 0)
+                    if (!status.ActiveCycle.HasValue || status.ActiveCycle.Value == 0)
                     {
                         lbActiveCycleValue.Text = string.Format("-/{0}", cycles);
                     }
@@ -136,7 +137,7 @@ namespace CalviRo.UI.Controls
                 else
                 {
                     // With no running program, only the "no program" text stays and the whole
-                    // details panel is hidden.
+                    // details panel is hidden until one runs.
                     lbProgram.Text = ResourceTranslateManager.Instance.GetString("NoProgram", ConfigurationSettings.CurrentCulture);
 
                     gpStatusDetails.Visible = false;
@@ -153,6 +154,7 @@ namespace CalviRo.UI.Controls
                 if (status.Humidity.HasValue)
                 {
                     lbHumidity.Text = string.Format("{0}%", status.Humidity.Value.ToString("0.0", new CultureInfo("en-US")));
+                    lbHumidity.Show();
                 }
                 else
                 {
@@ -168,6 +170,7 @@ namespace CalviRo.UI.Controls
                     lbAdditional.Text = string.Format("{0} {1}",
                   status.Additional.Value.ToString("0.0", new CultureInfo("en-US")),
                   this.NetworkCommunication.TemperatureConverter.GetDegreeWithScaleSymbol());
+                    lbAdditional.Show();
                 }
                 else
                 {
