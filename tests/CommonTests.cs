@@ -63,6 +63,12 @@ namespace CalviRo.Tests
             Assert.Equal(new double?[] { 21.5, 45.5, 40.25, null, 3.25 }, new[] { back.Temperature, back.Humidity, back.HumidityAdditional1, back.HumidityAdditional2, back.Additional });
             Assert.Equal(true, back.IsDoorOpen);
 
+            // A file stamped by a later version, 2.0, holds the same fields.
+            Encoding bytes = Encoding.GetEncoding("ISO-8859-1");
+            File.WriteAllBytes(binary, bytes.GetBytes(bytes.GetString(File.ReadAllBytes(binary)).Replace(" v1.101", " v2.000")));
+            ThermostaticBinaryFile.LoadData(out loadedDevice, out loaded, File.OpenRead(binary));
+            Assert.Equal(new object[] { "S1", (byte)2, 21.5 }, new object[] { loadedDevice.SerialNumber, loadedDevice.AdditionalRS485SensorsNumber, loaded.Single().Temperature });
+
             device.HumiditySensor = HumiditySensor.Hygroclip;
             device.IsOpenDoorSensor = false;
             string text = TempFile("recorder.txt");

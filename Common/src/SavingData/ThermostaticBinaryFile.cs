@@ -349,18 +349,18 @@ namespace Common.SavingData
             device.IsAdditionalTemperatureSensor = binReader.ReadBoolean();
             device.IsHumiditySensor = binReader.ReadBoolean();
             device.TemperatureScale = (SettingsLib.TemperatureScale)binReader.ReadByte();
-            // Only the minor number is compared, so 2.50 fails the check while 1.95 passes it; a
-            // missing version skips all optional fields.
-            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion.Major >= 1 && appInfoRead.FileVersion.Minor > 94)
+            // The whole version is compared, so 2.50 passes the check as 1.95 does; a missing
+            // version skips all optional fields.
+            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion >= new Version(1, 95))
             {
                 device.HumiditySensor = (HumiditySensor)binReader.ReadByte();
             }
-            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion.Major >= 1 && appInfoRead.FileVersion.Minor > 95)
+            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion >= new Version(1, 96))
             {
                 device.SerialNumber = binReader.ReadString();
             }
             // Both RS485 fields were added together, so they are always read as a pair.
-            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion.Major >= 1 && appInfoRead.FileVersion.Minor > 100)
+            if (appInfoRead.FileVersion != null && appInfoRead.FileVersion >= new Version(1, 101))
             {
                 device.RS485Device = (RS485Devices)binReader.ReadByte();
                 device.AdditionalRS485SensorsNumber = binReader.ReadByte();
