@@ -295,16 +295,25 @@ namespace Communication.Serial.Thermomat
             try
             {
                 // Nothing is sent before StartSending creates the timer, or after StopSendingReq
-                // removes it.
-                if (serial.IsOpen && timeoutTimer != null)
+                // removes it. The timer is read once, as StopSendingReq may remove it meanwhile.
+                Timer timer = timeoutTimer;
+                if (serial.IsOpen && timer != null)
                 {
                     serial.Write(command);
                     // Only channel requests arm the timeout. The mode commands expect no reading
                     // back.
-                    if (command != ThermomatCommands.START && command != ThermomatCommands.STOP) { timeoutTimer.Change(timeout, timeout); }
+                    if (command != ThermomatCommands.START && command != ThermomatCommands.STOP) { timer.Change(timeout, timeout); }
                 }
             }
             catch (UnauthorizedAccessException)
+            {
+            }
+            // A write that times out, a port closed meanwhile or a timer disposed by
+            // StopSendingReq ends this request; the callers run on pool threads.
+            catch (TimeoutException)
+            {
+            }
+            catch (InvalidOperationException)
             {
             }
         }
