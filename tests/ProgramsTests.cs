@@ -146,15 +146,20 @@ namespace CalviRo.Tests
                 UserMainForm main = session.OpenUserMainForm("user");
                 session.NetworkCommunication.Top.IsSegmentLightControl = true;
                 session.NetworkCommunication.Top.LightTemperatureMax = 40;
+                session.NetworkCommunication.Top.IsDaliProtocolEnabled = true;
+                session.NetworkCommunication.Top.DaliGroups = 2;
                 Click(main, "btnNewProgram");
                 SegmentControl first = Segment(Ui.WaitForForm<ProgramForm>(), 1);
-                double floor = Ui.Call(() =>
+                // The second light group goes on and off again while the first stays on.
+                double[] limits = Ui.Call(() =>
                 {
                     Ui.Get<IntegerInput>(first, "nrSegmentHumidity").LockUpdateChecked = true;
                     Ui.Get<IntegerInput>(first, "nrSegmentLight1").Value = 50;
-                    return Ui.Get<DoubleInput>(first, "nrTemperature").MinValue;
+                    Ui.Get<IntegerInput>(first, "nrSegmentLight2").Value = 50;
+                    Ui.Get<IntegerInput>(first, "nrSegmentLight2").Value = 0;
+                    return new[] { Ui.Get<DoubleInput>(first, "nrTemperature").MinValue, Ui.Get<DoubleInput>(first, "nrTemperature").MaxValue };
                 });
-                Assert.Equal((double)session.NetworkCommunication.Top.HumidityTemperatureMin, floor);
+                Assert.Equal(new[] { (double)session.NetworkCommunication.Top.HumidityTemperatureMin, 40 }, limits);
             }
         }
 
@@ -352,8 +357,11 @@ namespace CalviRo.Tests
                 program.Cycle = byte.MaxValue;
                 program[0].SegmentTemperature = 0.1;
                 program.SevenDayWorkTime[1] = null;
+                // An edge without an air flap value keeps its place in the frame, as 0.
+                program[0].EdgeAirflap = null;
                 Assert.Equal(ProgramResponse.UpdateProgramOK, device.UpdateProgram(program));
                 Assert.Equal("Fuller", device.GetProgramList().Single().Name);
+                program[0].EdgeAirflap = 0;
                 Assert.Equal(Describe(program), Describe(device.GetProgram((int)program.Id, "Fuller")));
             }
         }

@@ -454,7 +454,7 @@ namespace DeviceStandIn
 
         private string AddProgram(Session session, byte[] frame)
         {
-            var program = StoredProgram.Parse(frame, FanControl);
+            var program = StoredProgram.Parse(frame);
             if (program == null)
                 return "ProgramNotAdded";
             if (programs.Count >= MaxPrograms || programs.Count(p => p.OwnerId == CurrentUser.Id) >= int.Parse(ProgramSpace(CurrentUser)))
@@ -468,7 +468,7 @@ namespace DeviceStandIn
 
         private string UpdateProgram(byte[] frame)
         {
-            var program = StoredProgram.Parse(frame, FanControl);
+            var program = StoredProgram.Parse(frame);
             int index = program == null ? -1 : programs.FindIndex(p => p.Id == program.Id);
             if (index < 0)
                 return "ProgramNotUpdated";

@@ -41,7 +41,7 @@ namespace DeviceStandIn
         public List<byte[]> Segments { get; private set; }
 
         /// <summary>
-        /// 4 bytes an edge: hours, minutes, fan, air flap (0 where the frame had none).
+        /// 4 bytes an edge: hours, minutes, fan, air flap.
         /// </summary>
         public List<byte[]> Edges { get; private set; }
 
@@ -72,30 +72,18 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Reads a frame that follows "AddProgram;" or "UpdateProgram;". Edges are sent only for
-        /// the program types that have them, with fan and air flap bytes only where the device has
-        /// that control, so their size is the smallest whose CRC closes the frame (the zeros that
-        /// pad a shorter frame to its length keep the CRC at 0). Null when no CRC fits.
+        /// Reads a frame that follows "AddProgram;" or "UpdateProgram;": 4 bytes an edge for the
+        /// program types that have them, then the CRC, at the length the frame gives. Null when the
+        /// CRC does not close the frame there.
         /// </summary>
-        public static StoredProgram Parse(byte[] frame, bool fanControl)
+        public static StoredProgram Parse(byte[] frame)
         {
             if (frame.Length < SegmentsStart + 2)
                 return null;
             int length = frame[0] << 8 | frame[1];
             int segments = frame[16] << 8 | frame[17];
-            int edgesPerSegment = segments > 0 ? (length - SegmentsStart - 2 - 12 * segments) / (4 * segments) : 0;
-            int edges = segments * edgesPerSegment;
-            int edgeSize = 0;
-            foreach (int size in new[] { 2, 3, 4 })
-            {
-                int end = SegmentsStart + 12 * segments + edges * size;
-                if (end + 2 <= frame.Length && new Crc16().ComputeChecksum(frame, (ushort)(end + 2)) == 0)
-                {
-                    edgeSize = size;
-                    break;
-                }
-            }
-            if (edgeSize == 0)
+            int edges = (length - SegmentsStart - 2 - 12 * segments) / 4;
+            if (length > frame.Length || new Crc16().ComputeChecksum(frame, (ushort)length) != 0)
                 return null;
 
             var program = new StoredProgram
@@ -114,14 +102,10 @@ namespace DeviceStandIn
                 Array.Copy(frame, i, segment, 0, 12);
                 program.Segments.Add(segment);
             }
-            for (int k = 0; k < edges; k++, i += edgeSize)
+            for (int k = 0; k < edges; k++, i += 4)
             {
                 var edge = new byte[4];
-                Array.Copy(frame, i, edge, 0, 2);
-                if (edgeSize == 4)
-                    Array.Copy(frame, i + 2, edge, 2, 2);
-                else if (edgeSize == 3)
-                    edge[fanControl ? 2 : 3] = frame[i + 2];
+                Array.Copy(frame, i, edge, 0, 4);
                 program.Edges.Add(edge);
             }
             return program;

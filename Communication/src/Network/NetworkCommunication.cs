@@ -704,9 +704,11 @@ namespace Communication.Network
                 bufor[i++] = Convert.ToByte(pomocnicze[0]);
                 bufor[i++] = Convert.ToByte(pomocnicze[1]);
                 if (program[j].EdgeFan.HasValue)
-                    bufor[i++] = program[j].EdgeFan.Value;
+                    bufor[i] = program[j].EdgeFan.Value;
+                i++;
                 if (program[j].EdgeAirflap.HasValue)
-                    bufor[i++] = program[j].EdgeAirflap.Value;
+                    bufor[i] = program[j].EdgeAirflap.Value;
+                i++;
             }
             var checkSumBytes = new Crc16().ComputeChecksumBytes(bufor, (ushort) i);
             bufor[i++] = checkSumBytes[0];

@@ -469,14 +469,15 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
         }
 
         /// <summary>
-        /// Shared by every light-level input. Whichever input raised the event decides: above 0 it
-        /// switches the temperature range to the light limits, at 0 it switches back to the device
-        /// limits. A ticked humidity keeps its temperature floor. A value outside the light range is
-        /// pulled to the nearest limit.
+        /// Shared by every light-level input. While any input is above 0 the temperature range is
+        /// the light limits; with all at 0 it switches back to the device limits. A ticked humidity
+        /// keeps its temperature floor. A value outside the light range is pulled to the nearest
+        /// limit.
         /// </summary>
         private void nrSegmentLight_ValueChanged(object sender, EventArgs e)
         {
-            if ((sender as IntegerInput).Value > 0)
+            bool lightOn = nrSegmentLight1.Value > 0 || (nrSegmentLight2 != null && nrSegmentLight2.Value > 0) || (nrSegmentLight3 != null && nrSegmentLight3.Value > 0);
+            if (lightOn)
             {
                 nrTemperature.MaxValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMax);
                 nrTemperature.MinValue = networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.LightTemperatureMin);
@@ -492,13 +493,13 @@ namespace CalviRo.UI.ProgrammingPanel.Controls
                 nrTemperature.MinValue = Math.Max(nrTemperature.MinValue, networkCommunication.TemperatureConverter.GetTemperature(networkCommunication.Top.HumidityTemperatureMin));
             }
 
-            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value > nrTemperature.MaxValue)
+            if (lightOn && nrTemperature.Value > nrTemperature.MaxValue)
             {
                 nrTemperature.Value = nrTemperature.MaxValue;
                 return;
             }
 
-            if ((sender as IntegerInput).Value > 0 && nrTemperature.Value < nrTemperature.MinValue)
+            if (lightOn && nrTemperature.Value < nrTemperature.MinValue)
             {
                 nrTemperature.Value = nrTemperature.MinValue;
                 return;
