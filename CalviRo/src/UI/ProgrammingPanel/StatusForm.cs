@@ -56,10 +56,8 @@ namespace CalviRo.UI.ProgrammingPanel
                     else cycles = status.RunningProgramCycle.ToString();
 
                     // Cycle 0 has not started yet, so it shows as "-/5", as does a status with no cycle.
-                    if (status.ActiveCycle != null)
-                        if (status.ActiveCycle == 0) lbActiveCycleValue.Text = "-/" + cycles;
-                        else lbActiveCycleValue.Text = status.ActiveCycle.Value.ToString() + "/" + cycles;
-                    else lbActiveCycleValue.Text = "-/" + cycles;
+                    if (status.ActiveCycle == null || status.ActiveCycle == 0) lbActiveCycleValue.Text = "-/" + cycles;
+                    else lbActiveCycleValue.Text = status.ActiveCycle.Value.ToString() + "/" + cycles;
 
                     // After the program has ended or while it waits for a delayed start there is no
                     // active segment, so only the total is shown, e.g. "-/4".
